@@ -1,0 +1,166 @@
+using System;
+
+
+//	Provider-UniqueID
+internal class LgBranchOfficeUniqueIDImpl : ILgDPUniqueID
+{
+    // member
+    private int _id;
+
+    // constructor
+    public LgBranchOfficeUniqueIDImpl()
+    {
+        _id = 0;
+    }
+
+    // member functions   
+    public virtual int GetID()
+    {
+        return _id;
+    }
+    public void SetID(int id)
+    {
+        _id = id;
+    }
+    public virtual string GetProviderName()
+    {
+        return "BranchOffice";
+    }
+}
+
+/// <summary>
+/// Provider implementation for BranchOffice
+/// </summary>
+internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDisposable
+{
+    #region interface functions
+
+    public unsafe LgBranchOfficeProviderImpl(CLxDatabase* database)
+    {
+        _database = database;
+        _recordSet = null;
+    }
+
+    #region IDisposable Members
+
+    ~LgBranchOfficeProviderImpl()
+    {
+        Dispose(false);
+    }
+
+    /// <summary>
+    /// Disposal here only clears the pointer. No native release call is made for this provider's
+    /// recordset.
+    /// </summary>
+    protected virtual void Dispose(bool disposing)
+    {
+        if (disposing == true)
+        {
+            unsafe { _recordSet = null; }
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        System.GC.SuppressFinalize(this);
+    }
+
+    #endregion
+
+    #region ILgDataProviderEx Members
+
+    // retrieve state
+    public virtual bool IsOpen()
+    {
+        unsafe
+        {
+            // Without a recordset the provider counts as closed, and the native check is skipped.
+            if (_recordSet == null)
+            {
+                return false;
+            }
+
+            return Module1.bgz(_recordSet) != 0;
+        }
+    }
+
+    // retrieve data by unique item ID
+    public virtual ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID)
+    {
+        // Unwraps the ID to its int and forwards to the int overload. A null itemID throws
+        // NullReferenceException.
+        return GetItemByID(itemID.GetID());
+    }
+
+    // retrieve information about actual data
+    public virtual ILgAbstractDPItem Current()
+    {
+        unsafe
+        {
+            // Each call creates a new item over this provider's recordset pointer.
+            LgBranchOfficeContainer container = new LgBranchOfficeContainer();
+            container.SetRecordset(_recordSet);
+            return new BranchOffice(container);
+        }
+    }
+
+    // fetch next record
+    public virtual bool Next()
+    {
+        unsafe
+        {
+            // At the end of data Next returns false without moving. HasMoreData negates the same
+            // check.
+            if (Module1.bdj(_recordSet) != 0)
+                return false;
+            
+            Module1.bdh(_recordSet);
+            return true;
+        }   
+    }
+
+    // has more data
+    public virtual bool HasMoreData()
+    {
+        unsafe
+        {
+            return Module1.bdj(_recordSet) == 0;
+        }
+    }
+
+    #endregion
+
+    #endregion
+
+    #region member
+
+    private unsafe CLxDatabase* _database;       // attached database
+    private unsafe CLxRecordset* _recordSet;     // actual recordset
+
+    #endregion
+
+    #region helper functions
+
+    /// <summary>
+    /// Returns the base-query string, common for all queries.
+    /// </summary>
+    private string GetBaseQuery()
+    {
+        System.String queryStr;
+
+        // The inner join drops offices that have no address row, and addresses are matched through
+        // lID_Besitzer. The trailing space lets callers append a clause directly, for example
+        // queryStr + "WHERE a.lID_BStaette = 5".
+        queryStr = "SELECT a.lID_BStaette, a.szName," +
+                   " a.szName2, a.szNameKurz, a.szBetriebsNr, a.bUPflicht," +
+                   " b.szStrasse, b.szHausnummer, b.szPlz, b.szOrt, b.lID_Bundesland" +
+                   " FROM LX_BSTAETTE a" +
+                   " INNER JOIN LX_BSTAETTE_ADRESSE b ON a.lID_BStaette = b.lID_Besitzer ";
+
+        return queryStr;
+    }
+
+    #endregion
+
+}

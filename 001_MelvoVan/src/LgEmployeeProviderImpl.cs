@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// The ID stays 0 until SetID is called. The provider name is always Employee.
+/// </summary>
+internal class LgEmployeeUniqueIDImpl : ILgDPUniqueID
+{
+    private int _id;
+
+    public LgEmployeeUniqueIDImpl()
+    {
+        _id = 0;
+    }
+
+
+    public virtual int GetID()
+    {
+        return _id;
+    }
+
+    public void SetID(int id)
+    {
+        _id = id;
+    }
+
+    public virtual string GetProviderName()
+    {
+        return "Employee";
+    }
+}
+
+internal partial class LgEmployeeProviderImpl : LgEmployeeProvider, IDisposable
+{
+    protected unsafe CLxDatabase* _database;
+
+    protected unsafe CLxRecordset* _recordSet;
+
+    public unsafe LgEmployeeProviderImpl(CLxDatabase* database)
+    {
+        this._database = database;
+        this._recordSet = (CLxRecordset*)((void*)null);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual unsafe bool IsOpen()
+    {
+        // A recordset that was never opened (null) counts as closed and is not passed to bgz.
+        if (null == this._recordSet)
+            return false;
+        else
+            return Module1.bgz(this._recordSet) != 0;
+    }
+
+    public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
+    {
+        return null;
+    }
+
+    public virtual unsafe ILgAbstractDPItem Current()
+    {
+        // Each call wraps the shared recordset pointer in a new container. The pointer is passed
+        // as is, even when null.
+        LgEmployeeContainer tmp = new LgEmployeeContainer();
+        tmp.SetRecordset(this._recordSet);
+        return new Employee(tmp);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual unsafe bool Next()
+    {
+        // When bdj reports non-zero, this returns false and bdh is not called. HasMoreData uses
+        // the same bdj test.
+        if (Module1.bdj(this._recordSet) != 0)
+        {
+            return false;
+        }
+        Module1.bdh(this._recordSet);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual unsafe bool HasMoreData()
+    {
+        return Module1.bdj(this._recordSet) == 0;
+    }
+
+    public virtual ILgAbstractDPItem GetPreviousByDate(int mitarbeiterID, DateTime dateAbrech, DateTime dateWritten)
+    {
+        return null;
+    }
+
+    public virtual Dictionary<int, MA> GetEmployeesList(ValueType dateAbrech)
+    {
+        // Delegates to the overload with an empty string as the second argument.
+        return GetEmployeesList(dateAbrech, "");
+    }
+
+    public virtual int GetNumEntries(ValueType dateAbrech)
+    {
+        // Builds the whole entries list only to count it.
+        Dictionary<int, MA> myList = GetEntriesList(dateAbrech);
+        return myList.Count;
+    }
+
+    public virtual Dictionary<int, MA> GetEntriesList(ValueType dateAbrech)
+    {
+        // Entries and exits share one query method. true selects entries and false selects exits.
+        return GetEintritteAustritteList(dateAbrech, true);
+    }
+
+    public virtual int GetNumExits(ValueType dateAbrech)
+    {
+        Dictionary<int, MA> myList = GetExitsList(dateAbrech);
+        return myList.Count;
+    }
+
+    public virtual Dictionary<int, MA> GetExitsList(ValueType dateAbrech)
+    {
+        return GetEintritteAustritteList(dateAbrech, false);
+    }
+
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        // ReleaseResources runs only when disposing is true.
+        if (disposing)
+        {
+            ReleaseResources();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}

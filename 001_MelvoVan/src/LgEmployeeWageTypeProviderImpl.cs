@@ -1,0 +1,102 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// IDs from this provider carry the name WageTypePerMonth. The ID stays 0 until SetID is called.
+/// </summary>
+internal class LgEmployeeWageTypeUniqueIDImpl : ILgDPUniqueID
+{
+    private int _id;
+    public LgEmployeeWageTypeUniqueIDImpl()
+    {
+        _id = 0;
+    }
+
+    public virtual int GetID()
+    {
+        return _id;
+    }
+
+    public void SetID(int id)
+    {
+        _id = id;
+    }
+
+    public virtual string GetProviderName()
+    {
+        return "WageTypePerMonth";
+    }
+}
+
+internal partial class LgEmployeeWageTypeProviderImpl : LgEmployeeWageTypeProvider, IDisposable
+{
+    unsafe private CLxDatabase* _database;
+    unsafe private CLxRecordset* _recordSet;
+
+    public unsafe LgEmployeeWageTypeProviderImpl(CLxDatabase* database)
+    {
+        _database = database;
+        _recordSet = null;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual unsafe bool IsOpen()
+    {
+        // A null recordset counts as closed and is not passed to bgz.
+        return null != _recordSet ? (Module1.bgz(_recordSet) != 0) : false;
+    }
+
+    public virtual ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID)
+    {
+        // The ID is cast to uint, so a negative ID wraps around; for example, -1 becomes
+        // 4294967295.
+        return GetItemByID((uint)itemID.GetID());
+    }
+
+    public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
+    {
+        return null;
+    }
+
+    public virtual unsafe ILgAbstractDPItem Current()
+    {
+        // Each call wraps the shared recordset pointer in a new container. The pointer is passed
+        // as is, even when null.
+        LgEmployeeWageTypeContainer container = new LgEmployeeWageTypeContainer();
+        container.SetRecordset(_recordSet);
+        return new EmployeeWageType(container);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual unsafe bool Next()
+    {
+        // When bdj reports non-zero, this returns false and bdh is not called.
+        if (Module1.bdj(_recordSet) != 0)
+        {
+            return false;
+        }
+        Module1.bdh(_recordSet);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual unsafe bool HasMoreData()
+    {
+        return 0 == Module1.bdj(_recordSet);
+    }
+
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        // ReleaseResources runs only when disposing is true.
+        if (disposing)
+        {
+            ReleaseResources();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}

@@ -1,0 +1,75 @@
+using global::System;
+
+internal class LgGUVUniqueIDImpl : ILgDPUniqueID
+{
+  private int _id;
+
+  public LgGUVUniqueIDImpl() => this._id = 0;
+
+  public virtual int GetID() => this._id;
+
+  public void SetID(int id) => this._id = id;
+
+  /// <summary>
+  /// IDs from this provider carry the name "GUV".
+  /// </summary>
+  public virtual string GetProviderName() => "GUV";
+}
+
+internal partial class LgGUVProviderImpl : LgGUVProvider, global::System.IDisposable
+{
+  private unsafe CLxDatabase* _database;
+  private unsafe CLxRecordset* _recordSet;
+
+  public unsafe LgGUVProviderImpl(CLxDatabase* database)
+  {
+    this._database = database;
+    this._recordSet = null;
+  }
+
+  public virtual unsafe bool IsOpen()
+  {
+    CLxRecordset* recordSet = this._recordSet;
+    return recordSet != null && NativeRecordset.IsOpen(recordSet) != 0;
+  }
+
+  /// <summary>
+  /// GUV rows have no parent lookup; this always returns null.
+  /// </summary>
+  public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID) => null;
+
+  public virtual unsafe ILgAbstractDPItem Current()
+  {
+    LgGUVContainer lgGuvContainer = new LgGUVContainer();
+    lgGuvContainer.SetRecordset(this._recordSet);
+    return new GUV(lgGuvContainer);
+  }
+
+  /// <summary>
+  /// True after any move, even onto EOF; false only when already at EOF.
+  /// </summary>
+  public virtual unsafe bool Next()
+  {
+    if (NativeRecordset.IsEOF(this._recordSet) != 0)
+      return false;
+    NativeRecordset.MoveNext(this._recordSet);
+    return true;
+  }
+
+  public virtual unsafe bool HasMoreData() => NativeRecordset.IsEOF(this._recordSet) == 0;
+
+  /// <summary>
+  /// Resources are released only from Dispose(), where d is true.
+  /// </summary>
+  protected virtual void Dispose(bool d)
+  {
+    if (d)
+      this.ReleaseResources();
+  }
+
+  public void Dispose()
+  {
+    this.Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+}

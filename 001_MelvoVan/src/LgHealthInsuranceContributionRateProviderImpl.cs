@@ -1,0 +1,90 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthInsuranceContributionRateProvider, IDisposable
+{
+    private unsafe CLxDatabase* _database;
+    private unsafe CLxRecordset* _recordSet;
+
+    public unsafe LgHealthInsuranceContributionRateProviderImpl(CLxDatabase* database)
+    {
+        _database = database;
+        _recordSet = null;
+    }
+
+    /// <summary>
+    /// Only IsOpen checks for a null recordset. Current, Next and HasMoreData pass _recordSet
+    /// straight to the native calls, so a recordset must be open first.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual unsafe bool IsOpen()
+    {
+        CLxRecordset* ptr = _recordSet;
+        return ptr != null && NativeRecordset.IsOpen(ptr) != 0;
+    }
+
+    public virtual ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID)
+    {
+        // Forwards to the overload that takes the plain integer ID.
+        return GetItemByID(itemID.GetID());
+    }
+
+    public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
+    {
+        return null;
+    }
+
+    /// <summary>
+    /// A new container and item are built on each call.
+    /// </summary>
+    public virtual unsafe ILgAbstractDPItem Current()
+    {
+        LgHealthInsuranceContributionRateContainer lgHealthInsuranceContributionRateContainer = new LgHealthInsuranceContributionRateContainer();
+        lgHealthInsuranceContributionRateContainer.SetRecordset(_recordSet);
+        return new HealthInsuranceContributionRate(lgHealthInsuranceContributionRateContainer);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual unsafe bool Next()
+    {
+        // True means a move happened, even when it lands on EOF.
+        int num = NativeRecordset.IsEof(_recordSet);
+        if (num != 0)
+            return false;
+        NativeRecordset.MoveNext(_recordSet);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual unsafe bool HasMoreData()
+    {
+        bool result;
+        // This checks EOF only, not whether the recordset is open.
+        if (NativeRecordset.IsEof(_recordSet) == 0)
+            result = true;
+        else
+            result = false;
+        return result;
+    }
+
+    public virtual void dispose()
+    {
+        if (this != null)
+            Dispose();
+    }
+
+    /// <summary>
+    /// Only the disposing path calls Destroy, and the false path does nothing.
+    /// </summary>
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    {
+        if (d)
+            Destroy();
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}

@@ -1,0 +1,28 @@
+/// <summary>
+/// Ties a record ID to the provider name "HealthInsuranceContributionRate". The ID stays 0 until
+/// SetID is called.
+/// </summary>
+internal class LgHealthInsuranceContributionRateUniqueIDImpl : ILgDPUniqueID
+{
+    private int _id;
+
+    public LgHealthInsuranceContributionRateUniqueIDImpl()
+    {
+        _id = 0;
+    }
+
+    public virtual int GetID()
+    {
+        return _id;
+    }
+
+    public void SetID(int id)
+    {
+        _id = id;
+    }
+
+    public virtual string GetProviderName()
+    {
+        return "HealthInsuranceContributionRate";
+    }
+}

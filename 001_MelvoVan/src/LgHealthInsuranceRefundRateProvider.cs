@@ -1,0 +1,95 @@
+using global::System;
+
+internal class LgHealthInsuranceRefundRateUniqueIDImpl : ILgDPUniqueID
+{
+  private int _id;
+
+  public LgHealthInsuranceRefundRateUniqueIDImpl() => this._id = 0;
+
+  public virtual int GetID() => this._id;
+
+  public void SetID(int id) => this._id = id;
+
+  /// <summary>
+  /// IDs made here carry this provider name; the numeric part stays 0 until SetID runs.
+  /// </summary>
+  public virtual string GetProviderName() => "HealthInsuranceRefundRate";
+}
+
+internal partial class LgHealthInsuranceRefundRateProviderImpl : 
+  LgHealthInsuranceRefundRateProvider,
+  global::System.IDisposable
+{
+  private unsafe CLxDatabase* _database;
+  private unsafe CLxRecordset* _recordSet;
+
+  public unsafe LgHealthInsuranceRefundRateProviderImpl(CLxDatabase* database)
+  {
+    this._database = database;
+    this._recordSet = null;
+  }
+
+  /// <summary>
+  /// A null recordset, before any query has run, counts as not open.
+  /// </summary>
+  public virtual unsafe bool IsOpen()
+  {
+    CLxRecordset* recordSet = this._recordSet;
+    return recordSet != null && NativeRecordset.IsOpen(recordSet) != 0;
+  }
+
+  public virtual ILgAbstractDPItem GetItemByID(
+    ILgDPUniqueID itemID)
+  {
+    return this.GetItemByID(itemID.GetID());
+  }
+
+  /// <summary>
+  /// Refund rates have no parent lookup; this always returns null.
+  /// </summary>
+  public virtual ILgAbstractDPItem GetRelated(
+    ILgDPUniqueID parentID)
+  {
+    return null;
+  }
+
+  public virtual unsafe ILgAbstractDPItem Current()
+  {
+    LgHealthInsuranceRefundRateContainer insuranceRefundRateContainer = new LgHealthInsuranceRefundRateContainer();
+    insuranceRefundRateContainer.SetRecordset(this._recordSet);
+    return new HealthInsuranceRefundRate(insuranceRefundRateContainer);
+  }
+
+  /// <summary>
+  /// Returns false only when already at EOF. After a move it returns true even if that move reached
+  /// EOF, so check HasMoreData before calling Current.
+  /// </summary>
+  public virtual unsafe bool Next()
+  {
+    if (NativeRecordset.IsEOF(this._recordSet) != 0)
+      return false;
+    NativeRecordset.MoveNext(this._recordSet);
+    return true;
+  }
+
+  public virtual unsafe bool HasMoreData() => NativeRecordset.IsEOF(this._recordSet) == 0;
+
+  public virtual void dispose()
+  {
+    if (this == null)
+      return;
+    ((IDisposable) this).Dispose();
+  }
+
+  protected virtual void Dispose(bool d)
+  {
+    if (d)
+      this.ReleaseResources();
+  }
+
+  public void Dispose()
+  {
+    this.Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+}

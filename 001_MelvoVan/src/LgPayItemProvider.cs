@@ -1,0 +1,89 @@
+using global::System;
+
+internal class LgPayItemUniqueIDImpl : ILgDPUniqueID
+{
+  private int _id;
+
+  public LgPayItemUniqueIDImpl() => this._id = 0;
+
+  public virtual int GetID() => this._id;
+
+  public void SetID(int id) => this._id = id;
+
+  /// <summary>
+  /// Pay item IDs report "Company" as their provider name.
+  /// </summary>
+  public virtual string GetProviderName() => "Company";
+}
+
+internal partial class LgPayItemProviderImpl : LgPayItemProvider, global::System.IDisposable
+{
+  private unsafe CLxDatabase* _database;
+  private unsafe CLxRecordset* _recordSet;
+
+  public unsafe LgPayItemProviderImpl(CLxDatabase* database)
+  {
+    this._database = database;
+    this._recordSet = null;
+  }
+
+  public virtual unsafe bool IsOpen()
+  {
+    CLxRecordset* recordSet = this._recordSet;
+    return recordSet != null && NativeRecordset.IsOpen(recordSet) != 0;
+  }
+
+  /// <summary>
+  /// Lookup by ID is not offered; this always returns null. Use GetRelated instead.
+  /// </summary>
+  public virtual ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID) => null;
+
+  /// <summary>
+  /// Without a date argument, this forwards 31 Dec 2199 as the date.
+  /// </summary>
+  public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
+  {
+    DateTime maxDate = new DateTime(2199, 12, 31);
+    return this.GetRelated(parentID, maxDate);
+  }
+
+  public virtual unsafe ILgAbstractDPItem Current()
+  {
+    LgPayItemContainer payItemContainer = new LgPayItemContainer();
+    payItemContainer.SetRecordset(this._recordSet);
+    return new PayItem(payItemContainer);
+  }
+
+  /// <summary>
+  /// True after any move, even onto EOF; false only when already at EOF.
+  /// </summary>
+  public virtual unsafe bool Next()
+  {
+    if (NativeRecordset.IsEOF(this._recordSet) != 0)
+      return false;
+    NativeRecordset.MoveNext(this._recordSet);
+    return true;
+  }
+
+  public virtual unsafe bool HasMoreData() => NativeRecordset.IsEOF(this._recordSet) == 0;
+
+  /// <summary>
+  /// Selects every LG_ABRECH row under alias "a", with no WHERE clause or ordering.
+  /// </summary>
+  private string GetBaseQuery()
+  {
+    return "SELECT a.lLohnKey, a.ulBasis, a.uiArt, a.szName, a.LGdmpfBetrag, a.EZdmpfBetrag, a.GWVdmpfBetrag, a.StfdmpfBetrag, a.dmpfBetrag, a.bShowObenInLohnAbrec, a.bShowUntenInLohnAbre, a.bNettoLohn, a.iWaehrung, a.iKuerzung, a.dmpfVollGehalt, a.bIsBezug, a.dStdZahl, a.dmpfStdSatz, a.bProzZuschlag, a.prozZuschlag, a.bSV_Pflicht, a.bGehalt, a.bTax_0AN1AG, a.iSFNZuschlag, a.bBruttoZurechnung FROM LG_ABRECH a";
+  }
+
+  protected virtual void Dispose(bool d)
+  {
+    if (d)
+      this.ReleaseResources();
+  }
+
+  public void Dispose()
+  {
+    this.Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+}

@@ -1,0 +1,9 @@
+namespace LgProObjectModel
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class Class1
+    {
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Data;
+using System.Xml.Serialization;
+
+using Interface;
+using ObjectModel;
+
+
+
+namespace MelvoVan
+{
+	partial class LgBranchOfficeHealthInsuranceRefundProviderImpl : LgBranchOfficeHealthInsuranceRefundProvider
+	{
+		private CLxDatabase _database;
+
+		private DataView _dtvTable;
+		/// <summary>
+		/// Index of the current row in _dtvTable. It runs from 0 up to Count, and Count means past
+		/// the last row.
+		/// </summary>
+		private int _lRecordPtr;
+
+		public LgBranchOfficeHealthInsuranceRefundProviderImpl(CLxDatabase database) 
+		{
+			_database = database;
+			_dtvTable = null;
+			_lRecordPtr = 0;
+		}
+
+		public virtual bool IsOpen()
+		{
+			// Open only means a view has been assigned, so an empty view still counts as open.
+			return _dtvTable == null ? false : true;
+		}
+
+		public virtual ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID)
+		{
+			return null;
+		}
+
+		public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
+		{
+			return null;
+		}
+
+		public virtual ILgAbstractDPItem Current()
+		{
+			LgBranchOfficeHealthInsuranceRefundContainer data = new LgBranchOfficeHealthInsuranceRefundContainer();
+			data.SetRecordset(_dtvTable, _lRecordPtr);
+			return new BranchOfficeHealthInsuranceRefund(data);
+		}
+
+		/// <summary>
+		/// Advances one row and stops at Count. With 3 rows the pointer moves 0, 1, 2, 3, and the
+		/// fourth call returns false. Requires _dtvTable to be set.
+		/// </summary>
+		public virtual bool Next()
+		{
+			int lIdx = _lRecordPtr;
+			if (lIdx >= this._dtvTable.Count) {
+				return false;
+			}
+			this._lRecordPtr = lIdx+1;
+			return true;
+		}
+
+
+		public virtual bool HasMoreData()
+		{
+			return _lRecordPtr < _dtvTable.Count;
+		}
+
+		/// <summary>
+		/// Looks up the fund number of the contribution account, then delegates to the two-number
+		/// overload. The helper provider is disposed before delegating.
+		/// </summary>
+		public virtual ILgAbstractDPItem EnumerateRelatedBranchOfficeHealthInsuranceRefundRates(Int32 lBeitrKtoNr)
+		{
+			LgBranchOfficeHealthInsuranceProviderImpl hiBeitrKontoProvider = new LgBranchOfficeHealthInsuranceProviderImpl(_database);
+			BranchOfficeHealthInsurance hiBeitrKonto = (BranchOfficeHealthInsurance)hiBeitrKontoProvider.GetItemByID(lBeitrKtoNr);
+			Int32 lKasseNr = hiBeitrKonto.GetHealthInsuranceInformation().GetKasseNr();
+			hiBeitrKontoProvider.Dispose();
+			return	EnumerateRelatedBranchOfficeHealthInsuranceRefundRates(lBeitrKtoNr, lKasseNr);
+		}
+
+		/// <summary>
+		/// Maps refund slots 0 to 4 to their columns. Slot 3, and any index outside 0 to 4, yields
+		/// 0 without reading a column. The cast throws InvalidCastException if a cell holds DBNull
+		/// or a non-double value.
+		/// </summary>
+		private double U1Erstattung(DataRowView dtr, short iESatzNr)
+		{
+			switch (iESatzNr) {
+				case 0: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU1Erstattung1];
+				case 1: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU1Erstattung2];
+				case 2: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU1Erstattung3];
+				case 3: return 0;
+				case 4: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU1Erstattung4];
+				default: return 0;
+			}
+		}
+
+		private double U1ErstattungProzSatz(DataRowView dtr, short iESatzNr)
+		{
+			switch (iESatzNr) {
+				case 0: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU1Satz1];
+				case 1: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU1Satz2];
+				case 2: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU1Satz3];
+				case 3: return 0;
+				case 4: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU1Satz4];
+				default: return 0;
+			}
+		}
+
+
+		/// <summary>
+		/// U2 has only three slots, so any other index yields 0.
+		/// </summary>
+		private double U2Erstattung(DataRowView dtr, short iESatzNr)
+		{
+			switch (iESatzNr) {
+				case 0: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU2Erstattung1];
+				case 1: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU2Erstattung2];
+				case 2: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU2Erstattung3];
+				default: return 0; 
+			}
+		}
+
+		private double U2ErstattungProzSatz(DataRowView dtr, short iESatzNr)
+		{
+			switch (iESatzNr) {
+				case 0: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU2Satz1];
+				case 1: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU2Satz2];
+				case 2: return (double)dtr[LgRawTablesFields.KassenUmlColNameProzU2Satz3];
+				default: return 0; 
+			}
+		}
+
+
+	}
+
+
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Xml.Serialization;
+
+using Interface;
+using ObjectModel;
+
+namespace MelvoVan
+{
+	/// <summary>
+	/// Unique ID for a company item; it holds 0 until SetID assigns one.
+	/// </summary>
+	class LgCompanyUniqueIDImpl : ILgDPUniqueID
+	{
+		private Int32 _id;
+
+		public LgCompanyUniqueIDImpl()
+		{
+			_id = 0;
+		}
+
+		public virtual Int32 GetID()
+		{
+			return _id;
+		}
+
+		public void SetID(Int32 id)
+		{
+			_id = id;
+		}
+
+		public virtual String GetProviderName() 
+		{
+			return "Company";
+		}
+	}
+}

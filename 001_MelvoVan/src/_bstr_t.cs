@@ -1,0 +1,33 @@
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+internal unsafe struct _bstr_t
+{
+    /// <summary>
+    /// Copies the 4-byte handle from p into d. When the handle is non-zero, it increments the
+    /// counter 8 bytes past it, so the two copies share ownership.
+    /// </summary>
+    public static void bhw(_bstr_t* @d, _bstr_t* @p)
+    {
+        int data = *(int*)@p;
+        *(int*)@d = data;
+        if (data != 0)
+        {
+            Module1.InterlockedIncrement(data + 8);
+        }
+    }
+
+    /// <summary>
+    /// Passes a non-zero handle to Module1.bcd and then clears the field to zero, so a second call
+    /// does nothing. A zero handle is skipped.
+    /// </summary>
+    public static void bhx(_bstr_t* @d)
+    {
+        uint @p = (uint)*(int*)@d;
+        if (@p != 0U)
+        {
+            Module1.bcd(@p);
+            *(int*)@d = 0;
+        }
+    }
+}

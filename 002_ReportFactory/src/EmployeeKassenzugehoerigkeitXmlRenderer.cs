@@ -1,0 +1,265 @@
+using System;
+
+/// <summary>
+/// Renders the fund-membership report: for each insurance branch it writes one employee block under
+/// the branch office and fund node, but only for funds accepted by IsKasseWanted.
+/// </summary>
+public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnungXmlRendererBase
+{
+    public bool _isWorstHackEverSwitchedOn;
+    public ILgDPFactory _factory;
+
+    public EmployeeKassenzugehoerigkeitXmlRenderer(
+        EmployeeBAXmlRendererMode rendererMode,
+        bool istVereinfachtesSchaetzverfahren, 
+        System.Collections.Generic.List<int> kassenIds,
+        System.DateTime dateAbrech, 
+        int knappschaftId, 
+        BranchOfficeXmlRenderer branchOfficeRenderer,
+        HealthInsuranceXmlRenderer healthInsuranceRenderer,
+        LgEmployeeWageTypeProvider wageTypeProvider) :
+        base(
+            rendererMode,
+            istVereinfachtesSchaetzverfahren,
+            kassenIds,
+            dateAbrech,
+            knappschaftId,
+            branchOfficeRenderer, 
+            healthInsuranceRenderer, 
+            wageTypeProvider)
+    {
+        _isWorstHackEverSwitchedOn = false;
+    }
+
+	/// <summary>
+	/// Employees with a negative personenGruppe produce no output at all; zero and above go through
+	/// the running-pay rendering.
+	/// </summary>
+	public override void Render(EmployeeHealthInsuranceMonth employeeValues, BlockTypeEnum blockType, XmlEasyNodeContainer xmlNode)
+	{
+		if (0 <= employeeValues.personenGruppe)
+		{
+			RenderLaufendeBezuege(employeeValues, blockType, xmlNode);
+		}
+	}
+	/// <summary>
+	/// A health block is written only when IsKvBlockNeeded accepts the key and group and the health
+	/// fund is wanted; otherwise nothing is added under xmlNode.
+	/// </summary>
+	public override void AddKvLaufend(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, XmlEasyNodeContainer xmlNode)
+	{
+		HealthInsuranceBeitragValues healthInsuranceBeitragValues = null;
+		if (IsKvBlockNeeded(employeeValues.kvKey, employeeValues.personenGruppe))
+		{
+			int kvKasse = employeeValues.kvKasse;
+			using (ExactFloat family = new ExactFloat(employeeValues.kvBrutto))
+			{
+				if (IsKasseWanted(kvKasse))
+				{
+					// The branch office and fund nodes come first so the employee block is
+					// attached beneath them.
+					XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, kvKasse, xmlNode);
+					BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
+					ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+					ExactFloat excessBrutto = new ExactFloat(0.0);
+					ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
+					// The block is filled from entgelt with zero excess pay and the SFN surcharge
+					// amount; the same arguments are passed by every branch below, so the branches
+					// differ only in which fund id they use.
+					RenderEmployeeBlock(employeeValues, cache, blockType, kvKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+					// These values are built and disposed within this scope and are not handed on;
+					// a blockFehler of TERM_5008 additionally sets atzFehler.
+					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+					{
+						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
+						if (BlockFehlerEnum.TERM_5008 == blockFehler)
+						{
+							healthInsuranceBeitragValues.atzFehler = true;
+						}
+					}
+				}
+			}
+		}
+	}
+	public override void AddRvLaufend(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, XmlEasyNodeContainer xmlNode)
+	{
+		HealthInsuranceBeitragValues healthInsuranceBeitragValues = null;
+		int personenGruppe = employeeValues.personenGruppe;
+		RVKeyEnum rVKeyEnum = employeeValues.rvKey;
+		// Pension keys 0 and 7 skip the block unless the person group is 110, which always gets a
+		// pension block.
+		if ((rVKeyEnum == (RVKeyEnum)0 || rVKeyEnum == (RVKeyEnum)7) && personenGruppe != 110)
+		{
+			return;
+		}
+		int rvKasse = employeeValues.rvKasse;
+		using (ExactFloat family = new ExactFloat(employeeValues.rvBrutto))
+		{
+			if (IsKasseWanted(rvKasse))
+			{
+				XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, rvKasse, xmlNode);
+				BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
+				ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+				ExactFloat excessBrutto = new ExactFloat(0.0);
+				ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
+				RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+				using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+				{
+					healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
+					if (BlockFehlerEnum.TERM_5008 == blockFehler)
+					{
+						healthInsuranceBeitragValues.atzFehler = true;
+					}
+				}
+			}
+		}
+	}
+	/// <summary>
+	/// Unemployment blocks are written for any non-zero key, and always for person group 110.
+	/// </summary>
+	public override void AddAvLaufend(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, XmlEasyNodeContainer xmlNode)
+	{
+		HealthInsuranceBeitragValues healthInsuranceBeitragValues = null;
+		int personenGruppe = employeeValues.personenGruppe;
+		AVKeyEnum aVKeyEnum = employeeValues.avKey;
+		if (aVKeyEnum != 0 || personenGruppe == 110)
+		{
+			int avKasse = employeeValues.avKasse;
+			using (ExactFloat family = new ExactFloat(employeeValues.avBrutto))
+			{
+				if (IsKasseWanted(avKasse))
+				{
+					XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, avKasse, xmlNode);
+					BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
+					ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+					ExactFloat excessBrutto = new ExactFloat(0.0);
+					ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
+					RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+					{
+						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
+						if (BlockFehlerEnum.TERM_5008 == blockFehler)
+						{
+							healthInsuranceBeitragValues.atzFehler = true;
+						}
+					}
+				}
+			}
+		}
+	}
+	public override void AddPvLaufend(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, XmlEasyNodeContainer xmlNode)
+	{
+		HealthInsuranceBeitragValues healthInsuranceBeitragValues = null;
+		int personenGruppe = employeeValues.personenGruppe;
+		PVKeyEnum pVKeyEnum = employeeValues.pvKey;
+		// Care keys 0, 9, 16 and 10 mean no care block, except for person group 110.
+		if ((pVKeyEnum != (PVKeyEnum)0 && pVKeyEnum != (PVKeyEnum)9 && pVKeyEnum != (PVKeyEnum)16 && pVKeyEnum != (PVKeyEnum)10) || personenGruppe == 110)
+		{
+			int pvKasse = employeeValues.pvKasse;
+			using (ExactFloat family = new ExactFloat(employeeValues.pvBrutto))
+			{
+				if (IsKasseWanted(pvKasse))
+				{
+					XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, pvKasse, xmlNode);
+					BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
+					ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+					ExactFloat excessBrutto = new ExactFloat(0.0);
+					ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
+					RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+					{
+						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
+						if (BlockFehlerEnum.TERM_5008 == blockFehler)
+						{
+							healthInsuranceBeitragValues.atzFehler = true;
+						}
+					}
+				}
+			}
+		}
+	}
+	/// <summary>
+	/// U1 is rendered if the employer is liable, if a U1 amount exists, or if a refund exists with
+	/// the gross-wage refund type; a refund of any other type alone does not trigger the block.
+	/// </summary>
+	public override void AddU1Laufend(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, XmlEasyNodeContainer xmlNode)
+	{
+		HealthInsuranceBeitragValues healthInsuranceBeitragValues = null;
+		if (employeeValues.u1Pflicht || !employeeValues.u1.IsZero() || (!employeeValues.aagErstattung.IsZero() && AagErstattungArt.AAG_ERSTATTUNGSART_BRUTTOLOHNZAHLUNGEN == employeeValues.aagErstattungsArt))
+		{
+			int umlageKasse = employeeValues.umlageKasse;
+			using (ExactFloat family = new ExactFloat(employeeValues.umlageBrutto))
+			{
+				if (IsKasseWanted(umlageKasse))
+				{
+					XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, umlageKasse, xmlNode);
+					BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
+					ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+					ExactFloat excessBrutto = new ExactFloat(0.0);
+					ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
+					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+					{
+						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
+						if (BlockFehlerEnum.TERM_5008 == blockFehler)
+						{
+							healthInsuranceBeitragValues.atzFehler = true;
+						}
+						// The refund is copied only for the gross-wage refund type, matching the
+						// condition above.
+						healthInsuranceBeitragValues.u1.op_Assign(employeeValues.u1);
+						if (AagErstattungArt.AAG_ERSTATTUNGSART_BRUTTOLOHNZAHLUNGEN == employeeValues.aagErstattungsArt)
+						{
+							healthInsuranceBeitragValues.aagErstattung.op_Assign(employeeValues.aagErstattung);
+						}
+					}
+				}
+			}
+		}
+	}
+	/// <summary>
+	/// U2 uses the same levy fund and gross as U1; liability or a non-zero U2 amount triggers it.
+	/// </summary>
+	public override void AddU2Laufend(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, XmlEasyNodeContainer xmlNode)
+	{
+		HealthInsuranceBeitragValues healthInsuranceBeitragValues = null;
+		if (employeeValues.u2Pflicht || !employeeValues.u2.IsZero())
+		{
+			int umlageKasse = employeeValues.umlageKasse;
+			using (ExactFloat family = new ExactFloat(employeeValues.umlageBrutto))
+			{
+				if (IsKasseWanted(umlageKasse))
+				{
+					XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, umlageKasse, xmlNode);
+					BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
+					ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+					ExactFloat excessBrutto = new ExactFloat(0.0);
+					ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
+					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+					{
+						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
+						if (BlockFehlerEnum.TERM_5008 == blockFehler)
+						{
+							healthInsuranceBeitragValues.atzFehler = true;
+						}
+						healthInsuranceBeitragValues.u2.op_Assign(employeeValues.u2);
+					}
+				}
+			}
+		}
+	}
+
+    /// <summary>
+    /// Holds no resources of its own; both paths defer to the base class.
+    /// </summary>
+    protected override void Dispose(bool disposing)
+    {
+        if (!disposing)
+        {
+            base.Dispose(false);
+            return;
+        }
+        base.Dispose(true);
+    }
+}

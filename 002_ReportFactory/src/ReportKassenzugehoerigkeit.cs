@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgPrintMethods
+{
+    private unsafe CXMLEasyDoc* xmlDoc;
+    private XmlEasyNodeContainer xmlRoot;
+    private LgEmployeeProvider employeeProvider;
+    private EmployeeKassenzugehoerigkeitXmlRenderer employeeRenderer;
+    private System.Threading.ManualResetEvent threadInitialized;
+
+    /// <summary>
+    /// Collects each employee id once over the report month's history; the list keeps first-seen
+    /// order and drops duplicates.
+    /// </summary>
+    List<int> GetAllEmployeeIds(ILgDPFactory factory, DateTime reportDate, DateTime viewDate)
+    {
+        List<int> allEmployees = new List<int>();
+        using (LgAllEmployeesProvider provider = (LgAllEmployeesProvider)factory.CreateProvider("AllEmployees", (short)reportDate.Year))
+        {
+            // The provider year is the report year cast to short.
+            LgHealthInsuranceProvider provHi = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", (short)reportDate.Year);
+            provider.EnumerateEmployeeHistory(reportDate, reportDate, viewDate);
+
+            if (provider.HasMoreData())
+            {
+                do
+                {
+                    int lMAID = ((Employee)provider.Current()).GetBaseInformation().GetMitarbeiter();
+                    if (!allEmployees.Contains(lMAID))
+                        allEmployees.Add(lMAID);
+                    provider.Next();
+                } while (provider.HasMoreData());
+            }
+        }
+
+        return allEmployees;
+    }
+    /// <summary>
+    /// Person group 110 always needs a health fund; contribution groups 0, 9, 15 and -1 need none,
+    /// every other group does.
+    /// </summary>
+    private bool IsKVKasseNeeded(int lPGS, int lBeitrGrp)
+    {
+        if (110 == lPGS)
+            return true;
+
+        switch (lBeitrGrp)
+        {
+            case 0:
+            case 9:
+            case 15:
+            case -1:
+                break;
+            default:
+                return true;
+        }
+
+        return false;
+    }
+    /// <summary>
+    /// Person group 110 always needs the fund; otherwise any group other than 0 and -1 does.
+    /// Pension uses the same rule.
+    /// </summary>
+    private bool IsAVKasseNeeded(int lPGS, int lBeitrGrp)
+    {
+        if (110 == lPGS)
+            return true;
+
+        if ((0 != lBeitrGrp) && (-1 != lBeitrGrp))
+            return true;
+
+        return false;
+    }
+    /// <summary>
+    /// Like the health rule, but the exempt care groups are 0, 9, 10 and -1.
+    /// </summary>
+    private bool IsPVKasseNeeded(int lPGS, int lBeitrGrp)
+    {
+        if (110 == lPGS)
+            return true;
+
+        switch (lBeitrGrp)
+        {
+            case 0:
+            case 9:
+            case 10:
+            case -1:
+                break;
+            default:
+                return true;
+        }
+
+
+        return false;
+    }
+    private bool IsRVKasseNeeded(int lPGS, int lBeitrGrp)
+    {
+        if (110 == lPGS)
+            return true;
+
+        if ((0 != lBeitrGrp) && (-1 != lBeitrGrp))
+            return true;
+
+        return false;
+    }
+
+    public unsafe ReportKassenzugehoerigkeit()
+    {
+        xmlDoc = null;
+        xmlRoot = null;
+        employeeProvider = null;
+        employeeRenderer = null;
+        // Starts unsignalled.
+        threadInitialized = new System.Threading.ManualResetEvent(false);
+    }
+
+    /// <summary>
+    /// Frees the native document and the employee provider; both fields are set to null afterwards,
+    /// so repeated calls do nothing.
+    /// </summary>
+    unsafe void FinishXMLDocGeneration()
+    {
+        CXMLEasyDoc* num = this.xmlDoc;
+        if (null != num)
+        {
+            CXMLEasyDoc* num2 = num;
+            Module1.cgg(num2);
+            Module1.delete((void*)num2);
+        }
+        this.xmlDoc = null;
+        LgEmployeeProvider lgEmployeeProvider = this.employeeProvider;
+        if (null != (object)lgEmployeeProvider)
+        {
+            IDisposable disposable = lgEmployeeProvider as IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+        }
+        this.employeeProvider = null;
+    }
+
+    /// <summary>
+    /// Both paths release the native document before the base class is disposed, and the finally
+    /// ensures the base runs even if that cleanup throws.
+    /// </summary>
+    protected override void Dispose(bool disposing)
+    {
+        if (!disposing)
+        {
+            try
+            {
+                FinishXMLDocGeneration();
+            }
+            finally
+            {
+                base.Dispose(false);
+            }
+            return;
+        }
+        
+        try
+        {
+            FinishXMLDocGeneration();
+        }
+        finally
+        {
+            base.Dispose(true);
+        }
+    }
+}

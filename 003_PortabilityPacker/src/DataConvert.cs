@@ -1,0 +1,5 @@
+/// <summary>
+/// Has no members in this form.
+/// </summary>
+internal class DataConvert {
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace PortabilityPacker
+{
+	/// <summary>
+	/// Summary description for ReportPersonalstammblatt.
+	/// </summary>
+	public class ReportPersonalstammblatt: ILgPrintMethods, IDisposable
+	{
+#region "Deklarationen und Konstruktor/Destruktor"
+
+		/// <summary>
+		/// ReportDate
+		/// </summary>		
+		protected DateTime _dateReport;
+		/// <summary>
+		/// DateAnpassung contains the prior date depend on history preference. Has same date if no history enabled.
+		/// </summary>
+		protected DateTime _dateHistory;
+		/// <summary>
+		/// DateCompanyBegin contains begin of an employee entry. This date is only used for Personalstammblatt.
+		/// </summary>
+		protected DateTime _dateCompanyBegin;
+		/// <summary>
+		/// Destination XML Document
+		/// </summary>
+		protected unsafe CXMLEasyDoc* _xmlDoc;
+		/// <summary>
+		/// Event to indicate init thead of TLgOutput is succesfully finished.
+		/// </summary>
+		protected System.Threading.ManualResetEvent _threadInitialized;
+
+		/// <summary>
+		/// Path for XML test
+		/// </summary>
+		protected string  _pathAutoTestsXml;
+		/// <summary>
+		/// local data provider factory
+		/// </summary>
+		private ILgDPFactory _factory;
+
+		/// <summary>
+		/// local data provider for company
+		/// </summary>
+		private LgCompanyProvider _providerCompany;
+		/// <summary>
+		/// local data provider for branch office
+		/// </summary>
+		private LgBranchOfficeProvider _providerBranchOffice;
+		/// <summary>
+		/// local data provider for employee
+		/// </summary>
+		private LgEmployeeProvider _providerEmployee;
+		/// <summary>
+		/// local data provider for BuLa		
+		/// </summary>
+		private LgBuLaProvider _providerBuLa;
+		/// <summary>
+		/// local data provider for employee department
+		/// </summary>
+		private LgEmployeeDepartmentProvider _providerEmployeeDepartment;
+		/// <summary>
+		/// local data provider for employee cost center
+		/// </summary>
+		private LgEmployeeCostCenterProvider _providerEmployeeCostCenter;
+		/// <summary>
+		/// local data provider for employee health insurance
+		/// </summary>
+		private LgHealthInsuranceProvider _providerHealthInsuranceU1U2;
+		/// <summary>
+		/// One provider per insurance branch, KV, RV, AV and PV, next to the U1/U2 one, so each can
+		/// hold its own current record.
+		/// </summary>
+		private LgHealthInsuranceProvider _providerHealthInsuranceKV;
+		private LgHealthInsuranceProvider _providerHealthInsuranceRV;
+		private LgHealthInsuranceProvider _providerHealthInsuranceAV;
+		private LgHealthInsuranceProvider _providerHealthInsurancePV;
+		/// <summary>
+		/// local data provider for employee pay items
+		/// </summary>
+		private LgPayItemProvider _providerPayItem; 
+		/// <summary>
+		/// local data provider for employee bav
+		/// </summary>
+		private LgBAVProvider _providerBAV; 
+
+		/// <summary>
+		/// Report Value information
+		/// </summary>
+		private Employee _dpitemEmployee;
+		private CompanyBasicItem _itemCompanyBasic;
+		private EmployeeBasicItem _itemEmployeeBasic;
+		private BranchOfficeBasicItem _itemBranchOfficeBasic;
+		private Monatswerte _itemMonatswerte;
+		private IncomeTaxItem _itemIncomeTax;
+		private SocialInsuranceItem _itemSocialInsurance;
+		private EmployeeDepartmentItem _itemEmployeeDepartment;
+		private EmployeeCostCenterItem _itemEmployeeCostCenter;
+		/// <summary>
+		/// Each insurance item matches the provider of the same suffix above.
+		/// </summary>
+		private HealthInsuranceBasicItem _itemHealthInsuranceU1U2;
+		private HealthInsuranceBasicItem _itemHealthInsuranceKV;
+		private HealthInsuranceBasicItem _itemHealthInsuranceRV;
+		private HealthInsuranceBasicItem _itemHealthInsuranceAV;
+		private HealthInsuranceBasicItem _itemHealthInsurancePV;
+		private PayItemBasicItem _itemPayItemBasic;
+		private BAVBasicItem _itemBAVBasic;
+
+		/// <summary>
+		/// Closes and deletes the XMLEasyDoc.
+		/// </summary>
+		private void DestroyXmlDoc()
+		{
+			unsafe
+			{
+				// Reads the field once so the null test and the release use the same pointer.
+				CXMLEasyDoc* objXMLDoc = _xmlDoc;		
+				if (objXMLDoc != null)
+				{
+					// Close comes before delete so the document is finished while the native
+					// object is still alive.
+					objXMLDoc->Close();
+					Module1.delete(objXMLDoc);
+				}
+			}
+		}
+
+#endregion "Deklarationen und Konstruktor/Destruktor"
+
+
+		private void ValidateReportName(string nameReport) 
+		{
+			// Ordinal, case-insensitive check against "Personalstammblatt"; the result is not used
+			// and nothing is thrown.
+			bool isNameValid = String.Compare(nameReport, "Personalstammblatt", StringComparison.OrdinalIgnoreCase) == 0;
+		}
+
+#region "IDisposable Support"
+		/// <summary>
+		/// The native document is released only when disposing is true.
+		/// </summary>
+		protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing) 
+		{
+			if (disposing) 
+			{
+				unsafe
+				{
+					// The field keeps its value after delete, so calling Dispose twice would
+					// delete the same pointer again.
+					CXMLEasyDoc* objXMLDoc = _xmlDoc;		
+					if (objXMLDoc != null)
+					{
+						objXMLDoc->Close();
+						Module1.delete(objXMLDoc);
+					}
+				}
+			}
+		}
+
+	    public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		#endregion
+	}
+}

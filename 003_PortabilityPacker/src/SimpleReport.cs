@@ -1,0 +1,51 @@
+using System;
+using ExactFloat_METHODS;
+using XMLEasyDoc_METHODS;
+
+using LgStdObjectModel;
+
+public class SimpleReport : ILgPrintMethods, IDisposable
+{
+  private unsafe XMLEasyDoc_METHODS.CXMLEasyDoc* _xmlDoc;
+
+  public unsafe SimpleReport()
+  {
+    var ptr = (XMLEasyDoc_METHODS.CXMLEasyDoc*)XMLEasyDoc_METHODS.Module1.@new(40u);
+    try {
+      _xmlDoc = (ptr != null) ? XMLEasyDoc_METHODS.Module1.bvr(ptr) : null;
+    } catch {
+      XMLEasyDoc_METHODS.Module1.delete(ptr);
+      throw;
+    }
+  }
+
+  private unsafe void ReleaseXmlDoc()
+  {
+    var xmlDoc = _xmlDoc;
+    if (xmlDoc != null) {
+      XMLEasyDoc_METHODS.Module1.bvq(xmlDoc);
+      XMLEasyDoc_METHODS.Module1.delete(xmlDoc);
+    }
+  }
+
+  /// <summary>
+  /// Native memory is freed only when disposing; with no finalizer, an undisposed report keeps its
+  /// document. _xmlDoc is not cleared, so a second Dispose call would free it again.
+  /// </summary>
+  protected virtual unsafe void Dispose(bool isDisposing)
+  {
+    if (isDisposing) {
+      var xmlDoc = _xmlDoc;
+      if (xmlDoc != null) {
+          XMLEasyDoc_METHODS.Module1.bvq(xmlDoc);
+          XMLEasyDoc_METHODS.Module1.delete(xmlDoc);
+      }
+    }
+  }
+
+  public void Dispose()
+  {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+}
