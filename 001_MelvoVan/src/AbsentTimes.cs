@@ -1,9 +1,6 @@
-using FehlzeitenNsp;
-using LgCommonContainer;
-using LgHelper;
-using LgUnitConversion;
 using System;
 using System.Runtime.InteropServices;
+using LgObjectModel.LGDataContainer;
 
 internal partial class LgAbsentTimesProviderImpl : LgAbsentTimesProvider, IDisposable
 {
@@ -62,6 +59,15 @@ internal partial class LgAbsentTimesProviderImpl : LgAbsentTimesProvider, IDispo
     public virtual unsafe bool HasMoreData()
     {
         return (byte)((this._recordSet->atEof() == 0) ? 1 : 0) != 0;
+    }
+
+    private unsafe void ReleaseProvider()
+    {
+        if (this._recordSet != null)
+        {
+            Module1.bdg(this._recordSet);
+            this._recordSet = null;
+        }
     }
 
     /// <summary>

@@ -1,7 +1,6 @@
-using LgCommonContainer;
-using LgHelper;
 using System;
 using System.Runtime.InteropServices;
+using LgProObjectModel;
 
 public class EmploymentPeriods : IDisposable
 {

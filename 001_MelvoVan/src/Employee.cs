@@ -1,4 +1,5 @@
 using System;
+using LgProObjectModel;
 
 public class Employee : ILgAbstractDPItem, IDisposable
 {

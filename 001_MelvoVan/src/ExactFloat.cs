@@ -60,6 +60,16 @@ public class ExactFloat : IDisposable
 		result = value;
 	}
 
+	public static ExactFloat operator +(ExactFloat ef1, ExactFloat ef2)
+	{
+		return new ExactFloat(ef1._double + ef2._double);
+	}
+
+	public static ExactFloat operator -(ExactFloat ef1, ExactFloat ef2)
+	{
+		return new ExactFloat(ef1._double - ef2._double);
+	}
+
 	public static bool operator <(ExactFloat ef1, double d)
 	{
 		return ef1._double < d;
@@ -130,6 +140,16 @@ public class ExactFloat : IDisposable
 	}
 
 	public void op_Assign(ExactFloat ef)
+	{
+		_double = ef._double;
+	}
+
+	public void Assign(double d)
+	{
+		_double = d;
+	}
+
+	public void Assign(ExactFloat ef)
 	{
 		_double = ef._double;
 	}

@@ -1,5 +1,7 @@
 using System;
 using ATL;
+using LgProObjectModel;
+using MelvoVan;
 
 /// <summary>
 /// Base data object whose getters return neutral defaults: zero, empty string, default DateTime,
@@ -242,7 +244,7 @@ public class ILgDataObject
     /// </summary>
     public virtual SocialInsuranceNoType Get_SocialInsuranceNoType(string @d)
     {
-        return new SocialInsuranceNoType(null);
+        return new SocialInsuranceNoType((ILgDataObject)null);
     }
 
     /// <summary>

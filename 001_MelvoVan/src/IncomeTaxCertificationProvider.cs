@@ -98,6 +98,18 @@ internal partial class LgIncomeTaxCertificationProviderImpl : LgIncomeTaxCertifi
         }
     }
 
+    private void ReleaseResources()
+    {
+        unsafe
+        {
+            if (_recordSet != null)
+            {
+                Module1.bdg(_recordSet);
+                _recordSet = null;
+            }
+        }
+    }
+
     protected virtual void Dispose(bool disposing)
     {
         // Resources are released only on an explicit Dispose. The finalizer path does nothing

@@ -24,6 +24,15 @@ internal partial class LgBnPoolProviderImpl : LgBnPoolProvider, IDisposable
         _database = null;
     }
 
+    private unsafe void Free()
+    {
+        if (_recordSet != null)
+        {
+            Module1.bdg(_recordSet);
+            _recordSet = null;
+        }
+    }
+
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool IsOpen()
     {
@@ -35,6 +44,11 @@ internal partial class LgBnPoolProviderImpl : LgBnPoolProvider, IDisposable
     {
         // Forwards to the three-argument overload with 0 as the last argument.
         EnumerateBnPool(date, type, 0);
+    }
+
+    public virtual void EnumerateBnPool(DateTime date, BnPoolTypeEnum type, int lID)
+    {
+        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
     }
 
     /// <summary>

@@ -100,6 +100,11 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
         return GetItemByID(itemID.GetID());
     }
 
+    public virtual ILgAbstractDPItem GetItemByID(int lID)
+    {
+        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+    }
+
     // retrieve data for related provider
     public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
     {

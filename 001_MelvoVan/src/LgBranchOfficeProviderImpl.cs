@@ -93,6 +93,18 @@ internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDis
         return GetItemByID(itemID.GetID());
     }
 
+    public virtual ILgAbstractDPItem GetItemByID(int lID)
+    {
+        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+    }
+
+    // retrieve data for related provider
+    public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
+    {
+        // For this provider, related lookup always returns null.
+        return null;
+    }
+
     // retrieve information about actual data
     public virtual ILgAbstractDPItem Current()
     {

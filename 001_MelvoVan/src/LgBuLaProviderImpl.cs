@@ -137,6 +137,11 @@ internal class LgBuLaProviderImpl : LgBuLaProvider, IDisposable
         }
     }
 
+    public virtual void EnumerateBuLaHistory(int lBundesland, DateTime dateAbrech)
+    {
+        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+    }
+
     #endregion
 
     #region member

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using LgObjectModel.LGDataContainer;
 
 /// <summary>
 /// The ID stays 0 until SetID is called. The provider name is always Employee.
@@ -119,6 +120,30 @@ internal partial class LgEmployeeProviderImpl : LgEmployeeProvider, IDisposable
     public virtual Dictionary<int, MA> GetExitsList(ValueType dateAbrech)
     {
         return GetEintritteAustritteList(dateAbrech, false);
+    }
+
+    public virtual ILgAbstractDPItem GetByDate(int mitarbeiterID, DateTime dateAbrech, DateTime dateWritten)
+    {
+        throw new NotImplementedException("Data: the employee providers read their rows");
+    }
+
+    private Dictionary<int, MA> GetEmployeesList(ValueType dateAbrech, string szFilter)
+    {
+        throw new NotImplementedException("Data: the employee providers read their rows");
+    }
+
+    private Dictionary<int, MA> GetEintritteAustritteList(ValueType dateAbrech, bool bEintritte)
+    {
+        throw new NotImplementedException("Data: the employee providers read their rows");
+    }
+
+    private unsafe void ReleaseResources()
+    {
+        if (this._recordSet != null)
+        {
+            Module1.bdg(this._recordSet);
+            this._recordSet = null;
+        }
     }
 
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -53,6 +53,11 @@ internal partial class LgEmployeeWageTypeProviderImpl : LgEmployeeWageTypeProvid
         return GetItemByID((uint)itemID.GetID());
     }
 
+    public virtual ILgAbstractDPItem GetItemByID(uint lID)
+    {
+        throw new NotImplementedException("Data: the employee providers read their rows");
+    }
+
     public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
     {
         return null;
@@ -83,6 +88,15 @@ internal partial class LgEmployeeWageTypeProviderImpl : LgEmployeeWageTypeProvid
     public virtual unsafe bool HasMoreData()
     {
         return 0 == Module1.bdj(_recordSet);
+    }
+
+    private unsafe void ReleaseResources()
+    {
+        if (_recordSet != null)
+        {
+            Module1.bdg(_recordSet);
+            _recordSet = null;
+        }
     }
 
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -58,6 +58,14 @@ internal partial class LgGUVProviderImpl : LgGUVProvider, global::System.IDispos
 
   public virtual unsafe bool HasMoreData() => NativeRecordset.IsEOF(this._recordSet) == 0;
 
+  private unsafe void ReleaseResources()
+  {
+    if (this._recordSet == null)
+      return;
+    Module1.bdg(this._recordSet);
+    this._recordSet = null;
+  }
+
   /// <summary>
   /// Resources are released only from Dispose(), where d is true.
   /// </summary>

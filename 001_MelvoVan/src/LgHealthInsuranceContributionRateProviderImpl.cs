@@ -29,6 +29,16 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
         return GetItemByID(itemID.GetID());
     }
 
+    public virtual ILgAbstractDPItem GetItemByID(int lID)
+    {
+        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+    }
+
+    public virtual void EnumerateHealthInsuranceContributionRates(int lKasseNr)
+    {
+        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+    }
+
     public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
     {
         return null;
@@ -65,6 +75,15 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
         else
             result = false;
         return result;
+    }
+
+    private unsafe void Destroy()
+    {
+        if (_recordSet != null)
+        {
+            Module1.bdg(_recordSet);
+            _recordSet = null;
+        }
     }
 
     public virtual void dispose()

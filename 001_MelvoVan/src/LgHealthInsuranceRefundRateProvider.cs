@@ -44,6 +44,11 @@ internal partial class LgHealthInsuranceRefundRateProviderImpl :
     return this.GetItemByID(itemID.GetID());
   }
 
+  public virtual ILgAbstractDPItem GetItemByID(int lID)
+  {
+    throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+  }
+
   /// <summary>
   /// Refund rates have no parent lookup; this always returns null.
   /// </summary>
@@ -73,6 +78,14 @@ internal partial class LgHealthInsuranceRefundRateProviderImpl :
   }
 
   public virtual unsafe bool HasMoreData() => NativeRecordset.IsEOF(this._recordSet) == 0;
+
+  private unsafe void ReleaseResources()
+  {
+    if (this._recordSet == null)
+      return;
+    Module1.bdg(this._recordSet);
+    this._recordSet = null;
+  }
 
   public virtual void dispose()
   {

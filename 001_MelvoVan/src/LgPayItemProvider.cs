@@ -47,6 +47,11 @@ internal partial class LgPayItemProviderImpl : LgPayItemProvider, global::System
     return this.GetRelated(parentID, maxDate);
   }
 
+  public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID, DateTime maxDate)
+  {
+    throw new NotImplementedException("Data: the employee providers read their rows");
+  }
+
   public virtual unsafe ILgAbstractDPItem Current()
   {
     LgPayItemContainer payItemContainer = new LgPayItemContainer();
@@ -66,6 +71,14 @@ internal partial class LgPayItemProviderImpl : LgPayItemProvider, global::System
   }
 
   public virtual unsafe bool HasMoreData() => NativeRecordset.IsEOF(this._recordSet) == 0;
+
+  private unsafe void ReleaseResources()
+  {
+    if (this._recordSet == null)
+      return;
+    Module1.bdg(this._recordSet);
+    this._recordSet = null;
+  }
 
   /// <summary>
   /// Selects every LG_ABRECH row under alias "a", with no WHERE clause or ordering.

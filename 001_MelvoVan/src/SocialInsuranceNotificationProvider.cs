@@ -1,4 +1,5 @@
 using System;
+using LG_ERP;
 
 /// <summary>
 /// Pairs an int with the provider name "SocialInsuranceNotification". The int is 0 until SetID is
@@ -95,6 +96,23 @@ internal partial class LgSocialInsuranceNotificationProviderImpl : LgSocialInsur
         unsafe
         {
             return (RecordsetFunctions.Eof(_recordSet) == 0);
+        }
+    }
+
+    public virtual void EnumerateSocialInsuranceNotificationHistory(int mitarbeiterID, DateTime abrechDate)
+    {
+        throw new NotImplementedException("Data: the employee providers read their rows");
+    }
+
+    private void ReleaseResources()
+    {
+        unsafe
+        {
+            if (_recordSet != null)
+            {
+                Module1.bdg(_recordSet);
+                _recordSet = null;
+            }
         }
     }
 

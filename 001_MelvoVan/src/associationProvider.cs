@@ -1,8 +1,6 @@
-using LgCommonContainer;
-using LgHelper;
-using LgUnitConversion;
 using System;
 using System.Runtime.InteropServices;
+using LgProObjectModel;
 
 internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider, IDisposable
 {
@@ -30,6 +28,16 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
     {
         // Unwraps the ID and delegates to the overload that takes the raw ID.
         return this.GetItemByID(itemID.GetID());
+    }
+
+    public virtual ILgAbstractDPItem GetItemByID(int lID)
+    {
+        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+    }
+
+    public virtual void EnumerateHealthInsuranceHistory()
+    {
+        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
     }
 
     public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
@@ -129,6 +137,15 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
         // Several address or bank rows per fund give one row per combination. The trailing space
         // lets a clause be appended directly.
         return "SELECT a.lID_Krankenkasse, a.szName, a.szKurzName, a.szBetriebsNr, a.bIsBundesknappschaft, a.iKassenArt, a.szGlobalGuid, a.szNextKasseGuid, a.DatGueltigBis, b.szStrasse, b.szHausnummer, b.szPlz, b.szOrt, b.szAnschriftZusatz, b.szAnsprechPartner, b.szTelefon, c.prozKVG, c.prozKVH, c.prozKVF, c.dBZ_KVOhneAnspruch, c.dBZ_KVOhneAnspruch_Zusatz, c.dBZ_KVMitAnspruch, c.dBZ_KVMitAnspruch_Zusatz, c.dBZ_PV, c.dBZ_PVMitZuschlag, d.lID_Auszahlungsart, d.szBankName, d.szBankOrt, d.szKontoNummer, d.lBLZ FROM LXG_KRANKENKASSE a INNER JOIN LXG_KKASSE_ADRESSE b ON a.lID_Krankenkasse = b.lID_Besitzer INNER JOIN LXG_KKASSE_BANKKONTO d ON a.lID_Krankenkasse = d.lID_Besitzer LEFT OUTER JOIN LXG_KSATZ_BEITRAG c ON a.lID_Krankenkasse = c.lID_Besitzer ";
+    }
+
+    private unsafe void ReleaseProvider()
+    {
+        if (this._recordSet != null)
+        {
+            Module1.bdg(this._recordSet);
+            this._recordSet = null;
+        }
     }
 
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

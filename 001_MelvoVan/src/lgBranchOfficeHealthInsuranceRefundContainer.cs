@@ -1,3 +1,5 @@
+using MelvoVan;
+
 /// <summary>
 /// Reads refund rates from a row of a DataView, not from a recordset pointer. It has no field map,
 /// so every supported name is listed in the switch statements below.

@@ -1,8 +1,10 @@
+using MelvoVan;
+
 /// <summary>
 /// Exposes the company master record, split into base, address and miscellaneous chapters that all
 /// read from this one container.
 /// </summary>
-internal class LgCompanyContainer : ILgDataObject
+internal class LgCompanyContainer : LgFieldMapContainer
 {
     private static FieldMap _fieldMap = null;
     private unsafe CLxRecordset* _mPersRec;
@@ -16,9 +18,9 @@ internal class LgCompanyContainer : ILgDataObject
         _fieldMap.mapToString.Add("HouseNumber", "szHausnummer");
         _fieldMap.mapToString.Add("PostalCode", "szPlz");
         _fieldMap.mapToString.Add("City", "szOrt");
-        // The Bundesland column is read as a long here, while the branch office container reads
-        // the same column as int.
+        // The base information reads Bundesland as a long, the address information as int.
         _fieldMap.mapToLong.Add("Bundesland", "lID_Bundesland");
+        _fieldMap.mapToInt.Add("Bundesland", "lID_Bundesland");
         _fieldMap.mapToLong.Add("Euro1", "lEuro1");
         _fieldMap.mapToLong.Add("Euro2", "lEuro2");
         // The columns have a long prefix but are read as int.
@@ -101,6 +103,21 @@ internal class LgCompanyContainer : ILgDataObject
     public unsafe void SetRecordset(CLxRecordset* mPersRec)
     {
         _mPersRec = mPersRec;
+    }
+
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _mPersRec;
     }
 
     private static bool _fieldMapIsInitialized = false;

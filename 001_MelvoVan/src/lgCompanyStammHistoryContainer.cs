@@ -1,3 +1,5 @@
+using MelvoVan;
+
 /// <summary>
 /// Exposes company history data. The field map stays empty, so no named field is mapped here.
 /// </summary>

@@ -1,4 +1,5 @@
 using System;
+using MelvoVan;
 
 /// <summary>
 /// Holds a company's master data for printing, plus the Euro or DM decision for the billing date

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Lohnpro;
-using Lohnpro.LgType;
+using DatensatzberechnungNs;
+using LgStdReportFactory;
 
 public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabrechnungXmlRendererBase
 {
@@ -344,5 +344,34 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                 }
             }
         }
+    }
+    public override XmlEasyNodeContainer RenderEmployeeBlock(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, int kasseId, ExactFloat entgelt, sbyte bezugsArt, BlockFehlerEnum blockFehler, ExactFloat kurzArbeit, ExactFloat sfnZuschlag, XmlEasyNodeContainer xmlNode)
+    {
+        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+    }
+
+    private bool EmployeeHasOwnRvBlock(int personenGruppe)
+    {
+        return personenGruppe == 110;
+    }
+
+    private bool EmployeeMustHaveOwnRvBlock(RVKeyEnum rvKey)
+    {
+        return IsRvBlockNeeded(rvKey, 0);
+    }
+
+    private bool IsPvBlockNeeded(PVKeyEnum pvKey)
+    {
+        return IsPvBlockNeeded(pvKey, 0);
+    }
+
+    private bool umlagePruefung(EmployeeHealthInsuranceMonth employeeValues)
+    {
+        return employeeValues.u1Pflicht || !employeeValues.u1.IsZero() || (!employeeValues.aagErstattung.IsZero() && AagErstattungArt.AAG_ERSTATTUNGSART_BRUTTOLOHNZAHLUNGEN == employeeValues.aagErstattungsArt);
+    }
+
+    private bool umlagePruefungU2(EmployeeHealthInsuranceMonth employeeValues)
+    {
+        return employeeValues.u2Pflicht || !employeeValues.u2.IsZero();
     }
 }

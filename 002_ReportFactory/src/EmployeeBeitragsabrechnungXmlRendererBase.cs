@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
+using DatensatzberechnungNs;
+using LgStdReportFactory;
 
 public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDisposable
 {
@@ -68,6 +70,11 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
     /// The returned node is where RenderBeitrag writes that branch's contribution.
     /// </summary>
     public abstract XmlEasyNodeContainer RenderEmployeeBlock(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, int kasseId, ExactFloat entgelt, sbyte bezugsArt, BlockFehlerEnum blockFehler, ExactFloat kurzArbeit, ExactFloat sfnZuschlag, XmlEasyNodeContainer xmlNode);
+
+    public void RenderBeitrag(int kasseId, BlockTypeEnum blockType, int forceDisplay, string beitragArt, short keyDisplay, short tage, ExactFloat brutto, HealthInsuranceBeitragValues beitrag, XmlEasyNodeContainer xmlNode)
+    {
+        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+    }
 
     #endregion
 
@@ -184,7 +191,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 HealthInsuranceBeitragValues tempNeg;
                 // Employer and employee flat tax are posted as one sum, e.g. 20.00 + 5.00 gives
                 // 25.00.
-                beitrag.pauschSteuer = employeeValues.pauschStAg + employeeValues.pauschStAn;
+                beitrag.pauschSteuer.Assign(employeeValues.pauschStAg + employeeValues.pauschStAn);
                 // The sum is negated for Original and Korrektur blocks but left positive for
                 // Storno. A Korrektur is therefore posted negative and is also typed Stornierung
                 // below.
@@ -389,7 +396,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
-                beitrag.u1 = new ExactFloat(employeeValues.u1Ez);
+                beitrag.u1.Assign(employeeValues.u1Ez);
                 ExactFloat umlageDisplay = new ExactFloat(umlageBrutto);
                 // U1 has no key to distribute, so its display flag is passed directly: 8192 equals
                 // ForceDisplay_U1. -999 stands where other blocks pass the key display value.
@@ -425,7 +432,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
-                beitrag.u2 = new ExactFloat(employeeValues.u2Ez);
+                beitrag.u2.Assign(employeeValues.u2Ez);
                 ExactFloat umlageDisplay = new ExactFloat(umlageBrutto);
                 // 16384 equals ForceDisplay_U2, passed directly for the same reason as in AddU1Ez.
                 RenderBeitrag(umlageKasse, blockType, 16384 /* U2 */, u2Name, -999, employeeValues.umlageTageEz, umlageDisplay, beitrag, block);
@@ -1014,16 +1021,16 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
             case KVKeyEnum.K1:
             case KVKeyEnum.K4:
             case KVKeyEnum.K5:
-                beitrag.kv1000Ag = kvAg; beitrag.kv1000An = kvAn; forceFlags |= ForceDisplay_Kv1000;
+                beitrag.kv1000Ag.Assign(kvAg); beitrag.kv1000An.Assign(kvAn); forceFlags |= ForceDisplay_Kv1000;
                 break;
             case KVKeyEnum.K2:
-                beitrag.kv2000Ag = kvAg; beitrag.kv2000An = kvAn; forceFlags |= ForceDisplay_Kv2000;
+                beitrag.kv2000Ag.Assign(kvAg); beitrag.kv2000An.Assign(kvAn); forceFlags |= ForceDisplay_Kv2000;
                 break;
             case KVKeyEnum.K3:
-                beitrag.kv3000Ag = kvAg; beitrag.kv3000An = kvAn; forceFlags |= ForceDisplay_Kv3000;
+                beitrag.kv3000Ag.Assign(kvAg); beitrag.kv3000An.Assign(kvAn); forceFlags |= ForceDisplay_Kv3000;
                 break;
             case KVKeyEnum.K6:
-                beitrag.kv6000Ag = kvAg; beitrag.kv6000An = kvAn; forceFlags |= ForceDisplay_Kv6000;
+                beitrag.kv6000Ag.Assign(kvAg); beitrag.kv6000An.Assign(kvAn); forceFlags |= ForceDisplay_Kv6000;
                 break;
             case KVKeyEnum.K8:
             case KVKeyEnum.K13:
@@ -1035,7 +1042,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
             case KVKeyEnum.K43:
                 // These eight keys all share the general kvAg/kvAn slot and the ForceDisplay_Kv
                 // flag.
-                beitrag.kvAg = kvAg; beitrag.kvAn = kvAn; forceFlags |= ForceDisplay_Kv;
+                beitrag.kvAg.Assign(kvAg); beitrag.kvAn.Assign(kvAn); forceFlags |= ForceDisplay_Kv;
                 break;
         }
     }
@@ -1053,19 +1060,19 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
             case RVKeyEnum.R17:
             case RVKeyEnum.R18:
             case RVKeyEnum.R19:
-                beitrag.rv0100Ag = rvAg; beitrag.rv0100An = rvAn; forceFlags |= ForceDisplay_Rv0100;
+                beitrag.rv0100Ag.Assign(rvAg); beitrag.rv0100An.Assign(rvAn); forceFlags |= ForceDisplay_Rv0100;
                 break;
             case RVKeyEnum.R3:
             case RVKeyEnum.R4:
             case RVKeyEnum.R12:
-                beitrag.rv0300Ag = rvAg; beitrag.rv0300An = rvAn; forceFlags |= ForceDisplay_Rv0300;
+                beitrag.rv0300Ag.Assign(rvAg); beitrag.rv0300An.Assign(rvAn); forceFlags |= ForceDisplay_Rv0300;
                 break;
             case RVKeyEnum.R5:
-                beitrag.rv0500Ag = rvAg; beitrag.rv0500An = rvAn; forceFlags |= ForceDisplay_Rv0500;
+                beitrag.rv0500Ag.Assign(rvAg); beitrag.rv0500An.Assign(rvAn); forceFlags |= ForceDisplay_Rv0500;
                 break;
             case RVKeyEnum.R6:
             case RVKeyEnum.R11:
-                beitrag.rv0600Ag = rvAg; beitrag.rv0600An = rvAn; forceFlags |= ForceDisplay_Rv0600;
+                beitrag.rv0600Ag.Assign(rvAg); beitrag.rv0600An.Assign(rvAn); forceFlags |= ForceDisplay_Rv0600;
                 break;
         }
     }
@@ -1077,11 +1084,11 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
         switch (avKey)
         {
             case AVKeyEnum.A1:
-                beitrag.av0010Ag = avAg; beitrag.av0010An = avAn; forceFlags |= ForceDisplay_Av0010;
+                beitrag.av0010Ag.Assign(avAg); beitrag.av0010An.Assign(avAn); forceFlags |= ForceDisplay_Av0010;
                 break;
             case AVKeyEnum.A2:
             case AVKeyEnum.A11:
-                beitrag.av0020Ag = avAg; beitrag.av0020An = avAn; forceFlags |= ForceDisplay_Av0020;
+                beitrag.av0020Ag.Assign(avAg); beitrag.av0020An.Assign(avAn); forceFlags |= ForceDisplay_Av0020;
                 break;
         }
     }
@@ -1096,7 +1103,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
             case PVKeyEnum.P2:
             case PVKeyEnum.P14:
             case PVKeyEnum.P15:
-                beitrag.pv0001Ag = pvAg; beitrag.pv0001An = pvAn; forceFlags |= ForceDisplay_Pv0001;
+                beitrag.pv0001Ag.Assign(pvAg); beitrag.pv0001An.Assign(pvAn); forceFlags |= ForceDisplay_Pv0001;
                 break;
             case PVKeyEnum.P8:
             case PVKeyEnum.P18:
@@ -1104,7 +1111,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
             case PVKeyEnum.P40:
             case PVKeyEnum.P42:
             case PVKeyEnum.P43:
-                beitrag.pvAg = pvAg; beitrag.pvAn = pvAn; forceFlags |= ForceDisplay_Pv;
+                beitrag.pvAg.Assign(pvAg); beitrag.pvAn.Assign(pvAn); forceFlags |= ForceDisplay_Pv;
                 break;
         }
     }

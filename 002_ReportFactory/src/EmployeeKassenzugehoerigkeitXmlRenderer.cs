@@ -1,4 +1,6 @@
 using System;
+using DatensatzberechnungNs;
+using LgStdReportFactory;
 
 /// <summary>
 /// Renders the fund-membership report: for each insurance branch it writes one employee block under
@@ -262,4 +264,8 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
         }
         base.Dispose(true);
     }
+	public override XmlEasyNodeContainer RenderEmployeeBlock(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, int kasseId, ExactFloat entgelt, sbyte bezugsArt, BlockFehlerEnum blockFehler, ExactFloat kurzArbeit, ExactFloat sfnZuschlag, XmlEasyNodeContainer xmlNode)
+	{
+		throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+	}
 }

@@ -1,3 +1,5 @@
+using PortabilityPacker;
+
 public class LgReportFactory
 {
     /// <summary>

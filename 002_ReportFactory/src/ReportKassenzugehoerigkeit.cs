@@ -168,4 +168,14 @@ public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgP
             base.Dispose(true);
         }
     }
+
+    public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+    {
+        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+    }
+
+    public unsafe char* GetFlushedXML(char* loopName)
+    {
+        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+    }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Security;
 using System.Threading;
 using System.Xml.XPath;
+using System.Collections.Generic;
 
 public class ReportMeldebescheinigung : ILgPrintMethods, IDisposable
 {
@@ -48,5 +49,15 @@ public class ReportMeldebescheinigung : ILgPrintMethods, IDisposable
     {
         Dispose(disposing: true);
         GC.SuppressFinalize(this);
+    }
+
+    public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+    {
+        throw new NotImplementedException("Reports: MeldebescheinigungAN and Gegenstandswerte write their XML");
+    }
+
+    public unsafe char* GetFlushedXML(char* loopName)
+    {
+        throw new NotImplementedException("Reports: MeldebescheinigungAN and Gegenstandswerte write their XML");
     }
 }

@@ -1,6 +1,7 @@
 using LgStdObjectModel;
 using System;
 using System.Collections.Generic;
+using DatensatzberechnungNs;
 
 public partial class BeitragsabrechnungHelper : IDisposable
 {
@@ -601,6 +602,20 @@ public partial class BeitragsabrechnungHelper : IDisposable
 		}
 
 		return result;
+	}
+
+	/// <summary>
+	/// One step of the chain: after the insurer's last valid day its successor is returned.
+	/// </summary>
+	private int ResolveFusionInternal(int healthInsuranceId, DateTime date)
+	{
+		HealthInsuranceFusion fusion;
+		if (_fusionMap.TryGetValue(healthInsuranceId, out fusion) && date > fusion.ValidUntilInclusive)
+		{
+			return fusion.SuccessorId;
+		}
+
+		return healthInsuranceId;
 	}
 
 	protected virtual void Dispose(bool bDisposing)

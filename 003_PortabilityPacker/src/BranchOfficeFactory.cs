@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using BkInterfaces;
-using PkInterface.PimCntBase;
-using BnProvider.BkCalcs;
-using TliPca;
-using TPersistenceParams;
+using MelvoVan;
+using PortabilityPacker;
 
 /// <summary>
 /// Factory-Class to return BranchOfficeValues for a certain BranchOfficeId.

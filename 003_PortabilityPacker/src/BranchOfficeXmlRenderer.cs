@@ -1,10 +1,23 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using LgStdReportFactory;
 
 public partial class XmlEasyNodeContainer : IDisposable
 {
     private unsafe CXMLEasyNode* _node;
+    public unsafe XmlEasyNodeContainer(CXMLEasyNode* node)
+    {
+        this._node = node;
+    }
+    private unsafe void ReleaseNode()
+    {
+        if (this._node != null)
+        {
+            CXMLEasyNode.Release(this._node);
+            this._node = null;
+        }
+    }
     public unsafe CXMLEasyNode* Node
     {
         get
@@ -44,6 +57,10 @@ public class BranchOfficeXmlRenderer : IDisposable
     {
         this._branchOfficeFactory = null;
     }
+    public XmlEasyNodeContainer Render(int branchOfficeId, DateTime dateAbrech, XmlEasyNodeContainer xmlNode)
+    {
+        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+    }
     /// <summary>
     /// This only drops the factory reference. Because the node containers in the dictionary are not
     /// released here, their owner must dispose them.
@@ -72,6 +89,13 @@ internal class HealthInsuranceRenderData : IDisposable
     private readonly HealthInsuranceBeitragValues _beitragsSummenVormonat;
     private readonly HealthInsuranceBeitragValues _beitragsSummenKug;
     private readonly HealthInsuranceBeitragValues _beitragsSummenPraktikant;
+    public HealthInsuranceRenderData()
+    {
+        this._beitragsSummen = new HealthInsuranceBeitragValues();
+        this._beitragsSummenVormonat = new HealthInsuranceBeitragValues();
+        this._beitragsSummenKug = new HealthInsuranceBeitragValues();
+        this._beitragsSummenPraktikant = new HealthInsuranceBeitragValues();
+    }
     /// <summary>
     /// The setters copy values into the existing readonly field through op_Assign rather than
     /// replacing it. The instance returned by the getter therefore stays the same object across
@@ -188,6 +212,10 @@ public class HealthInsuranceXmlRenderer : IDisposable
     private void ReleaseFactory()
     {
         this._branchOfficeFactory = null;
+    }
+    public XmlEasyNodeContainer Render(int branchOfficeId, int kasseId, DateTime dateAbrech, XmlEasyNodeContainer xmlNode)
+    {
+        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
     }
     public void AddBeitragToKasse(int branchOfficeId, int kasseId, BeitragTypeEnum beitragTyp, HealthInsuranceBeitragValues beitrag)
     {

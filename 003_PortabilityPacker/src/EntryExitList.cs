@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
 
-// LG-Standardbibliothek
-using LgStdReportFactory.DataProvider;
-
 /// <summary>
 /// Copies every record from the entry/exit provider into EntryExitItem objects, kept in the
 /// provider's order.

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using BkInterfaces;
-using PkInterface.PimCntBase;
-using BnProvider.BkCalcs;
-using TliPca;
-using TPersistenceParams;
+using MelvoVan;
+using PortabilityPacker;
 
 /// <summary>
 /// The Factory-Class contains a singleton Dictionary to hold the Related HealthInsuranceValues
@@ -41,6 +38,11 @@ public class HealthInsuranceFactory
     private LgHealthInsuranceProvider _healthInsuranceProvider;
     private LgHealthInsuranceContributionRateProvider _contributionRateProvider;
     private LgBranchOfficeHealthInsuranceRefundProvider _refundRateProvider;
+
+    public HealthInsuranceValues GetHealthInsuranceValues(int healthInsuranceId)
+    {
+        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+    }
 
     #region IDisposable Pattern
 

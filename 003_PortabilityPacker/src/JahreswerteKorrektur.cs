@@ -1,5 +1,4 @@
 using System;
-using ExactFloat_METHODS;
 using XMLEasyDoc_METHODS;
 
 using LgStdObjectModel;

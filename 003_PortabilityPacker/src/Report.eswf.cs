@@ -1,11 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Dordalix.Studio.Core.LgHelper;
-using Dordalix.Studio.Core.LgStdObjectModel;
-using Dordalix.Studio.Core.Reports;
-using Dordalix.Studio.Core.Reports.Utilities;
 using LgStdObjectModel;
-using ZDB;
 
 /// <summary>
 /// Holds one employee's social-insurance figures, copied once from the employee's core

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 using LgStdObjectModel;
+using DatensatzberechnungNs;
 
 public unsafe partial class ReportBeitragsabrechnung : BeitragsabrechnungHelper, ILgPrintMethods
 {
@@ -189,5 +191,15 @@ public unsafe partial class ReportBeitragsabrechnung : BeitragsabrechnungHelper,
 		{
 			base.Dispose(false);
 		}
+	}
+
+	public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+	{
+		throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+	}
+
+	public char* GetFlushedXML(char* loopName)
+	{
+		throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
 	}
 }

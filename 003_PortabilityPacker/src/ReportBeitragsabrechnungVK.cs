@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 using LgStdObjectModel;
@@ -67,9 +68,9 @@ public unsafe partial class ReportBeitragsabrechnungVK : BeitragsabrechnungHelpe
 	private void CheckCorrectionsCurrentMonth(Employee employee)
 	{
 		int[] korrFlags = this.GetKorrFlags(employee);
-		MiscellaneousInformation miscInformation = employee.GetMiscellaneousInformation();
+		EmployeeMiscellaneousInformation miscInformation = employee.GetMiscellaneousInformation();
 		DateTime dateAbrech = miscInformation.GetDateAbrech();
-		BaseInformation baseInformation = employee.GetBaseInformation();
+		EmployeeBaseInformation baseInformation = employee.GetBaseInformation();
 		int employeeId = baseInformation.GetMitarbeiter();
 
 		if (null != korrFlags)
@@ -143,5 +144,15 @@ public unsafe partial class ReportBeitragsabrechnungVK : BeitragsabrechnungHelpe
 		{
 			base.Dispose(false);
 		}
+	}
+
+	public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+	{
+		throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+	}
+
+	public char* GetFlushedXML(char* loopName)
+	{
+		throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
 	}
 }

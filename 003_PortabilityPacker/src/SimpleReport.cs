@@ -1,5 +1,5 @@
 using System;
-using ExactFloat_METHODS;
+using System.Collections.Generic;
 using XMLEasyDoc_METHODS;
 
 using LgStdObjectModel;
@@ -17,6 +17,19 @@ public class SimpleReport : ILgPrintMethods, IDisposable
       XMLEasyDoc_METHODS.Module1.delete(ptr);
       throw;
     }
+  }
+
+  /// <summary>
+  /// Writes only the root and its Kopf; the report holds no data items.
+  /// </summary>
+  public unsafe void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+  {
+    CXMLEasyNode.Release(ReportXml.WriteKopf(_xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken));
+  }
+
+  public unsafe char* GetFlushedXML(char* loopName)
+  {
+    return ReportXml.Flush(_xmlDoc, loopName);
   }
 
   private unsafe void ReleaseXmlDoc()

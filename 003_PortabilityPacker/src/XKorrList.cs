@@ -1,5 +1,4 @@
 using System.Collections;
-using ExactFloat_METHODS;
 using XMLEasyDoc_METHODS;
 
 using LgStdObjectModel;

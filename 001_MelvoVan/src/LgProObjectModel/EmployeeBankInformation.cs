@@ -1,4 +1,3 @@
-using ClassiX;
 
 namespace LgProObjectModel
 {

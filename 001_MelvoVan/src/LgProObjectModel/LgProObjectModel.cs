@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using LgObjectModel.LGDataContainer;
+using MelvoVan;
 
 #region LgProObjectModel namespace
 
@@ -203,6 +205,22 @@ namespace LgProObjectModel
     {
 	    CloseDB();
 	    CloseApplication();
+    }
+
+    /// <summary>
+    /// The database belongs to the host, so only the pointers are dropped here.
+    /// </summary>
+    private unsafe void CloseDB()
+    {
+      _database = null;
+      _pDBPointer = null;
+    }
+
+    private unsafe void CloseApplication()
+    {
+      _spFwApplication = null;
+      _spMemCompanies = null;
+      _lstCompanyOwner = null;
     }
 
     public virtual bool IsInitialized()
@@ -422,6 +440,19 @@ namespace LgProObjectModel
       return GetItemByID(lID);
     }
 
+    public virtual ILgAbstractDPItem GetItemByID(
+      int lID)
+    {
+      throw new NotImplementedException("Data: the employee providers read their rows");
+    }
+
+    public virtual ILgAbstractDPItem GetRelated(
+      ILgDPUniqueID parentID)
+    {
+      // Always null. This provider has no parent lookup.
+      return null;
+    }
+
     public virtual unsafe ILgAbstractDPItem Current()
     {
       // Each call builds a new container on the same recordset pointer, so items from earlier
@@ -467,6 +498,15 @@ namespace LgProObjectModel
       // is no WHERE here, so every remaining link is selected.
       sResult += "INNER JOIN LX_KOSTENSTELLE b ON a.lID_Kostenstelle = b.lID_Kostenstelle ";
       return sResult;
+    }
+
+    private unsafe void Cleanup()
+    {
+      if (_recordSet != null)
+      {
+        Module1.bdg(_recordSet);
+        _recordSet = null;
+      }
     }
 
     protected virtual void Dispose(
@@ -520,6 +560,12 @@ namespace LgProObjectModel
       return bReturn;
     }
 
+    public virtual ILgAbstractDPItem GetRelated(
+      ILgDPUniqueID parentID)
+    {
+      throw new NotImplementedException("Data: the employee providers read their rows");
+    }
+
     public virtual unsafe ILgAbstractDPItem Current()
     {
       LgEmployeeCostUnitContainer pItemContainer = new LgEmployeeCostUnitContainer();
@@ -555,6 +601,15 @@ namespace LgProObjectModel
       string sResult = "SELECT b.szBezeichnung, b.szKurz";
       sResult += " FROM LX_MIT_KOSTENTRAEGER a, LX_KOSTENTRAEGER b ";
       return sResult;
+    }
+
+    private unsafe void Cleanup()
+    {
+      if (_recordSet != null)
+      {
+        Module1.bdg(_recordSet);
+        _recordSet = null;
+      }
     }
 
     protected virtual void Dispose(
@@ -616,6 +671,19 @@ namespace LgProObjectModel
       return GetItemByID(lID);
     }
 
+    public virtual ILgAbstractDPItem GetItemByID(
+      int lID)
+    {
+      throw new NotImplementedException("Data: the employee providers read their rows");
+    }
+
+    public virtual ILgAbstractDPItem GetRelated(
+      ILgDPUniqueID parentID)
+    {
+      // Always null. This provider has no parent lookup.
+      return null;
+    }
+
     public virtual unsafe ILgAbstractDPItem Current()
     {
       LgEmployeeDepartmentContainer pItemContainer = new LgEmployeeDepartmentContainer();
@@ -653,6 +721,15 @@ namespace LgProObjectModel
       string sResult = "SELECT szName AS AbteilungName, szKurzname AS AbteilungKurzname";
       sResult += " FROM LX_GRUPPE ";
       return sResult;
+    }
+
+    private unsafe void Cleanup()
+    {
+      if (_recordSet != null)
+      {
+        Module1.bdg(_recordSet);
+        _recordSet = null;
+      }
     }
 
     protected virtual void Dispose(
@@ -705,6 +782,12 @@ namespace LgProObjectModel
       return bReturn;
     }
 
+    public virtual ILgAbstractDPItem GetRelated(
+      ILgDPUniqueID parentID)
+    {
+      throw new NotImplementedException("Data: the employee providers read their rows");
+    }
+
     public virtual unsafe ILgAbstractDPItem Current()
     {
       LgEmployeeEntryExitContainer pItemContainer = new LgEmployeeEntryExitContainer();
@@ -741,6 +824,15 @@ namespace LgProObjectModel
       string sResult = "SELECT datEintritt, datAustritt, lAustrittsgrund";
       sResult += " FROM LX_MIT_EINAUSTR ";
       return sResult;
+    }
+
+    private unsafe void Cleanup()
+    {
+      if (_recordSet != null)
+      {
+        Module1.bdg(_recordSet);
+        _recordSet = null;
+      }
     }
 
     protected virtual void Dispose(
@@ -832,6 +924,14 @@ namespace LgProObjectModel
       return null;
     }
 
+    public virtual void EnumerateEmployeeHistory(
+      DateTime dateFrom,
+      DateTime dateTo,
+      DateTime dateView)
+    {
+      throw new NotImplementedException("Data: the employee providers read their rows");
+    }
+
     public virtual unsafe ILgAbstractDPItem Current()
     {
       LgEmployeeContainer pItemContainer = new LgEmployeeContainer();
@@ -870,6 +970,15 @@ namespace LgProObjectModel
       if (this != null)
       {
         Dispose();
+      }
+    }
+
+    private unsafe void Cleanup()
+    {
+      if (_recordSet != null)
+      {
+        Module1.bdg(_recordSet);
+        _recordSet = null;
       }
     }
 

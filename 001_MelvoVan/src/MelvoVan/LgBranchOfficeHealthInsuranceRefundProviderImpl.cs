@@ -2,13 +2,13 @@ using System;
 using System.Data;
 using System.Xml.Serialization;
 
-using Interface;
-using ObjectModel;
 
 
 
 namespace MelvoVan
 {
+	using LODBSlib;
+
 	partial class LgBranchOfficeHealthInsuranceRefundProviderImpl : LgBranchOfficeHealthInsuranceRefundProvider
 	{
 		private CLxDatabase _database;
@@ -70,17 +70,30 @@ namespace MelvoVan
 			return _lRecordPtr < _dtvTable.Count;
 		}
 
+		public void Dispose()
+		{
+			if (_dtvTable != null) {
+				_dtvTable.Dispose();
+				_dtvTable = null;
+			}
+		}
+
 		/// <summary>
 		/// Looks up the fund number of the contribution account, then delegates to the two-number
 		/// overload. The helper provider is disposed before delegating.
 		/// </summary>
-		public virtual ILgAbstractDPItem EnumerateRelatedBranchOfficeHealthInsuranceRefundRates(Int32 lBeitrKtoNr)
+		public virtual unsafe ILgAbstractDPItem EnumerateRelatedBranchOfficeHealthInsuranceRefundRates(Int32 lBeitrKtoNr)
 		{
 			LgBranchOfficeHealthInsuranceProviderImpl hiBeitrKontoProvider = new LgBranchOfficeHealthInsuranceProviderImpl(_database);
 			BranchOfficeHealthInsurance hiBeitrKonto = (BranchOfficeHealthInsurance)hiBeitrKontoProvider.GetItemByID(lBeitrKtoNr);
 			Int32 lKasseNr = hiBeitrKonto.GetHealthInsuranceInformation().GetKasseNr();
 			hiBeitrKontoProvider.Dispose();
 			return	EnumerateRelatedBranchOfficeHealthInsuranceRefundRates(lBeitrKtoNr, lKasseNr);
+		}
+
+		public virtual ILgAbstractDPItem EnumerateRelatedBranchOfficeHealthInsuranceRefundRates(Int32 lBeitrKtoNr, Int32 lKasseNr)
+		{
+			throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
 		}
 
 		/// <summary>

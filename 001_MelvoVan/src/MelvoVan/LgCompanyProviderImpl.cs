@@ -1,13 +1,13 @@
 using System;
 using System.Xml.Serialization;
 
-using Interface;
-using ObjectModel;
 
 
 
 namespace MelvoVan
 {
+	using LODBSlib;
+
 	partial class LgCompanyProviderImpl : LgCompanyProvider, IDisposable
 	{
 		private CLxDatabase _database;
@@ -24,8 +24,7 @@ namespace MelvoVan
 				return false;
 			}
 			else {
-				// The recordset reports open as a nonzero int.
-				return (this._recordSet.IsOpen() !=0);
+				return (this._recordSet.IsOpen());
 			}
 		}
 
@@ -35,7 +34,20 @@ namespace MelvoVan
 			return this.GetItemByID(null);
 		}
 
-		public virtual ILgAbstractDPItem Current()
+		/// <summary>
+		/// Opens the company query and returns the company of its first row, or null without one.
+		/// The query is not limited by itemID.
+		/// </summary>
+		public virtual ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID)
+		{
+			_recordSet = _database.OpenRecordset(GetBaseQuery());
+			if (!HasMoreData()) {
+				return null;
+			}
+			return Current();
+		}
+
+		public virtual unsafe ILgAbstractDPItem Current()
 		{
 			LgCompanyContainer data = new LgCompanyContainer();
 			data.SetRecordset(_recordSet);
@@ -87,6 +99,14 @@ namespace MelvoVan
 				+ "INNER JOIN LG_FIRMA c ON c.lID_Firma = a.lID_Firma "
 				+ "INNER JOIN LX_FINAMT d ON d.lID_Besitzer = a.lID_Firma "
 				+ "WHERE d.lID_FinAmtTyp = 1";
+		}
+
+		private void Free()
+		{
+			if (_recordSet != null) {
+				_recordSet.Close();
+				_recordSet = null;
+			}
 		}
 
 		#region IDisposable Support

@@ -1,13 +1,13 @@
 using System;
 using System.Xml.Serialization;
 
-using Interface;
-using ObjectModel;
 
 
 
 namespace MelvoVan
 {
+	using LODBSlib;
+
 	partial class LgCompanyStammHistoryProviderImpl : LgCompanyStammHistoryProvider, IDisposable
 	{
 		private CLxDatabase _database;
@@ -27,13 +27,21 @@ namespace MelvoVan
 			_database = null;
 		}
 
+		private void Free()
+		{
+			if (_recordSet != null) {
+				_recordSet.Close();
+				_recordSet = null;
+			}
+		}
+
 		public virtual bool IsOpen()
 		{
 			if (this._recordSet == null) {
 				return false;
 			}
 			else {
-				return (this._recordSet.IsOpen() !=0);
+				return (this._recordSet.IsOpen());
 			}
 		}
 		
@@ -81,7 +89,7 @@ namespace MelvoVan
 		public virtual bool HasMoreData()
 		{
 			if (this._recordSet != null) {
-				if (this._recordSet.IsOpen() != 0) {
+				if (this._recordSet.IsOpen()) {
 						return (this._recordSet.EndOfFile()==0);
 				}
 			}

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-using Interface;
-using ObjectModel;
 
 
 
 namespace MelvoVan
 {
+	using LODBSlib;
+
 	/// <summary>
 	/// Data object over the provider's country recordset.
 	/// </summary>

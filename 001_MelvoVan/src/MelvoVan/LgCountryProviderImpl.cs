@@ -1,13 +1,13 @@
 using System;
 using System.Xml.Serialization;
 
-using Interface;
-using ObjectModel;
 
 
 
 namespace MelvoVan
 {
+	using LODBSlib;
+
 	partial class LgCountryProviderImpl : LgCountryProvider, IDisposable
 	{
 		private CLxDatabase _database;
@@ -26,12 +26,20 @@ namespace MelvoVan
 			Free();
 		}
 
+		private void Free()
+		{
+			if (_recordSet != null) {
+				_recordSet.Close();
+				_recordSet = null;
+			}
+		}
+
 		public virtual bool IsOpen()
 		{
 			if (this._recordSet == null) {
 				return false;
 			} else {
-				return (this._recordSet.IsOpen() !=0);
+				return (this._recordSet.IsOpen());
 			}
 		}
 		

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using Interface;
-using ObjectModel;
 
 namespace MelvoVan
 {

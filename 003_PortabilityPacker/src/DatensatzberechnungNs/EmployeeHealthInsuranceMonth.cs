@@ -3,8 +3,6 @@ namespace DatensatzberechnungNs
 {
 	using System.Runtime.InteropServices;
 
-	using LgStd;
-
 	/// <summary>
 	/// One employee's social-insurance figures for a single payroll month. It holds the regular
 	/// values and the one-off payment (Ez) values side by side. Initialize fills them from the
@@ -214,7 +212,7 @@ namespace DatensatzberechnungNs
 		/// subsidies are applied, then the short-time employer shares are removed. Finally any base
 		/// above svBrutto is moved into the one-off figures.
 		/// </summary>
-		public virtual void Initialize(LgStd.Employee employee)
+		public virtual void Initialize(Employee employee)
 		{
 			EmployeeSocialInsuranceCoreInformation socialInsurance = employee.GetSocialInsurance().GetSocialInsuranceCoreInformation();
 			EmployeeMiscellaneousInformation miscellaneous = employee.GetMiscellaneousInformation();

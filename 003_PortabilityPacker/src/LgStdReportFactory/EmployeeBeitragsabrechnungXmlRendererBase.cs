@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using LgStdUtil;
-using LgStdValue;
-using LgStdReport;
-using LgStdDataModel;
-using LgStdDataModel.DatenAnforderungen.WerteLisWeb;
 using LgStdObjectModel;
+using DatensatzberechnungNs;
 
 namespace LgStdReportFactory
 {
@@ -62,6 +58,11 @@ namespace LgStdReportFactory
         public abstract XmlEasyNodeContainer RenderEmployeeBlock(EmployeeHealthInsuranceMonth employeeValues, 
             HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, int kasseId, ExactFloat entgelt, sbyte bezugsArt, 
             BlockFehlerEnum blockFehler, ExactFloat kurzArbeit, ExactFloat sfnZuschlag, XmlEasyNodeContainer xmlNode);
+        public void RenderBeitrag(int kasseId, BlockTypeEnum blockType, int forceDisplay, string beitragArt, short keyDisplay, short tage, 
+            ExactFloat brutto, HealthInsuranceBeitragValues beitrag, XmlEasyNodeContainer xmlNode)
+        {
+            throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+        }
 
 
         public EmployeeBeitragsabrechnungXmlRendererBase(EmployeeBAXmlRendererMode rendererMode, bool istVereinfachtesSchaetzverfahren, 

@@ -60,6 +60,50 @@ namespace LgStdReportFactory
 
         #region Initialisierung und Zuweisung
 
+        public HealthInsuranceBeitragValues()
+        {
+            kv1000An = new ExactFloat();
+            kv1000Ag = new ExactFloat();
+            kv2000An = new ExactFloat();
+            kv2000Ag = new ExactFloat();
+            kv3000An = new ExactFloat();
+            kv3000Ag = new ExactFloat();
+            kv6000An = new ExactFloat();
+            kv6000Ag = new ExactFloat();
+            rv0100An = new ExactFloat();
+            rv0100Ag = new ExactFloat();
+            rv0200An = new ExactFloat();
+            rv0200Ag = new ExactFloat();
+            rv0300An = new ExactFloat();
+            rv0300Ag = new ExactFloat();
+            rv0400An = new ExactFloat();
+            rv0400Ag = new ExactFloat();
+            rv0500An = new ExactFloat();
+            rv0500Ag = new ExactFloat();
+            rv0600An = new ExactFloat();
+            rv0600Ag = new ExactFloat();
+            av0010An = new ExactFloat();
+            av0010Ag = new ExactFloat();
+            av0020An = new ExactFloat();
+            av0020Ag = new ExactFloat();
+            pv0001An = new ExactFloat();
+            pv0001Ag = new ExactFloat();
+            u1 = new ExactFloat();
+            u2 = new ExactFloat();
+            kvAn = new ExactFloat();
+            kvAg = new ExactFloat();
+            pvAn = new ExactFloat();
+            pvAg = new ExactFloat();
+            aagErstattung = new ExactFloat();
+            aagErstattungUeberweisung = new ExactFloat();
+            pauschSteuer = new ExactFloat();
+        }
+
+        public HealthInsuranceBeitragValues(HealthInsuranceBeitragValues other) : this()
+        {
+            op_Assign(other);
+        }
+
         /// <summary>
         /// Loads the pool totals into this set. Reset runs first, so every field this method does
         /// not load ends up at zero instead of keeping values from an earlier use.
@@ -70,7 +114,8 @@ namespace LgStdReportFactory
             // Each pool value is written into the Ag field only, so after loading, the An field of
             // each pair is the zero that Reset set. The try/finally disposes the value fetched
             // from the pool even if the assignment throws.
-            var kv1000 = bnPool.GetKv1000();
+            var kv1000 = new ExactFloat();
+            bnPool.GetKv1000(ref kv1000);
             try
             {
                 kv1000Ag.op_Assign(kv1000);
@@ -79,7 +124,8 @@ namespace LgStdReportFactory
             {
                 kv1000.Dispose();
             }
-            var kv2000 = bnPool.GetKv2000();
+            var kv2000 = new ExactFloat();
+            bnPool.GetKv2000(ref kv2000);
             try
             {
                 kv2000Ag.op_Assign(kv2000);
@@ -88,7 +134,8 @@ namespace LgStdReportFactory
             {
                 kv2000.Dispose();
             }
-            var kv3000 = bnPool.GetKv3000();
+            var kv3000 = new ExactFloat();
+            bnPool.GetKv3000(ref kv3000);
             try
             {
                 kv3000Ag.op_Assign(kv3000);
@@ -97,7 +144,8 @@ namespace LgStdReportFactory
             {
                 kv3000.Dispose();
             }
-            var kv6000 = bnPool.GetKv6000();
+            var kv6000 = new ExactFloat();
+            bnPool.GetKv6000(ref kv6000);
             try
             {
                 kv6000Ag.op_Assign(kv6000);
@@ -106,7 +154,8 @@ namespace LgStdReportFactory
             {
                 kv6000.Dispose();
             }
-            var rv0100 = bnPool.GetRv0100();
+            var rv0100 = new ExactFloat();
+            bnPool.GetRv0100(ref rv0100);
             try
             {
                 rv0100Ag.op_Assign(rv0100);
@@ -115,7 +164,8 @@ namespace LgStdReportFactory
             {
                 rv0100.Dispose();
             }
-            var rv0200 = bnPool.GetRv0200();
+            var rv0200 = new ExactFloat();
+            bnPool.GetRv0200(ref rv0200);
             try
             {
                 rv0200Ag.op_Assign(rv0200);
@@ -124,7 +174,8 @@ namespace LgStdReportFactory
             {
                 rv0200.Dispose();
             }
-            var rv0300 = bnPool.GetRv0300();
+            var rv0300 = new ExactFloat();
+            bnPool.GetRv0300(ref rv0300);
             try
             {
                 rv0300Ag.op_Assign(rv0300);
@@ -133,7 +184,8 @@ namespace LgStdReportFactory
             {
                 rv0300.Dispose();
             }
-            var rv0400 = bnPool.GetRv0400();
+            var rv0400 = new ExactFloat();
+            bnPool.GetRv0400(ref rv0400);
             try
             {
                 rv0400Ag.op_Assign(rv0400);
@@ -142,7 +194,8 @@ namespace LgStdReportFactory
             {
                 rv0400.Dispose();
             }
-            var rv0500 = bnPool.GetRv0500();
+            var rv0500 = new ExactFloat();
+            bnPool.GetRv0500(ref rv0500);
             try
             {
                 rv0500Ag.op_Assign(rv0500);
@@ -151,7 +204,8 @@ namespace LgStdReportFactory
             {
                 rv0500.Dispose();
             }
-            var rv0600 = bnPool.GetRv0600();
+            var rv0600 = new ExactFloat();
+            bnPool.GetRv0600(ref rv0600);
             try
             {
                 rv0600Ag.op_Assign(rv0600);
@@ -160,7 +214,8 @@ namespace LgStdReportFactory
             {
                 rv0600.Dispose();
             }
-            var av0010 = bnPool.GetAv0010();
+            var av0010 = new ExactFloat();
+            bnPool.GetAv0010(ref av0010);
             try
             {
                 av0010Ag.op_Assign(av0010);
@@ -169,7 +224,8 @@ namespace LgStdReportFactory
             {
                 av0010.Dispose();
             }
-            var av0020 = bnPool.GetAv0020();
+            var av0020 = new ExactFloat();
+            bnPool.GetAv0020(ref av0020);
             try
             {
                 av0020Ag.op_Assign(av0020);
@@ -178,7 +234,8 @@ namespace LgStdReportFactory
             {
                 av0020.Dispose();
             }
-            var pv0001 = bnPool.GetPv0001();
+            var pv0001 = new ExactFloat();
+            bnPool.GetPv0001(ref pv0001);
             try
             {
                 pv0001Ag.op_Assign(pv0001);
@@ -189,7 +246,8 @@ namespace LgStdReportFactory
             }
             // The pool's KvFreiw and PvFreiw totals go into kvAg and pvAg, so they feed Kv, Pv and
             // SummeKvPv.
-            var kvFreiw = bnPool.GetKvFreiw();
+            var kvFreiw = new ExactFloat();
+            bnPool.GetKvFreiw(ref kvFreiw);
             try
             {
                 kvAg.op_Assign(kvFreiw);
@@ -198,7 +256,8 @@ namespace LgStdReportFactory
             {
                 kvFreiw.Dispose();
             }
-            var pvFreiw = bnPool.GetPvFreiw();
+            var pvFreiw = new ExactFloat();
+            bnPool.GetPvFreiw(ref pvFreiw);
             try
             {
                 pvAg.op_Assign(pvFreiw);
@@ -207,7 +266,8 @@ namespace LgStdReportFactory
             {
                 pvFreiw.Dispose();
             }
-            var u1 = bnPool.GetU1();
+            var u1 = new ExactFloat();
+            bnPool.GetU1(ref u1);
             try
             {
                 this.u1.op_Assign(u1);
@@ -216,7 +276,8 @@ namespace LgStdReportFactory
             {
                 u1.Dispose();
             }
-            var u2 = bnPool.GetU2();
+            var u2 = new ExactFloat();
+            bnPool.GetU2(ref u2);
             try
             {
                 this.u2.op_Assign(u2);
@@ -225,7 +286,8 @@ namespace LgStdReportFactory
             {
                 u2.Dispose();
             }
-            var pauschalSteuer = bnPool.GetPauschalSteuer();
+            var pauschalSteuer = new ExactFloat();
+            bnPool.GetPauschalSteuer(ref pauschalSteuer);
             try
             {
                 pauschSteuer.op_Assign(pauschalSteuer);
@@ -236,7 +298,8 @@ namespace LgStdReportFactory
             }
             // aagErstattungUeberweisung is not loaded from the pool and stays at the zero set by
             // Reset.
-            var aagErstattung = bnPool.GetAagErstattung();
+            var aagErstattung = new ExactFloat();
+            bnPool.GetAagErstattung(ref aagErstattung);
             try
             {
                 this.aagErstattung.op_Assign(aagErstattung);
@@ -483,6 +546,16 @@ namespace LgStdReportFactory
             atzFehler = other.atzFehler;
             blockFehler = other.blockFehler;
             return this;
+        }
+
+        public HealthInsuranceBeitragValues Assign(HealthInsuranceBeitragValues other)
+        {
+            return op_Assign(other);
+        }
+
+        public void op_Addition(ref HealthInsuranceBeitragValues result, HealthInsuranceBeitragValues other)
+        {
+            result = this + other;
         }
 
         /// <summary>

@@ -165,7 +165,7 @@ namespace PortabilityPacker
             {
                 do
                 {
-                    ValueType val = _providerAbsentTimes.Current();
+                    object val = _providerAbsentTimes.Current();
                     // The dates are taken as they are; no check is made that the 'from' date comes
                     // before the 'to' date.
                     AbsentTimes objAT = (AbsentTimes)(object)(val);
@@ -326,7 +326,7 @@ namespace PortabilityPacker
             {
                 do
                 {
-                    ValueType value = _providerEmployee.Current();
+                    object value = _providerEmployee.Current();
                     // The employee record is read but not used; every entry keeps its default
                     // values.
                     Employee empl = (Employee)(object)(value);
@@ -480,7 +480,7 @@ namespace PortabilityPacker
             {
                 do
                 {
-                    ValueType value = _providerEmployee.Current();
+                    object value = _providerEmployee.Current();
                     // The employee record is read but not used; every entry keeps its default
                     // values.
                     Employee empl = (Employee)(object)(value);

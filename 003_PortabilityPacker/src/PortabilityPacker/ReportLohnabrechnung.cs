@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Collections.Generic;
+using LgStdReportFactory;
 
 namespace PortabilityPacker
 {
@@ -148,7 +150,7 @@ namespace PortabilityPacker
 				int lastLohnKeyId = -1;
 				while (_providerPayItem.HasMoreData())
 				{
-					ValueType currP = _providerPayItem.Current();
+					object currP = _providerPayItem.Current();
 					PayItem payItmP = (PayItem)(object)(currP);
 					_itemPayItemBasic.Initialize(payItmP);
 					int lohnKeyId = _itemPayItemBasic.Key();
@@ -222,5 +224,15 @@ namespace PortabilityPacker
 			GC.SuppressFinalize(this);
 		}
 #endregion
+
+		public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+		{
+			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+		}
+
+		public unsafe char* GetFlushedXML(char* loopName)
+		{
+			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+		}
 	}
 }

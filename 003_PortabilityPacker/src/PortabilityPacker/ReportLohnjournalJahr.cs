@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Collections.Generic;
+using LgStdReportFactory;
 
 namespace PortabilityPacker
 {
@@ -121,5 +123,15 @@ namespace PortabilityPacker
 			GC.SuppressFinalize(this);
 		}
 #endregion
+
+		public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+		{
+			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+		}
+
+		public unsafe char* GetFlushedXML(char* loopName)
+		{
+			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using MelvoVan;
 
 namespace PortabilityPacker
 {
@@ -62,7 +63,7 @@ namespace PortabilityPacker
 			// defaults.
 			if(buLaProvider.HasMoreData())
 			{
-				ValueType curr=buLaProvider.Current();
+				object curr=buLaProvider.Current();
 				BuLa itemBuLa=(BuLa)(object)curr;
 				BuLaBaseInformation buLaInfo=itemBuLa.GetBaseInformation();
 				// Each temporary is freed in finally after its value is copied into the field, so

@@ -1,8 +1,10 @@
 using System;
-using LODBSlib;
+using LgProObjectModel;
 
 namespace LgObjectModel.LGDataContainer
 {
+	using LODBSlib;
+
 	/// <summary>
     /// Summary description for LgEmployeeContainer.
 	/// </summary>

@@ -1,7 +1,7 @@
-using LODBSlib;
-
 namespace LgObjectModel.LGDataContainer
 {
+    using LODBSlib;
+
     /// <summary>
     /// Summary description for LgEmployeeCostCenterContainer.
     /// </summary>

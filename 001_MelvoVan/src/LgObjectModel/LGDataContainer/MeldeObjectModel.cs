@@ -1,5 +1,6 @@
 using System;
 using LODBSlib;
+using LgProObjectModel;
 
 /// <summary>
 /// Read-only view of one notification record. Each getter passes a fixed field name to the wrapped
@@ -485,17 +486,31 @@ partial class LgMeldeProviderImpl : LgMeldeProvider, IDisposable
     /// Builds a new container and Melde on every call, each bound to the same _recordSet and Storno
     /// flag.
     /// </summary>
-    public virtual ILgAbstractDPItem Current()
+    public virtual unsafe ILgAbstractDPItem Current()
     {
         LgMeldeContainer container = new LgMeldeContainer();
         container.SetRecordset(_recordSet, _bCursorOnStorno);
         return new Melde(container);
     }
 
+    public virtual bool Next()
+    {
+        throw new NotImplementedException("Data: the employee providers read their rows");
+    }
+
     public virtual bool HasMoreData()
     {
         // Needs an attached recordset: while _recordSet is null this throws.
         return !_recordSet.OffEnd();
+    }
+
+    private void Free()
+    {
+        if (_recordSet != null)
+        {
+            _recordSet.Close();
+            _recordSet = null;
+        }
     }
 
     protected virtual void Dispose(bool disposing)
@@ -574,6 +589,8 @@ public class Melde : ILgAbstractDPItem, IDisposable
 
 namespace LgObjectModel.LGDataContainer
 {
+	using LODBSlib;
+
 	/// <summary>
     /// Summary description for LgAbsentTimesContainer.
 	/// </summary>

@@ -1,7 +1,4 @@
 using System;
-using LgPro.ObjectModel;
-using LgPro.ObjectModel.EmployeeModel;
-using comdef.time;
 
 namespace LgPro.ReportFactory
 {

@@ -1,5 +1,0 @@
-/// <summary>
-/// Has no members in this form.
-/// </summary>
-internal class DataConvert {
-}
