@@ -264,8 +264,28 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
         }
         base.Dispose(true);
     }
-	public override XmlEasyNodeContainer RenderEmployeeBlock(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, int kasseId, ExactFloat entgelt, sbyte bezugsArt, BlockFehlerEnum blockFehler, ExactFloat kurzArbeit, ExactFloat sfnZuschlag, XmlEasyNodeContainer xmlNode)
+	/// <summary>
+	/// One membership block per employee and fund, kept in the cache: name, personnel number,
+	/// person group, contribution group and the branches insured at this fund. No amounts.
+	/// </summary>
+	public override unsafe XmlEasyNodeContainer RenderEmployeeBlock(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, int kasseId, ExactFloat entgelt, sbyte bezugsArt, BlockFehlerEnum blockFehler, ExactFloat kurzArbeit, ExactFloat sfnZuschlag, XmlEasyNodeContainer xmlNode)
 	{
-		throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+		XmlEasyNodeContainer block = cache.GetXmlNodeForKasse(kasseId);
+		if (null == block)
+		{
+			CXMLEasyNode* node = xmlNode.Node->addChild("Mitarbeiter");
+			node->addChild("Name", employeeValues.employeeName);
+			node->addChild("PersonalNr", employeeValues.personalNr);
+			node->addChild("Personengruppe", employeeValues.personenGruppe.ToString());
+			node->addChild("Beitragsgruppe", string.Concat(employeeValues.kvKeyDisplay, employeeValues.rvKeyDisplay, employeeValues.avKeyDisplay, employeeValues.pvKeyDisplay));
+			if (kasseId == employeeValues.kvKasse) node->addChild("Zweig", "KV");
+			if (kasseId == employeeValues.rvKasse) node->addChild("Zweig", "RV");
+			if (kasseId == employeeValues.avKasse) node->addChild("Zweig", "AV");
+			if (kasseId == employeeValues.pvKasse) node->addChild("Zweig", "PV");
+			if (kasseId == employeeValues.umlageKasse && (employeeValues.u1Pflicht || employeeValues.u2Pflicht)) node->addChild("Zweig", "U1/U2");
+			block = new XmlEasyNodeContainer(node);
+			cache.SetXmlNodeForKasse(kasseId, block);
+		}
+		return block;
 	}
 }

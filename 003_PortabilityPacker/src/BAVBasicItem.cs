@@ -11,11 +11,11 @@ internal class BAVBasicItem : IDisposable {
     protected string _vertragsNr;
     protected string _bankname;
     protected string _kontoNr;
-    protected readonly ExactFloat _AGZuschuss;
-    protected readonly ExactFloat _ueberweisung;
-    protected readonly ExactFloat _steuerfreiBis;
-    protected readonly ExactFloat _SVFreiBis;
-    protected readonly ExactFloat _pauschBis;
+    protected readonly ExactFloat _AGZuschuss = new ExactFloat();
+    protected readonly ExactFloat _ueberweisung = new ExactFloat();
+    protected readonly ExactFloat _steuerfreiBis = new ExactFloat();
+    protected readonly ExactFloat _SVFreiBis = new ExactFloat();
+    protected readonly ExactFloat _pauschBis = new ExactFloat();
     protected int _auszahlungsart;
     protected int _blz;
     protected bool _vertragVor01_05;

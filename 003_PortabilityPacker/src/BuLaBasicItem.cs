@@ -6,7 +6,7 @@ using System;
 internal class BuLaBasicItem : IDisposable {
     protected BuLa _dpitemBuLa;
     protected bool _isInitialized;
-    protected readonly ExactFloat _prozGUVPauschLSt;
+    protected readonly ExactFloat _prozGUVPauschLSt = new ExactFloat();
     protected void Initialize() {
         // The temporary is copied into the readonly field and then disposed, so the field keeps
         // its own value.

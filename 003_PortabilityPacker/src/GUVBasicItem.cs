@@ -13,11 +13,11 @@ internal class GUVBasicItem : IDisposable
     protected bool _isInitialized;
   
     // aus Tabelle 'GUV'
-    protected readonly ExactFloat _PauschLSt;     // Pauschale Lohnsteuer
-    protected readonly ExactFloat _SolZ;          // Solidaritätszuschlag
-    protected readonly ExactFloat _KiStEv;        // Kirchensteuer Evangelisch
-    protected readonly ExactFloat _KiStKa;        // Kirchensteuer Katholisch
-    protected readonly ExactFloat _KiStJu;        // Kirchensteuer Jüdish
+    protected readonly ExactFloat _PauschLSt = new ExactFloat();     // Pauschale Lohnsteuer
+    protected readonly ExactFloat _SolZ = new ExactFloat();          // Solidaritätszuschlag
+    protected readonly ExactFloat _KiStEv = new ExactFloat();        // Kirchensteuer Evangelisch
+    protected readonly ExactFloat _KiStKa = new ExactFloat();        // Kirchensteuer Katholisch
+    protected readonly ExactFloat _KiStJu = new ExactFloat();        // Kirchensteuer Jüdish
 
 
   #endregion

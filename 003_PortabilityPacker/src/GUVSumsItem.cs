@@ -13,11 +13,11 @@ internal class GUVSumsItem : IDisposable
     protected bool _isInitialized;
   
     // aus Tabelle 'SumGUV'
-    protected readonly ExactFloat _sumPauschLSt;     // Pauschale Lohnsteuer
-    protected readonly ExactFloat _sumSolZ;          // Solidaritätszuschlag
-    protected readonly ExactFloat _sumKiStEv;        // Kirchensteuer Evangelisch
-    protected readonly ExactFloat _sumKiStKa;        // Kirchensteuer Katholisch
-    protected readonly ExactFloat _sumKiStJu;        // Kirchensteuer Jüdish
+    protected readonly ExactFloat _sumPauschLSt = new ExactFloat();     // Pauschale Lohnsteuer
+    protected readonly ExactFloat _sumSolZ = new ExactFloat();          // Solidaritätszuschlag
+    protected readonly ExactFloat _sumKiStEv = new ExactFloat();        // Kirchensteuer Evangelisch
+    protected readonly ExactFloat _sumKiStKa = new ExactFloat();        // Kirchensteuer Katholisch
+    protected readonly ExactFloat _sumKiStJu = new ExactFloat();        // Kirchensteuer Jüdish
 
   #endregion
 

@@ -22,9 +22,9 @@ internal class HealthInsuranceBasicItem : IDisposable
   protected string _city;
 
   // aus Tabelle 'GU_Kasse'
-  protected readonly ExactFloat _contributionRateG;     // Beitragssatz zur allgemeinen Krankenvers.
-  protected readonly ExactFloat _contributionRateH;     // Beitragssatz f. höheren KV-Beitrag
-  protected readonly ExactFloat _contributionRateF;     // Beitragssatz f. Flugbegleiter
+  protected readonly ExactFloat _contributionRateG = new ExactFloat();     // Beitragssatz zur allgemeinen Krankenvers.
+  protected readonly ExactFloat _contributionRateH = new ExactFloat();     // Beitragssatz f. höheren KV-Beitrag
+  protected readonly ExactFloat _contributionRateF = new ExactFloat();     // Beitragssatz f. Flugbegleiter
 
   #endregion
 

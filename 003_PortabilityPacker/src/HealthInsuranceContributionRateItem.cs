@@ -17,18 +17,18 @@ internal class HealthInsuranceContributionRateItem : IDisposable
   protected bool _isInitialized;
 
   // aus Tabelle 'GU_Kasse'
-  protected readonly ExactFloat _contributionRateG;     // Beitragssatz zur allgemeinen Krankenvers.
-  protected readonly ExactFloat _contributionRateH;     // Beitragssatz f. höheren KV-Beitrag
-  protected readonly ExactFloat _contributionRateF;     // Beitragssatz f. Flugbegleiter,
+  protected readonly ExactFloat _contributionRateG = new ExactFloat();     // Beitragssatz zur allgemeinen Krankenvers.
+  protected readonly ExactFloat _contributionRateH = new ExactFloat();     // Beitragssatz f. höheren KV-Beitrag
+  protected readonly ExactFloat _contributionRateF = new ExactFloat();     // Beitragssatz f. Flugbegleiter,
   //                                                        Privatversicherte und
   //                                                        besonders pauschal Besteuerte
   // zusätzliche Berechnungsgrundlagen bei GU-Kasse
-  protected readonly ExactFloat _bz_KVohneAnspruch;              // Beitragssatz ohne Anspruch auf Krankengeld
-  protected readonly ExactFloat _bz_KVohneAnspruch_Zusatz;       // Zusatzbeitrag
-  protected readonly ExactFloat _bz_KVMitAnspruch;               // Beitragssatz mit Anspruch auf Krankengeld
-  protected readonly ExactFloat _bz_KVMitAnspruch_Zusatz;        // Zusatzbeitrag
-  protected readonly ExactFloat _bz_PV;                          // allgemeiner Beitragssatz
-  protected readonly ExactFloat _bz_PVmitZuschlag;               // erhöhter Beitragssatz
+  protected readonly ExactFloat _bz_KVohneAnspruch = new ExactFloat();              // Beitragssatz ohne Anspruch auf Krankengeld
+  protected readonly ExactFloat _bz_KVohneAnspruch_Zusatz = new ExactFloat();       // Zusatzbeitrag
+  protected readonly ExactFloat _bz_KVMitAnspruch = new ExactFloat();               // Beitragssatz mit Anspruch auf Krankengeld
+  protected readonly ExactFloat _bz_KVMitAnspruch_Zusatz = new ExactFloat();        // Zusatzbeitrag
+  protected readonly ExactFloat _bz_PV = new ExactFloat();                          // allgemeiner Beitragssatz
+  protected readonly ExactFloat _bz_PVmitZuschlag = new ExactFloat();               // erhöhter Beitragssatz
 
   #endregion
 

@@ -7,23 +7,23 @@ internal class PayItemBasicItem : IDisposable
 
 	protected bool _isInitialized;
 
-	protected readonly ExactFloat _amount;
+	protected readonly ExactFloat _amount = new ExactFloat();
 
 	protected CurrencyEnum _currency;
 
 	protected bool _isShortened;
 
-	protected readonly ExactFloat _fullAmount;
+	protected readonly ExactFloat _fullAmount = new ExactFloat();
 
 	protected bool _isDeduction;
 
 	protected bool _isNetPay;
 
-	protected readonly ExactFloat _itemsWorked;
+	protected readonly ExactFloat _itemsWorked = new ExactFloat();
 
-	protected readonly ExactFloat _itemWage;
+	protected readonly ExactFloat _itemWage = new ExactFloat();
 
-	protected readonly ExactFloat _addedPercentage;
+	protected readonly ExactFloat _addedPercentage = new ExactFloat();
 
 	protected PayTypeCategoryEnum _category;
 

@@ -22,199 +22,199 @@ internal class SocialInsuranceItem : IDisposable
 
 	protected bool _isKVZuschlag200507;
 
-	protected readonly ExactFloat _bruttoKVPV;
+	protected readonly ExactFloat _bruttoKVPV = new ExactFloat();
 
-	protected readonly ExactFloat _bruttoKVPVEZ;
+	protected readonly ExactFloat _bruttoKVPVEZ = new ExactFloat();
 
-	protected readonly ExactFloat _bruttoKVPVSumMonthly;
+	protected readonly ExactFloat _bruttoKVPVSumMonthly = new ExactFloat();
 
-	protected readonly ExactFloat _bruttoKVPVSumAnnually;
+	protected readonly ExactFloat _bruttoKVPVSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _bruttoRVAV;
+	protected readonly ExactFloat _bruttoRVAV = new ExactFloat();
 
-	protected readonly ExactFloat _bruttoRVAVEZ;
+	protected readonly ExactFloat _bruttoRVAVEZ = new ExactFloat();
 
-	protected readonly ExactFloat _bruttoRVAVSumMonthly;
+	protected readonly ExactFloat _bruttoRVAVSumMonthly = new ExactFloat();
 
-	protected readonly ExactFloat _bruttoRVAVSumAnnually;
+	protected readonly ExactFloat _bruttoRVAVSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _bruttoKVStoerfall;
+	protected readonly ExactFloat _bruttoKVStoerfall = new ExactFloat();
 
-	protected readonly ExactFloat _bruttoRVStoerfall;
+	protected readonly ExactFloat _bruttoRVStoerfall = new ExactFloat();
 
-	protected readonly ExactFloat _KVAN;
+	protected readonly ExactFloat _KVAN = new ExactFloat();
 
-	protected readonly ExactFloat _KVANEZ;
+	protected readonly ExactFloat _KVANEZ = new ExactFloat();
 
-	protected readonly ExactFloat _KVANStoerfall;
+	protected readonly ExactFloat _KVANStoerfall = new ExactFloat();
 
-	protected readonly ExactFloat _KVANSumMonthly;
+	protected readonly ExactFloat _KVANSumMonthly = new ExactFloat();
 
-	protected readonly ExactFloat _KVANSumAnnually;
+	protected readonly ExactFloat _KVANSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _PVAN;
+	protected readonly ExactFloat _PVAN = new ExactFloat();
 
-	protected readonly ExactFloat _PVANEZ;
+	protected readonly ExactFloat _PVANEZ = new ExactFloat();
 
-	protected readonly ExactFloat _PVANStoerfall;
+	protected readonly ExactFloat _PVANStoerfall = new ExactFloat();
 
-	protected readonly ExactFloat _PVANSumMonthly;
+	protected readonly ExactFloat _PVANSumMonthly = new ExactFloat();
 
-	protected readonly ExactFloat _PVANSumAnnually;
+	protected readonly ExactFloat _PVANSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _RVAN;
+	protected readonly ExactFloat _RVAN = new ExactFloat();
 
-	protected readonly ExactFloat _RVANEZ;
+	protected readonly ExactFloat _RVANEZ = new ExactFloat();
 
-	protected readonly ExactFloat _RVANStoerfall;
+	protected readonly ExactFloat _RVANStoerfall = new ExactFloat();
 
-	protected readonly ExactFloat _RVAusAufstockung;
+	protected readonly ExactFloat _RVAusAufstockung = new ExactFloat();
 
-	protected readonly ExactFloat _RVAusAufstockungOhne;
+	protected readonly ExactFloat _RVAusAufstockungOhne = new ExactFloat();
 
-	protected readonly ExactFloat _RVAusAufstockungEZ;
+	protected readonly ExactFloat _RVAusAufstockungEZ = new ExactFloat();
 
-	protected readonly ExactFloat _RVANSumMonthly;
+	protected readonly ExactFloat _RVANSumMonthly = new ExactFloat();
 
-	protected readonly ExactFloat _RVANSumAnnually;
+	protected readonly ExactFloat _RVANSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _AVAN;
+	protected readonly ExactFloat _AVAN = new ExactFloat();
 
-	protected readonly ExactFloat _AVANEZ;
+	protected readonly ExactFloat _AVANEZ = new ExactFloat();
 
-	protected readonly ExactFloat _AVANStoerfall;
+	protected readonly ExactFloat _AVANStoerfall = new ExactFloat();
 
-	protected readonly ExactFloat _AVANSumMonthly;
+	protected readonly ExactFloat _AVANSumMonthly = new ExactFloat();
 
-	protected readonly ExactFloat _AVANSumAnnually;
+	protected readonly ExactFloat _AVANSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _KVAG;
+	protected readonly ExactFloat _KVAG = new ExactFloat();
 
-	protected readonly ExactFloat _RVAG;
+	protected readonly ExactFloat _RVAG = new ExactFloat();
 
-	protected readonly ExactFloat _AVAG;
+	protected readonly ExactFloat _AVAG = new ExactFloat();
 
-	protected readonly ExactFloat _PVAG;
+	protected readonly ExactFloat _PVAG = new ExactFloat();
 
-	protected readonly ExactFloat _KVAGSumAnnually;
+	protected readonly ExactFloat _KVAGSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _RVAGSumAnnually;
+	protected readonly ExactFloat _RVAGSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _AVAGSumAnnually;
+	protected readonly ExactFloat _AVAGSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _PVAGSumAnnually;
+	protected readonly ExactFloat _PVAGSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _KVAGGesamt;
+	protected readonly ExactFloat _KVAGGesamt = new ExactFloat();
 
-	protected readonly ExactFloat _RVAGGesamt;
+	protected readonly ExactFloat _RVAGGesamt = new ExactFloat();
 
-	protected readonly ExactFloat _AVAGGesamt;
+	protected readonly ExactFloat _AVAGGesamt = new ExactFloat();
 
-	protected readonly ExactFloat _PVAGGesamt;
+	protected readonly ExactFloat _PVAGGesamt = new ExactFloat();
 
-	protected readonly ExactFloat _KVAGGesamtSumAnnually;
+	protected readonly ExactFloat _KVAGGesamtSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _RVAGGesamtSumAnnually;
+	protected readonly ExactFloat _RVAGGesamtSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _AVAGGesamtSumAnnually;
+	protected readonly ExactFloat _AVAGGesamtSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _PVAGGesamtSumAnnually;
+	protected readonly ExactFloat _PVAGGesamtSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _KVTage;
+	protected readonly ExactFloat _KVTage = new ExactFloat();
 
-	protected readonly ExactFloat _KVTageSumAnually;
+	protected readonly ExactFloat _KVTageSumAnually = new ExactFloat();
 
-	protected readonly ExactFloat _RVTage;
+	protected readonly ExactFloat _RVTage = new ExactFloat();
 
-	protected readonly ExactFloat _RVTageSumAnually;
+	protected readonly ExactFloat _RVTageSumAnually = new ExactFloat();
 
-	protected readonly ExactFloat _AVTage;
+	protected readonly ExactFloat _AVTage = new ExactFloat();
 
-	protected readonly ExactFloat _AVTageSumAnually;
+	protected readonly ExactFloat _AVTageSumAnually = new ExactFloat();
 
-	protected readonly ExactFloat _PVTage;
+	protected readonly ExactFloat _PVTage = new ExactFloat();
 
-	protected readonly ExactFloat _PVTageSumAnually;
+	protected readonly ExactFloat _PVTageSumAnually = new ExactFloat();
 
-	protected readonly ExactFloat _KVZuschuss;
+	protected readonly ExactFloat _KVZuschuss = new ExactFloat();
 
-	protected readonly ExactFloat _RVZuschuss;
+	protected readonly ExactFloat _RVZuschuss = new ExactFloat();
 
-	protected readonly ExactFloat _PVZuschuss;
+	protected readonly ExactFloat _PVZuschuss = new ExactFloat();
 
-	protected readonly ExactFloat _KVAbzug;
+	protected readonly ExactFloat _KVAbzug = new ExactFloat();
 
-	protected readonly ExactFloat _RVAbzug;
+	protected readonly ExactFloat _RVAbzug = new ExactFloat();
 
-	protected readonly ExactFloat _PVAbzug;
+	protected readonly ExactFloat _PVAbzug = new ExactFloat();
 
-	protected readonly ExactFloat _KVZuschussSumAnnually;
+	protected readonly ExactFloat _KVZuschussSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _RVZuschussSumAnnually;
+	protected readonly ExactFloat _RVZuschussSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _PVZuschussSumAnnually;
+	protected readonly ExactFloat _PVZuschussSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _KVAbzugSumAnnually;
+	protected readonly ExactFloat _KVAbzugSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _PVAbzugSumAnnually;
+	protected readonly ExactFloat _PVAbzugSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _RVAbzugSumAnnually;
+	protected readonly ExactFloat _RVAbzugSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _UmlageU1;
+	protected readonly ExactFloat _UmlageU1 = new ExactFloat();
 
-	protected readonly ExactFloat _UmlageU2;
+	protected readonly ExactFloat _UmlageU2 = new ExactFloat();
 
-	protected readonly ExactFloat _UmlageU1EZ;
+	protected readonly ExactFloat _UmlageU1EZ = new ExactFloat();
 
-	protected readonly ExactFloat _UmlageU2EZ;
+	protected readonly ExactFloat _UmlageU2EZ = new ExactFloat();
 
-	protected readonly ExactFloat _UmlageU1SumAnnually;
+	protected readonly ExactFloat _UmlageU1SumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _UmlageU2SumAnnually;
+	protected readonly ExactFloat _UmlageU2SumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _UmlageU1EZSumAnnually;
+	protected readonly ExactFloat _UmlageU1EZSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _UmlageU2EZSumAnnually;
+	protected readonly ExactFloat _UmlageU2EZSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _KVBrutto;
+	protected readonly ExactFloat _KVBrutto = new ExactFloat();
 
-	protected readonly ExactFloat _RVBrutto;
+	protected readonly ExactFloat _RVBrutto = new ExactFloat();
 
-	protected readonly ExactFloat _AVBrutto;
+	protected readonly ExactFloat _AVBrutto = new ExactFloat();
 
-	protected readonly ExactFloat _PVBrutto;
+	protected readonly ExactFloat _PVBrutto = new ExactFloat();
 
-	protected readonly ExactFloat _KVBruttoEZ;
+	protected readonly ExactFloat _KVBruttoEZ = new ExactFloat();
 
-	protected readonly ExactFloat _RVBruttoEZ;
+	protected readonly ExactFloat _RVBruttoEZ = new ExactFloat();
 
-	protected readonly ExactFloat _AVBruttoEZ;
+	protected readonly ExactFloat _AVBruttoEZ = new ExactFloat();
 
-	protected readonly ExactFloat _PVBruttoEZ;
+	protected readonly ExactFloat _PVBruttoEZ = new ExactFloat();
 
-	protected readonly ExactFloat _KVBruttoGesamt;
+	protected readonly ExactFloat _KVBruttoGesamt = new ExactFloat();
 
-	protected readonly ExactFloat _RVBruttoGesamt;
+	protected readonly ExactFloat _RVBruttoGesamt = new ExactFloat();
 
-	protected readonly ExactFloat _AVBruttoGesamt;
+	protected readonly ExactFloat _AVBruttoGesamt = new ExactFloat();
 
-	protected readonly ExactFloat _PVBruttoGesamt;
+	protected readonly ExactFloat _PVBruttoGesamt = new ExactFloat();
 
-	protected readonly ExactFloat _KVBruttoSumAnnually;
+	protected readonly ExactFloat _KVBruttoSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _RVBruttoSumAnnually;
+	protected readonly ExactFloat _RVBruttoSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _AVBruttoSumAnnually;
+	protected readonly ExactFloat _AVBruttoSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _PVBruttoSumAnnually;
+	protected readonly ExactFloat _PVBruttoSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _KVBruttoGesamtSumAnnually;
+	protected readonly ExactFloat _KVBruttoGesamtSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _RVBruttoGesamtSumAnnually;
+	protected readonly ExactFloat _RVBruttoGesamtSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _AVBruttoGesamtSumAnnually;
+	protected readonly ExactFloat _AVBruttoGesamtSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _PVBruttoGesamtSumAnnually;
+	protected readonly ExactFloat _PVBruttoGesamtSumAnnually = new ExactFloat();
 
 	/// <summary>
 	/// The following scalar keys and flags are copied by value in Initialize. They keep their last
@@ -242,17 +242,17 @@ internal class SocialInsuranceItem : IDisposable
 
 	protected int _contributionGroupInternalKeyUnemploymentInsurance;
 
-	protected readonly ExactFloat _SVAG;
+	protected readonly ExactFloat _SVAG = new ExactFloat();
 
-	protected readonly ExactFloat _SVAGSumAnnually;
+	protected readonly ExactFloat _SVAGSumAnnually = new ExactFloat();
 
-	protected readonly ExactFloat _SVAN;
+	protected readonly ExactFloat _SVAN = new ExactFloat();
 
-	protected readonly ExactFloat _SVANEZ;
+	protected readonly ExactFloat _SVANEZ = new ExactFloat();
 
-	protected readonly ExactFloat _SVANGesamt;
+	protected readonly ExactFloat _SVANGesamt = new ExactFloat();
 
-	protected readonly ExactFloat _SVANGesamtSumAnnually;
+	protected readonly ExactFloat _SVANGesamtSumAnnually = new ExactFloat();
 
 	protected bool _maerzKlauselAllow;
 
@@ -272,19 +272,19 @@ internal class SocialInsuranceItem : IDisposable
 
 	protected short _isBBGPV;
 
-	protected readonly ExactFloat _BBGKV;
+	protected readonly ExactFloat _BBGKV = new ExactFloat();
 
-	protected readonly ExactFloat _BBGRV;
+	protected readonly ExactFloat _BBGRV = new ExactFloat();
 
-	protected readonly ExactFloat _BBGAV;
+	protected readonly ExactFloat _BBGAV = new ExactFloat();
 
-	protected readonly ExactFloat _BBGPV;
+	protected readonly ExactFloat _BBGPV = new ExactFloat();
 
 	protected int _KPRAV_checked;
 
-	protected readonly ExactFloat _kvpraemie;
+	protected readonly ExactFloat _kvpraemie = new ExactFloat();
 
-	protected readonly ExactFloat _pvpraemie;
+	protected readonly ExactFloat _pvpraemie = new ExactFloat();
 
 	protected short _meldeart;
 
