@@ -48,10 +48,13 @@ namespace LODBSlib
         public SqliteCommand CreateCommand(string sql, params object[] values)
         {
             SqliteCommand command = _connection.CreateCommand();
-            command.CommandText = sql;
-            foreach (object value in values)
+            // SQLite gives a bare '?' no name, and Microsoft.Data.Sqlite binds by name only: the
+            // placeholders become ?1, ?2, ... in order, and the values take those names.
+            int number = 0;
+            command.CommandText = values.Length == 0 ? sql : System.Text.RegularExpressions.Regex.Replace(sql, @"\?(?!\d)", m => "?" + (++number));
+            for (int i = 0; i < values.Length; i++)
             {
-                command.Parameters.Add(new SqliteParameter { Value = ToDbValue(value) });
+                command.Parameters.Add(new SqliteParameter("?" + (i + 1), ToDbValue(values[i])));
             }
             return command;
         }

@@ -26,9 +26,20 @@ internal partial class LgAbsentTimesProviderImpl : LgAbsentTimesProvider, IDispo
         return (byte)((this._recordSet->IsRecordSetOpen() != 0) ? 1 : 0) != 0;
     }
 
-    public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
+    /// <summary>
+    /// Opens the absences of the employee that parentID names, earliest first.
+    /// </summary>
+    public virtual unsafe ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
     {
-        return null;
+        this.ReleaseProvider();
+        this._recordSet = CLxRecordset.Open(this._database,
+            "SELECT lID_Fehlzeit, lID_Fehlzeitart, datVon, datBis, szBezeichnung FROM LX_MIT_FEHLZEIT WHERE lID_Mitarbeiter = (SELECT lMitarbeiter FROM MPers WHERE lMPersNr = ?) ORDER BY datVon",
+            parentID.GetID());
+        if (!this.HasMoreData())
+        {
+            return null;
+        }
+        return this.Current();
     }
 
     public virtual unsafe ILgAbstractDPItem Current()

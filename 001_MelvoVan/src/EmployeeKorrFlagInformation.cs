@@ -13,26 +13,26 @@ public class EmployeeKorrFlagInformation : ILgAbstractDPItem, IDisposable
         return null;
     }
     /// <summary>
-    /// Months outside 1 to 24 return 0, which looks the same as a stored 0. Inside that range the
-    /// key uses month + 1: month 1 reads Korrigiert20zur_02 and month 24 reads Korrigiert20zur_25.
+    /// Months outside 1 to 24 return 0, which looks the same as a stored 0. Inside that range
+    /// month 1 reads Korrigiert20zur_01 and month 24 reads Korrigiert20zur_24.
     /// </summary>
     public int GetHasCorrected(int month)
     {
         if (month >= 1 && month <= 24)
         {
-            string szName = string.Format("Korrigiert20zur_{0:00}", month + 1);
+            string szName = string.Format("Korrigiert20zur_{0:00}", month);
             return _data.Get_int(szName);
         }
         return 0;
     }
     /// <summary>
-    /// Uses the same range and offset as GetHasCorrected, with the prefix Korrigiert20vor.
+    /// Uses the same range and numbering as GetHasCorrected, with the prefix Korrigiert20vor.
     /// </summary>
     public int GetWasCorrected(int month)
     {
         if (month >= 1 && month <= 24)
         {
-            string szName = string.Format("Korrigiert20vor_{0:00}", month + 1);
+            string szName = string.Format("Korrigiert20vor_{0:00}", month);
             return _data.Get_int(szName);
         }
         return 0;

@@ -222,25 +222,24 @@ public class EmployeeMiscellaneousInformation : IDisposable
         return _data.Get_StringPtr("ZusTxtZ2");
     }
     /// <summary>
-    /// idx is zero-based and shifted by one, then padded to at least two digits. Idx 0 reads
-    /// Korrigiert20zur_01, idx 11 reads Korrigiert20zur_12 and idx 99 reads Korrigiert20zur_100. No
-    /// range check is made here.
+    /// idx is the month, padded to at least two digits. Idx 1 reads Korrigiert20zur_01, idx 12
+    /// reads Korrigiert20zur_12 and idx 100 reads Korrigiert20zur_100. No range check is made here.
     /// </summary>
     public int GetKorrigiert20zur(int idx)
     {
-        string szName = "Korrigiert20zur_" + (idx + 1).ToString("00");
+        string szName = "Korrigiert20zur_" + idx.ToString("00");
         return _data.Get_int(szName);
     }
     /// <summary>
-    /// Uses the same numbering as GetKorrigiert20zur: idx 0 reads Korrigiert20vor_01.
+    /// Uses the same numbering as GetKorrigiert20zur: idx 1 reads Korrigiert20vor_01.
     /// </summary>
     public int GetKorrigiert20vor(int idx)
     {
-        string szName = "Korrigiert20vor_" + (idx + 1).ToString("00");
+        string szName = "Korrigiert20vor_" + idx.ToString("00");
         return _data.Get_int(szName);
     }
     /// <summary>
-    /// Unlike the Korrigiert getters, idx is used without a shift: idx 3 reads BRUTTO03KORRAU and
+    /// As in the Korrigiert getters, idx is used without a shift: idx 3 reads BRUTTO03KORRAU and
     /// idx 0 reads BRUTTO00KORRAU.
     /// </summary>
     public void GetBruttoKorrAusVorjahr(ref ExactFloat d, int idx)

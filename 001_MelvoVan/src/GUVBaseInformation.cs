@@ -21,7 +21,7 @@ public class GUVBaseInformation : IDisposable
     /// </summary>
     public void GetPauschLSt(ref ExactFloat d)
     {
-        _data.Get_ExactFloat(ref d, "PauschLst");
+        _data.Get_ExactFloat(ref d, "PauschLSt");
     }
 
     public void GetSolZ(ref ExactFloat d)

@@ -47,7 +47,10 @@ public interface LgCompanyStammHistoryProvider : ILgAbstractDP
     ILgAbstractDPItem GetItemByID(int lId);
 }
 
-public interface LgCountryProvider : ILgAbstractDP { }
+public interface LgCountryProvider : ILgAbstractDP
+{
+    ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID);
+}
 
 public interface LgBranchOfficeProvider : ILgAbstractDP
 {
@@ -57,6 +60,7 @@ public interface LgBranchOfficeProvider : ILgAbstractDP
 public interface LgBranchOfficeHealthInsuranceProvider : ILgAbstractDP
 {
     ILgAbstractDPItem GetItemByID(int lID);
+    ILgAbstractDPItem GetRelated(int lBStaettNr, int lKasseNr);
 }
 
 public interface LgBranchOfficeHealthInsuranceRefundProvider : ILgAbstractDP
@@ -96,9 +100,15 @@ public interface LgBnPoolProvider : ILgAbstractDP
     void EnumerateBnPool(DateTime date, BnPoolTypeEnum type, int lID);
 }
 
-public interface LgGUVProvider : ILgAbstractDP { }
+public interface LgGUVProvider : ILgAbstractDP
+{
+    ILgAbstractDPItem GetByMPersNr(int lMPersNr);
+}
 
-public interface LgBAVProvider : ILgAbstractDP { }
+public interface LgBAVProvider : ILgAbstractDP
+{
+    ILgAbstractDPItem GetByMPersNr(int lMPersNr);
+}
 
 public interface LgEmployeeProvider : ILgAbstractDP
 {
@@ -118,9 +128,15 @@ public interface LgAllEmployeesProvider : ILgAbstractDP
 
 public interface LgEmployeeEntryExitProvider : ILgAbstractDP { }
 
-public interface LgEmployeeDepartmentProvider : ILgAbstractDP { }
+public interface LgEmployeeDepartmentProvider : ILgAbstractDP
+{
+    ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID);
+}
 
-public interface LgEmployeeCostCenterProvider : ILgAbstractDP { }
+public interface LgEmployeeCostCenterProvider : ILgAbstractDP
+{
+    ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID);
+}
 
 public interface LgEmployeeCostUnitProvider : ILgAbstractDP { }
 
@@ -138,4 +154,7 @@ public interface LgAbsentTimesProvider : ILgAbstractDP { }
 
 public interface LgIncomeTaxCertificationProvider : ILgAbstractDP { }
 
-public interface LgMeldeProvider : ILgAbstractDP { }
+public interface LgMeldeProvider : ILgAbstractDP
+{
+    void EnumerateMeldeHistory(int mitarbeiterID, DateTime abrechDate);
+}

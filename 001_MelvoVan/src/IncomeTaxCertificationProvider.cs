@@ -56,9 +56,21 @@ internal partial class LgIncomeTaxCertificationProviderImpl : LgIncomeTaxCertifi
         return null;
     }
 
+    /// <summary>
+    /// Opens the certificates of the employee that parentID names, oldest first.
+    /// </summary>
     public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
     {
-        return null;
+        unsafe
+        {
+            ReleaseResources();
+            _recordSet = CLxRecordset.Open(_database,
+                "SELECT lNr, lMitarbeiter, dateAbrech, dateVon, dateBis, dateWritten, dwFlags, sz_eTin FROM LG_LSTBESCH WHERE lMitarbeiter = (SELECT lMitarbeiter FROM MPers WHERE lMPersNr = ?) ORDER BY dateVon, lNr",
+                parentID.GetID());
+            if (!HasMoreData())
+                return null;
+            return Current();
+        }
     }
 
     /// <summary>

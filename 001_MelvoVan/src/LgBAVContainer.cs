@@ -31,7 +31,7 @@ class FieldMap
 /// <summary>
 /// BAV container, wrapps structures for BAV
 /// </summary>
-internal partial class LgBAVContainer : ILgDataObject
+internal partial class LgBAVContainer : LgFieldMapContainer
 {
     #region helper functions
 
@@ -124,6 +124,21 @@ internal partial class LgBAVContainer : ILgDataObject
 
     private unsafe CLxRecordset* _BAVRec;
     private static bool _fieldMapIsInitialized = false;
+
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _BAVRec;
+    }
 
     #endregion
 }

@@ -117,6 +117,22 @@ internal class LgBAVProviderImpl : LgBAVProvider, IDisposable
         }
     }
 
+    // retrieve the contracts of an employee record
+    public virtual ILgAbstractDPItem GetByMPersNr(int lMPersNr)
+    {
+        unsafe
+        {
+            _recordSet = CLxRecordset.Open(_database, "SELECT * FROM BAV WHERE lMPersNr = ?", lMPersNr);
+        }
+        m_lMPersNr = lMPersNr;
+
+        // Without a contract there is no item.
+        if (!HasMoreData())
+            return null;
+
+        return Current();
+    }
+
     // fetch next record
     public virtual bool Next()
     {

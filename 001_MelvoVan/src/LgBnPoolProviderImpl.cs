@@ -46,9 +46,13 @@ internal partial class LgBnPoolProviderImpl : LgBnPoolProvider, IDisposable
         EnumerateBnPool(date, type, 0);
     }
 
-    public virtual void EnumerateBnPool(DateTime date, BnPoolTypeEnum type, int lID)
+    /// <summary>
+    /// Opens the pool rows of the month of date with the record type; a non-zero lID keeps only
+    /// the rows of that fund (RefKrankenkasse).
+    /// </summary>
+    public virtual unsafe void EnumerateBnPool(DateTime date, BnPoolTypeEnum type, int lID)
     {
-        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+        _recordSet = CLxRecordset.Open(_database, "SELECT * FROM BNachwPool WHERE strftime('%Y-%m', dateAbrech) = strftime('%Y-%m', ?) AND iSatzArt = ? AND (? = 0 OR lRefKrankenkasse = ?) ORDER BY lBNachwPoolNr", date, type, lID, lID);
     }
 
     /// <summary>

@@ -102,7 +102,16 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
 
     public virtual ILgAbstractDPItem GetItemByID(int lID)
     {
-        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+        unsafe
+        {
+            _recordSet = CLxRecordset.Open(_database, "SELECT * FROM BStaettenBeitrKto WHERE lID_BeitragsKto = ?", lID);
+        }
+
+        // Without a matching contribution account there is no item.
+        if (!HasMoreData())
+            return null;
+
+        return Current();
     }
 
     // retrieve data for related provider

@@ -95,7 +95,16 @@ internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDis
 
     public virtual ILgAbstractDPItem GetItemByID(int lID)
     {
-        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+        unsafe
+        {
+            _recordSet = CLxRecordset.Open(_database, GetBaseQuery() + "WHERE a.lID_BStaette = ?", lID);
+        }
+
+        // Without a matching office there is no item.
+        if (!HasMoreData())
+            return null;
+
+        return Current();
     }
 
     // retrieve data for related provider

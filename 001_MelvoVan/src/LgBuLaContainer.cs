@@ -1,4 +1,4 @@
-internal class LgBuLaContainer : ILgDataObject
+internal class LgBuLaContainer : LgFieldMapContainer
 {
 	private static FieldMap _fieldMap;
     private unsafe CLxRecordset* _mPersRec;
@@ -16,15 +16,15 @@ internal class LgBuLaContainer : ILgDataObject
         _fieldMap.mapToExactFloat.Add("ProzRVPauschal", "prozGeringfuegigRV_AG");
         _fieldMap.mapToString.Add("Name", "szName");
         _fieldMap.mapToBool.Add("NeuesBundesland", "fNbl");
-        _fieldMap.mapToExactFloat.Add("ProzKVZuschlag", "dProzZVZuschlag");
+        _fieldMap.mapToExactFloat.Add("ProzKVZuschlag", "dProzKVZuschlag");
         _fieldMap.mapToExactFloat.Add("ProzPVZuschlag", "dProzPVANZuschlag");
+        _fieldMap.mapToLong.Add("BuLaNr", "iBuLaNr");
     }
 
 	public override int GetUniqueID()
 	{
-        // "ID_MGUV" is not in this map, so this lookup depends on Get_long handling an unmapped
-        // name.
-        return Get_long("ID_MGUV");
+        // The state number is the key of the record.
+        return Get_long("BuLaNr");
 	}
 	public override BuLaBaseInformation Get_BuLaBaseInformationPtr (string d)
 	{ 
@@ -35,5 +35,20 @@ internal class LgBuLaContainer : ILgDataObject
 	}
     public unsafe void SetRecordset(CLxRecordset* mPersRec)
     { _mPersRec = mPersRec; }
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _mPersRec;
+    }
+
     private static bool _fieldMapIsInitialized = false;
 }

@@ -137,9 +137,16 @@ internal class LgBuLaProviderImpl : LgBuLaProvider, IDisposable
         }
     }
 
+    /// <summary>
+    /// Opens the rows of the state valid on dateAbrech, the latest first: the row in force comes
+    /// first, the earlier ones follow.
+    /// </summary>
     public virtual void EnumerateBuLaHistory(int lBundesland, DateTime dateAbrech)
     {
-        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+        unsafe
+        {
+            _recordSet = CLxRecordset.Open(_database, "SELECT * FROM Bula WHERE iBuLaNr = ? AND dateAb <= ? ORDER BY dateAb DESC", lBundesland, dateAbrech);
+        }
     }
 
     #endregion

@@ -89,7 +89,8 @@ internal partial class LgEmployeeProviderImpl : LgEmployeeProvider, IDisposable
 
     public virtual ILgAbstractDPItem GetPreviousByDate(int mitarbeiterID, DateTime dateAbrech, DateTime dateWritten)
     {
-        return null;
+        // The version of the billing month that was written before dateWritten.
+        return OpenByDate(mitarbeiterID, dateAbrech, dateWritten, "<");
     }
 
     public virtual Dictionary<int, MA> GetEmployeesList(ValueType dateAbrech)
@@ -124,17 +125,63 @@ internal partial class LgEmployeeProviderImpl : LgEmployeeProvider, IDisposable
 
     public virtual ILgAbstractDPItem GetByDate(int mitarbeiterID, DateTime dateAbrech, DateTime dateWritten)
     {
-        throw new NotImplementedException("Data: the employee providers read their rows");
+        // The version of the billing month as written up to dateWritten, or null without one. A
+        // written date a hundred years back, as the contribution reports pass it, sets no cutoff.
+        if (dateWritten <= dateAbrech.AddYears(-100))
+        {
+            dateWritten = DateTime.MaxValue;
+        }
+        return OpenByDate(mitarbeiterID, dateAbrech, dateWritten, "<=");
     }
 
-    private Dictionary<int, MA> GetEmployeesList(ValueType dateAbrech, string szFilter)
+    private unsafe ILgAbstractDPItem OpenByDate(int mitarbeiterID, DateTime dateAbrech, DateTime dateWritten, string szCompare)
     {
-        throw new NotImplementedException("Data: the employee providers read their rows");
+        this._recordSet = CLxRecordset.Open(this._database,
+            "SELECT * FROM MPers WHERE lMitarbeiter = ? AND substr(dateAbrech, 1, 7) = substr(?, 1, 7) "
+            + "AND substr(datWritten, 1, 7) " + szCompare + " substr(?, 1, 7) ORDER BY datWritten DESC LIMIT 1",
+            mitarbeiterID, dateAbrech, dateWritten);
+        if (!HasMoreData())
+        {
+            return null;
+        }
+        return Current();
+    }
+
+    /// <summary>
+    /// Every employee with a version in the billing month, keyed by employee; the last written
+    /// version wins. szFilter adds conditions on the MPers row.
+    /// </summary>
+    private unsafe Dictionary<int, MA> GetEmployeesList(ValueType dateAbrech, string szFilter)
+    {
+        Dictionary<int, MA> myList = new Dictionary<int, MA>();
+        LODBSlib.CLxRecordset rs = ((LODBSlib.CLxDatabase)this._database).OpenRecordset(
+            "SELECT * FROM MPers WHERE substr(dateAbrech, 1, 7) = substr(?, 1, 7)" + szFilter
+            + " ORDER BY lMitarbeiter, datWritten", dateAbrech);
+        for (; !rs.OffEnd(); rs.MoveNext())
+        {
+            MA ma = new MA();
+            ma.MitarbeiterNr = Convert.ToInt32(rs.GetValue("lMitarbeiter"));
+            ma.DateWritten = Convert.ToDateTime(rs.GetValue("datWritten"));
+            ma.PersNr = Convert.ToString(rs.GetValue("szPersNr"));
+            ma.Name = Convert.ToString(rs.GetValue("szLastName"));
+            ma.Vorname = Convert.ToString(rs.GetValue("szSurName"));
+            ma.DateAustritt = Convert.ToDateTime(rs.GetValue("datAustritt"));
+            ma.SWMAVater = Convert.ToInt32(rs.GetValue("lID_SWMAFather"));
+            ma.SWMASohn = Convert.ToInt32(rs.GetValue("lID_SWMASohn"));
+            myList[ma.MitarbeiterNr] = ma;
+        }
+        rs.Close();
+        return myList;
     }
 
     private Dictionary<int, MA> GetEintritteAustritteList(ValueType dateAbrech, bool bEintritte)
     {
-        throw new NotImplementedException("Data: the employee providers read their rows");
+        // An entry or exit counts in the billing month its date falls in.
+        if (bEintritte)
+        {
+            return GetEmployeesList(dateAbrech, " AND substr(datEintritt, 1, 7) = substr(dateAbrech, 1, 7)");
+        }
+        return GetEmployeesList(dateAbrech, " AND substr(datAustritt, 1, 7) = substr(dateAbrech, 1, 7)");
     }
 
     private unsafe void ReleaseResources()

@@ -53,9 +53,15 @@ internal partial class LgEmployeeWageTypeProviderImpl : LgEmployeeWageTypeProvid
         return GetItemByID((uint)itemID.GetID());
     }
 
-    public virtual ILgAbstractDPItem GetItemByID(uint lID)
+    public virtual unsafe ILgAbstractDPItem GetItemByID(uint lID)
     {
-        throw new NotImplementedException("Data: the employee providers read their rows");
+        ReleaseResources();
+        _recordSet = CLxRecordset.Open(_database, "SELECT * FROM LG_ABRECH WHERE lID_Abrech = ?", (long)lID);
+        if (!HasMoreData())
+        {
+            return null;
+        }
+        return Current();
     }
 
     public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)

@@ -1,4 +1,4 @@
-internal class LgGUVContainer : ILgDataObject
+internal class LgGUVContainer : LgFieldMapContainer
 {
 	private static FieldMap _fieldMap;
     private unsafe CLxRecordset* _mPersRec;
@@ -38,5 +38,20 @@ internal class LgGUVContainer : ILgDataObject
 	}
     public unsafe void SetRecordset(CLxRecordset* mPersRec) 
     { _mPersRec = mPersRec; }
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _mPersRec;
+    }
+
     private static bool _fieldMapIsInitialized = false;
 };

@@ -38,6 +38,16 @@ internal partial class LgGUVProviderImpl : LgGUVProvider, global::System.IDispos
   /// </summary>
   public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID) => null;
 
+  /// <summary>
+  /// Opens the GUV rows of the employee record, one per contract, and returns the first, or null
+  /// without one.
+  /// </summary>
+  public virtual unsafe ILgAbstractDPItem GetByMPersNr(int lMPersNr)
+  {
+    this._recordSet = CLxRecordset.Open(this._database, "SELECT * FROM GUV WHERE lMPersNr = ? ORDER BY lID_GUVVertrag", lMPersNr);
+    return this.HasMoreData() ? this.Current() : null;
+  }
+
   public virtual unsafe ILgAbstractDPItem Current()
   {
     LgGUVContainer lgGuvContainer = new LgGUVContainer();

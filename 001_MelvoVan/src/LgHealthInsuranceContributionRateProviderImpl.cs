@@ -29,14 +29,20 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
         return GetItemByID(itemID.GetID());
     }
 
-    public virtual ILgAbstractDPItem GetItemByID(int lID)
+    public virtual unsafe ILgAbstractDPItem GetItemByID(int lID)
     {
-        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+        _recordSet = CLxRecordset.Open(_database, "SELECT * FROM LXG_KSATZ_BEITRAG WHERE lID_KSatzBeitrag = ?", lID);
+        if (!HasMoreData())
+            return null;
+        return Current();
     }
 
-    public virtual void EnumerateHealthInsuranceContributionRates(int lKasseNr)
+    /// <summary>
+    /// Opens the rate periods of the fund in the order they start.
+    /// </summary>
+    public virtual unsafe void EnumerateHealthInsuranceContributionRates(int lKasseNr)
     {
-        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+        _recordSet = CLxRecordset.Open(_database, "SELECT * FROM LXG_KSATZ_BEITRAG WHERE lID_Besitzer = ? ORDER BY datGueltigAb", lKasseNr);
     }
 
     public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)

@@ -44,9 +44,10 @@ internal partial class LgHealthInsuranceRefundRateProviderImpl :
     return this.GetItemByID(itemID.GetID());
   }
 
-  public virtual ILgAbstractDPItem GetItemByID(int lID)
+  public virtual unsafe ILgAbstractDPItem GetItemByID(int lID)
   {
-    throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+    this._recordSet = CLxRecordset.Open(this._database, "SELECT * FROM KassenUml WHERE lID_KSatzUmlage = ?", lID);
+    return this.HasMoreData() ? this.Current() : null;
   }
 
   /// <summary>

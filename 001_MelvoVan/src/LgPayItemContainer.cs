@@ -1,4 +1,4 @@
-internal class LgPayItemContainer : ILgDataObject
+internal class LgPayItemContainer : LgFieldMapContainer
 {
 	private static FieldMap _fieldMap;
     private unsafe CLxRecordset* _payItemRec;
@@ -69,4 +69,19 @@ internal class LgPayItemContainer : ILgDataObject
     public unsafe void SetRecordset(CLxRecordset* payItemRec) 
     { _payItemRec = payItemRec; }
     private static bool _fieldMapIsInitialized = false;
+
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _payItemRec;
+    }
 };

@@ -11,9 +11,9 @@ internal class LgPayItemUniqueIDImpl : ILgDPUniqueID
   public void SetID(int id) => this._id = id;
 
   /// <summary>
-  /// Pay item IDs report "Company" as their provider name.
+  /// Pay item IDs report "PayItem" as their provider name.
   /// </summary>
-  public virtual string GetProviderName() => "Company";
+  public virtual string GetProviderName() => "PayItem";
 }
 
 internal partial class LgPayItemProviderImpl : LgPayItemProvider, global::System.IDisposable
@@ -47,9 +47,19 @@ internal partial class LgPayItemProviderImpl : LgPayItemProvider, global::System
     return this.GetRelated(parentID, maxDate);
   }
 
-  public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID, DateTime maxDate)
+  /// <summary>
+  /// Opens the employee's pay items billed up to maxDate, sorted by key and, within a key, latest
+  /// first.
+  /// </summary>
+  public virtual unsafe ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID, DateTime maxDate)
   {
-    throw new NotImplementedException("Data: the employee providers read their rows");
+    this.ReleaseResources();
+    this._recordSet = CLxRecordset.Open(this._database,
+      this.GetBaseQuery() + " WHERE a.lID_Mitarbeiter = (SELECT lMitarbeiter FROM MPers WHERE lMPersNr = ?) AND a.dateAbrech <= ? ORDER BY a.lLohnKey, a.dateAbrech DESC",
+      parentID.GetID(), maxDate);
+    if (!this.HasMoreData())
+      return null;
+    return this.Current();
   }
 
   public virtual unsafe ILgAbstractDPItem Current()

@@ -99,9 +99,18 @@ internal partial class LgSocialInsuranceNotificationProviderImpl : LgSocialInsur
         }
     }
 
+    /// <summary>
+    /// Opens the employee's notifications billed up to abrechDate, oldest first.
+    /// </summary>
     public virtual void EnumerateSocialInsuranceNotificationHistory(int mitarbeiterID, DateTime abrechDate)
     {
-        throw new NotImplementedException("Data: the employee providers read their rows");
+        unsafe
+        {
+            ReleaseResources();
+            _recordSet = CLxRecordset.Open(_database,
+                "SELECT * FROM LG_SVMELDUNG WHERE lMitarbeiter = ? AND dateAbrech <= ? ORDER BY dateAbrech, lMeldeNr",
+                mitarbeiterID, abrechDate);
+        }
     }
 
     private void ReleaseResources()

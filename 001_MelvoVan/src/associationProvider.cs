@@ -30,14 +30,25 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
         return this.GetItemByID(itemID.GetID());
     }
 
-    public virtual ILgAbstractDPItem GetItemByID(int lID)
+    /// <summary>
+    /// Opens the rows of the fund and returns the fund of the first one, or null without one.
+    /// </summary>
+    public virtual unsafe ILgAbstractDPItem GetItemByID(int lID)
     {
-        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+        this._recordSet = CLxRecordset.Open(this._database, this.GetBaseQuery() + "WHERE a.lID_Krankenkasse = ?", lID);
+        if (!this.HasMoreData())
+        {
+            return null;
+        }
+        return this.Current();
     }
 
-    public virtual void EnumerateHealthInsuranceHistory()
+    /// <summary>
+    /// Opens the rows of all funds, ordered by fund number.
+    /// </summary>
+    public virtual unsafe void EnumerateHealthInsuranceHistory()
     {
-        throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+        this._recordSet = CLxRecordset.Open(this._database, this.GetBaseQuery() + "ORDER BY a.lID_Krankenkasse");
     }
 
     public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)

@@ -1,7 +1,7 @@
 /// <summary>
 /// Exposes one stored branch office record with its name, address and state.
 /// </summary>
-internal class LgBranchOfficeContainer : ILgDataObject
+internal class LgBranchOfficeContainer : LgFieldMapContainer
 {
     private static FieldMap _fieldMap = null;
     private unsafe CLxRecordset* _mPersRec;
@@ -58,6 +58,21 @@ internal class LgBranchOfficeContainer : ILgDataObject
     public unsafe void SetRecordset(CLxRecordset* mPersRec)
     {
         _mPersRec = mPersRec;
+    }
+
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _mPersRec;
     }
 
     private static bool _fieldMapIsInitialized = false;

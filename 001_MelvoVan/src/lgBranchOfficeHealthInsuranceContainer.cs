@@ -1,7 +1,7 @@
 /// <summary>
 /// Exposes one health insurance contribution account that belongs to a branch office.
 /// </summary>
-internal class LgBranchOfficeHealthInsuranceContainer : ILgDataObject
+internal class LgBranchOfficeHealthInsuranceContainer : LgFieldMapContainer
 {
     private static FieldMap _fieldMap = null;
     private unsafe CLxRecordset* _mPersRec;
@@ -55,6 +55,21 @@ internal class LgBranchOfficeHealthInsuranceContainer : ILgDataObject
     public unsafe void SetRecordset(CLxRecordset* mPersRec)
     {
         _mPersRec = mPersRec;
+    }
+
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _mPersRec;
     }
 
     private static bool _fieldMapIsInitialized = false;

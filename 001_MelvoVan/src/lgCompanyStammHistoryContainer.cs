@@ -1,9 +1,9 @@
 using MelvoVan;
 
 /// <summary>
-/// Exposes company history data. The field map stays empty, so no named field is mapped here.
+/// Exposes one entry of the company history.
 /// </summary>
-internal class LgCompanyStammHistoryContainer : ILgDataObject
+internal class LgCompanyStammHistoryContainer : LgFieldMapContainer
 {
     private static FieldMap _fieldMap = null;
     private unsafe CLxRecordset* _mPersRec;
@@ -11,6 +11,10 @@ internal class LgCompanyStammHistoryContainer : ILgDataObject
     private static void InitFieldMap()
     {
         _fieldMap = new FieldMap();
+        _fieldMap.mapToDate.Add("DateHistory", "dateHistory");
+        _fieldMap.mapToInt.Add("VorNachSchaetzung", "iVorNachSchaetzung");
+        _fieldMap.mapToBool.Add("EnableEinfacheSchaetzung", "bEnableEinfacheSchaetzung");
+        _fieldMap.mapToInt.Add("SchaetzVerfahren", "iSchaetzVerfahren");
     }
 
     /// <summary>
@@ -36,6 +40,21 @@ internal class LgCompanyStammHistoryContainer : ILgDataObject
     public unsafe void SetRecordset(CLxRecordset* mPersRec)
     {
         _mPersRec = mPersRec;
+    }
+
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _mPersRec;
     }
 
     private static bool _fieldMapIsInitialized = false;

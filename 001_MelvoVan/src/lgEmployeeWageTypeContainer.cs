@@ -3,7 +3,7 @@
 /// up in the field map of its value type, so the same name can live in more than one map without a
 /// clash.
 /// </summary>
-internal class LgEmployeeWageTypeContainer : ILgDataObject
+internal class LgEmployeeWageTypeContainer : LgFieldMapContainer
 {
     /// <summary>
     /// Shared by every instance and filled once by InitFieldMap. The maps link the public field
@@ -246,4 +246,19 @@ internal class LgEmployeeWageTypeContainer : ILgDataObject
     }
 
     private static bool _fieldMapIsInitialized = false;
+
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _mPersRec;
+    }
 } //LgEmployeeWageTypeContainer

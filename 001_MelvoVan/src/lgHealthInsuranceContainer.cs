@@ -1,8 +1,7 @@
 /// <summary>
-/// Exposes a health insurer's base, address, miscellaneous and bank chapters. The field map stays
-/// empty.
+/// Exposes a health insurer's base, address, miscellaneous and bank chapters.
 /// </summary>
-internal class LgHealthInsuranceContainer : ILgDataObject
+internal class LgHealthInsuranceContainer : LgFieldMapContainer
 {
     private static FieldMap _fieldMap = null;
     private unsafe CLxRecordset* _mPersRec;
@@ -10,6 +9,35 @@ internal class LgHealthInsuranceContainer : ILgDataObject
     private static void InitFieldMap()
     {
         _fieldMap = new FieldMap();
+        _fieldMap.mapToLong.Add("KasseNr", "lID_Krankenkasse");
+        _fieldMap.mapToString.Add("Name", "szName");
+        _fieldMap.mapToString.Add("Kurzname", "szKurzName");
+        _fieldMap.mapToString.Add("Betriebsnummer", "szBetriebsNr");
+        _fieldMap.mapToLong.Add("KasseArt", "iKassenArt");
+        _fieldMap.mapToBool.Add("IstBundesknappschaft", "bIsBundesknappschaft");
+        _fieldMap.mapToString.Add("FusionId", "szGlobalGuid");
+        _fieldMap.mapToString.Add("FusionSuccessorId", "szNextKasseGuid");
+        _fieldMap.mapToDate.Add("FusionValidUntil", "DatGueltigBis");
+        _fieldMap.mapToString.Add("Street", "szStrasse");
+        _fieldMap.mapToString.Add("HouseNumber", "szHausnummer");
+        _fieldMap.mapToString.Add("PostalCode", "szPlz");
+        _fieldMap.mapToString.Add("City", "szOrt");
+        _fieldMap.mapToString.Add("ExtendedAddress", "szAnschriftZusatz");
+        _fieldMap.mapToString.Add("ContactPerson", "szAnsprechPartner");
+        _fieldMap.mapToString.Add("Telephone", "szTelefon");
+        _fieldMap.mapToExactFloat.Add("ContributionRateG", "prozKVG");
+        _fieldMap.mapToExactFloat.Add("ContributionRateH", "prozKVH");
+        _fieldMap.mapToExactFloat.Add("ContributionRateF", "prozKVF");
+        _fieldMap.mapToExactFloat.Add("KVOhneAnspruch", "dBZ_KVOhneAnspruch");
+        _fieldMap.mapToExactFloat.Add("KVOhneAnspruch_Zusatz", "dBZ_KVOhneAnspruch_Zusatz");
+        _fieldMap.mapToExactFloat.Add("KVMitAnspruch", "dBZ_KVMitAnspruch");
+        _fieldMap.mapToExactFloat.Add("KVMitAnspruch_Zusatz", "dBZ_KVMitAnspruch_Zusatz");
+        _fieldMap.mapToExactFloat.Add("BZ_PV", "dBZ_PV");
+        _fieldMap.mapToExactFloat.Add("BZ_PVMitZuschlag", "dBZ_PVMitZuschlag");
+        _fieldMap.mapToInt8.Add("AuszahlungsArt", "lID_Auszahlungsart");
+        _fieldMap.mapToString.Add("BankName", "szBankName");
+        _fieldMap.mapToString.Add("KontoNummer", "szKontoNummer");
+        _fieldMap.mapToLong.Add("BLZ", "lBLZ");
     }
 
     /// <summary>
@@ -107,6 +135,21 @@ internal class LgHealthInsuranceContainer : ILgDataObject
     public unsafe void SetRecordset(CLxRecordset* mPersRec)
     {
         _mPersRec = mPersRec;
+    }
+
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _mPersRec;
     }
 
     private static bool _fieldMapIsInitialized = false;

@@ -1,7 +1,7 @@
 /// <summary>
 /// Exposes one stored income tax certificate record as named fields.
 /// </summary>
-internal class LgIncomeTaxCertificationContainer : ILgDataObject
+internal class LgIncomeTaxCertificationContainer : LgFieldMapContainer
 {
     private static FieldMap _fieldMap = null;
     private unsafe CLxRecordset* _mPersRec;
@@ -30,8 +30,7 @@ internal class LgIncomeTaxCertificationContainer : ILgDataObject
     /// </summary>
     public override int GetUniqueID()
     {
-        // "ID_MGUV" is not one of the names added in InitFieldMap here.
-        return Get_long("ID_MGUV");
+        return Get_long("LStBeschNr");
     }
 
 
@@ -62,4 +61,19 @@ internal class LgIncomeTaxCertificationContainer : ILgDataObject
     }
 
     private static bool _fieldMapIsInitialized = false;
+
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _mPersRec;
+    }
 } //LgIncomeTaxCertificationContainer

@@ -2,7 +2,7 @@
 /// Exposes one stored social insurance notification record. It holds two parallel entry groups,
 /// with the suffixes 1 and 2.
 /// </summary>
-internal class LgSocialInsuranceNotificationContainer : ILgDataObject
+internal class LgSocialInsuranceNotificationContainer : LgFieldMapContainer
 {
     private static FieldMap _fieldMap = null;
     private unsafe CLxRecordset* _mPersRec;
@@ -14,6 +14,7 @@ internal class LgSocialInsuranceNotificationContainer : ILgDataObject
     private static void InitFieldMap()
     {
         _fieldMap = new FieldMap();
+        _fieldMap.mapToLong.Add("MeldeNr", "lMeldeNr");
         _fieldMap.mapToString.Add("Grund1", "szGrund1");
         // These flag style columns are read as int, not bool, so callers get a number back.
         _fieldMap.mapToInt.Add("Unvollstaendig", "fUnvollstaendig");
@@ -55,8 +56,7 @@ internal class LgSocialInsuranceNotificationContainer : ILgDataObject
     /// </summary>
     public override int GetUniqueID()
     {
-        // "ID_MGUV" is not one of the names added in InitFieldMap here.
-        return Get_long("ID_MGUV");
+        return Get_long("MeldeNr");
     }
 
 
@@ -87,4 +87,19 @@ internal class LgSocialInsuranceNotificationContainer : ILgDataObject
     }
 
     private static bool _fieldMapIsInitialized = false;
+
+    protected override FieldMap GetFieldMap()
+    {
+        if (!_fieldMapIsInitialized)
+        {
+            InitFieldMap();
+            _fieldMapIsInitialized = true;
+        }
+        return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+        return _mPersRec;
+    }
 } //LgSocialInsuranceNotificationContainer

@@ -345,9 +345,46 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
             }
         }
     }
-    public override XmlEasyNodeContainer RenderEmployeeBlock(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, int kasseId, ExactFloat entgelt, sbyte bezugsArt, BlockFehlerEnum blockFehler, ExactFloat kurzArbeit, ExactFloat sfnZuschlag, XmlEasyNodeContainer xmlNode)
+    /// <summary>
+    /// Writes the employee block below the fund node once per fund and payment kind; the cache
+    /// hands it to the other branches of the same fund. bezugsArt is the kind's letter: 'L'
+    /// current pay, 'E' one-off, 'F' Kug, 'a'/'A' partial retirement (one-off), 'f' top-up, 'S'
+    /// Störfall, 'P' intern. blockType tells the old values of a correction (1) from the new (2).
+    /// </summary>
+    public override unsafe XmlEasyNodeContainer RenderEmployeeBlock(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, int kasseId, ExactFloat entgelt, sbyte bezugsArt, BlockFehlerEnum blockFehler, ExactFloat kurzArbeit, ExactFloat sfnZuschlag, XmlEasyNodeContainer xmlNode)
     {
-        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+        XmlEasyNodeContainer block = cache.GetXmlNodeForKasse(kasseId);
+        if (null == block)
+        {
+            string text;
+            switch ((char)bezugsArt)
+            {
+                case 'E': text = AssembleEinmalzahlungText(employeeValues); break;
+                case 'F': text = AssembleKugText(employeeValues); break;
+                case 'a': text = AssembleAltersteilzeitText(employeeValues); break;
+                case 'A': text = AssembleAltersteilzeitEzText(employeeValues); break;
+                case 'f': text = AssembleAufstockungText(employeeValues); break;
+                case 'S': text = AssembleStoerfallText(employeeValues); break;
+                case 'P': text = AssemblePraktikantOhneEntgeltText(employeeValues); break;
+                default: text = AssembleLaufendeBezuegeText(employeeValues); break;
+            }
+            CXMLEasyNode* node = xmlNode.Node->addChild("Mitarbeiter");
+            node->setAttribute("Block", ((int)blockType).ToString());
+            node->addChild("Name", employeeValues.employeeName);
+            node->addChild("PersonalNr", employeeValues.personalNr);
+            node->addChild("Bezugsart", ((char)bezugsArt).ToString());
+            node->addChild("Text", text);
+            node->addChild("Entgelt", entgelt.ToString());
+            if (!kurzArbeit.IsZero())
+                node->addChild("Kurzarbeitergeld", kurzArbeit.ToString());
+            if (!sfnZuschlag.IsZero())
+                node->addChild("SfnZuschlag", sfnZuschlag.ToString());
+            if (BlockFehlerEnum.KeinFehler != blockFehler)
+                node->addChild("Fehler", ((int)blockFehler).ToString());
+            block = new XmlEasyNodeContainer(node);
+            cache.SetXmlNodeForKasse(kasseId, block);
+        }
+        return block;
     }
 
     private bool EmployeeHasOwnRvBlock(int personenGruppe)

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using DatensatzberechnungNs;
+using LgStdObjectModel;
 public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgPrintMethods
 {
     private unsafe CXMLEasyDoc* xmlDoc;
@@ -169,13 +171,57 @@ public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgP
         }
     }
 
-    public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+    /// <summary>
+    /// Writes, under each branch office and fund, one membership block per employee of the report
+    /// month; a branch whose fund the person and contribution group do not need is left out.
+    /// </summary>
+    public unsafe void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
     {
-        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+        ReportDate = dateReport;
+        FirstMonthDate = new DateTime(dateReport.Year, 1, 1);
+        short year = (short)dateReport.Year;
+        employeeProvider = (LgEmployeeProvider)factory.CreateProvider("Employee", year);
+        LgHealthInsuranceProvider provHi = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", year);
+        InitFusions(provHi);
+        BranchOfficeFactory branchOfficeFactory = new BranchOfficeFactory(
+            (LgCompanyProvider)factory.CreateProvider("Company", year),
+            (LgBranchOfficeProvider)factory.CreateProvider("BranchOffice", year),
+            (LgBuLaProvider)factory.CreateProvider("BuLa", year),
+            (LgBranchOfficeHealthInsuranceProvider)factory.CreateProvider("BranchOfficeHealthInsurance", year),
+            provHi,
+            (LgHealthInsuranceContributionRateProvider)factory.CreateProvider("HealthInsuranceContributionRate", year),
+            (LgBranchOfficeHealthInsuranceRefundProvider)factory.CreateProvider("BranchOfficeHealthInsuranceRefund", year));
+        employeeRenderer = new EmployeeKassenzugehoerigkeitXmlRenderer(EmployeeBAXmlRendererMode.Normal, false, listHI, dateReport,
+            FindBundesknappschaftId(provHi), new BranchOfficeXmlRenderer(branchOfficeFactory), new HealthInsuranceXmlRenderer(branchOfficeFactory),
+            (LgEmployeeWageTypeProvider)factory.CreateProvider("EmployeeWageType", year));
+
+        xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new((uint)sizeof(CXMLEasyDoc)));
+        xmlRoot = new XmlEasyNodeContainer(ReportXml.WriteKopf(xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken));
+
+        // 0 selects all employees of the report month.
+        List<int> employees = (0 == eMAAuswahl) ? GetAllEmployeeIds(factory, dateReport, dateHistory) : listEmployee;
+        foreach (int employeeId in employees)
+        {
+            EmployeeHealthInsuranceMonth employeeValues = GetEmployeeValues(GetEmployee(employeeId, dateReport, dateReport, employeeProvider), employeeProvider, FusionMode.CURRENT_DAY);
+            if (null == employeeValues)
+                continue;
+
+            int lPGS = employeeValues.personenGruppe;
+            if (!IsKVKasseNeeded(lPGS, (int)employeeValues.kvKey))
+                employeeValues.kvKasse = 0;
+            if (!IsRVKasseNeeded(lPGS, (int)employeeValues.rvKey))
+                employeeValues.rvKasse = 0;
+            if (!IsAVKasseNeeded(lPGS, (int)employeeValues.avKey))
+                employeeValues.avKasse = 0;
+            if (!IsPVKasseNeeded(lPGS, (int)employeeValues.pvKey))
+                employeeValues.pvKasse = 0;
+            employeeRenderer.Render(employeeValues, BlockTypeEnum.NORMAL, xmlRoot);
+        }
+        threadInitialized.Set();
     }
 
     public unsafe char* GetFlushedXML(char* loopName)
     {
-        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+        return ReportXml.Flush(xmlDoc, loopName);
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using LgStdReportFactory;
+using PortabilityPacker;
 
 public partial class XmlEasyNodeContainer : IDisposable
 {
@@ -57,9 +58,25 @@ public class BranchOfficeXmlRenderer : IDisposable
     {
         this._branchOfficeFactory = null;
     }
-    public XmlEasyNodeContainer Render(int branchOfficeId, DateTime dateAbrech, XmlEasyNodeContainer xmlNode)
+    /// <summary>
+    /// Writes the branch office node below xmlNode on the first call for an id and returns the
+    /// stored node on every later one, so all funds of the office end up below one node.
+    /// </summary>
+    public unsafe XmlEasyNodeContainer Render(int branchOfficeId, DateTime dateAbrech, XmlEasyNodeContainer xmlNode)
     {
-        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+        if (!this._branchOfficeXmlNodes.ContainsKey(branchOfficeId))
+        {
+            BranchOfficeValues branchOfficeValues = this._branchOfficeFactory.GetBranchOfficeValues(branchOfficeId, dateAbrech);
+            CXMLEasyNode* node = xmlNode.Node->addChild("Betriebsstaette");
+            node->setAttribute("Nr", branchOfficeId.ToString());
+            node->addChild("Name", branchOfficeValues.name);
+            node->addChild("Betriebsnummer", branchOfficeValues.betriebsNummer);
+            node->addChild("Strasse", branchOfficeValues.strasse);
+            node->addChild("Plz", branchOfficeValues.plz);
+            node->addChild("Ort", branchOfficeValues.ort);
+            this._branchOfficeXmlNodes[branchOfficeId] = new XmlEasyNodeContainer(node);
+        }
+        return this._branchOfficeXmlNodes[branchOfficeId];
     }
     /// <summary>
     /// This only drops the factory reference. Because the node containers in the dictionary are not
@@ -213,9 +230,92 @@ public class HealthInsuranceXmlRenderer : IDisposable
     {
         this._branchOfficeFactory = null;
     }
-    public XmlEasyNodeContainer Render(int branchOfficeId, int kasseId, DateTime dateAbrech, XmlEasyNodeContainer xmlNode)
+    /// <summary>
+    /// Writes the fund node below the branch office node on the first call for the pair and
+    /// registers it with its four sums; later calls return the stored node.
+    /// </summary>
+    public unsafe XmlEasyNodeContainer Render(int branchOfficeId, int kasseId, DateTime dateAbrech, XmlEasyNodeContainer xmlNode)
     {
-        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+        if (!this._healthInsuranceXmlNodes.ContainsKey(branchOfficeId))
+        {
+            this._healthInsuranceXmlNodes[branchOfficeId] = new Dictionary<int, HealthInsuranceRenderData>();
+        }
+        Dictionary<int, HealthInsuranceRenderData> kassen = this._healthInsuranceXmlNodes[branchOfficeId];
+        if (!kassen.ContainsKey(kasseId))
+        {
+            HealthInsuranceValues healthInsuranceValues = this._branchOfficeFactory.GetRelatedHealthInsuranceValues(branchOfficeId, kasseId);
+            CXMLEasyNode* node = xmlNode.Node->addChild("Kasse");
+            node->setAttribute("Nr", kasseId.ToString());
+            node->addChild("Name", healthInsuranceValues.name);
+            node->addChild("Betriebsnummer", healthInsuranceValues.betriebsNummer);
+            node->addChild("BeitragsKonto", healthInsuranceValues.beitragsKonto);
+            HealthInsuranceRenderData renderData = new HealthInsuranceRenderData();
+            renderData.xmlEasyNodeContainer = new XmlEasyNodeContainer(node);
+            kassen[kasseId] = renderData;
+        }
+        return kassen[kasseId].xmlEasyNodeContainer;
+    }
+
+    /// <summary>
+    /// Writes the totals of every fund at the end of its node: Summen always, the other three
+    /// only when they hold an amount.
+    /// </summary>
+    public unsafe void RenderSummen()
+    {
+        foreach (Dictionary<int, HealthInsuranceRenderData> kassen in this._healthInsuranceXmlNodes.Values)
+        {
+            foreach (HealthInsuranceRenderData renderData in kassen.Values)
+            {
+                CXMLEasyNode* kasseNode = renderData.xmlEasyNodeContainer.Node;
+                RenderSumme(kasseNode, "Summen", renderData.Summen, true);
+                RenderSumme(kasseNode, "SummenVormonat", renderData.SummenVormonat, false);
+                RenderSumme(kasseNode, "SummenKug", renderData.SummenKug, false);
+                RenderSumme(kasseNode, "SummenPraktikant", renderData.SummenPraktikant, false);
+            }
+        }
+    }
+
+    private static unsafe void RenderSumme(CXMLEasyNode* kasseNode, string name, HealthInsuranceBeitragValues summe, bool always)
+    {
+        if (always || summe.HasValues())
+        {
+            CXMLEasyNode* node = kasseNode->addChild(name);
+            RenderBeitragValues(node, summe, 0);
+            node->addChild("Gesamt", summe.Gesamt.ToString());
+            node->addChild("Zahlbetrag", summe.Zahlbetrag.ToString());
+            CXMLEasyNode.Release(node);
+        }
+    }
+
+    /// <summary>
+    /// Writes the amounts of a set in the order of the ForceDisplay bits (Kv1000 = 1 up to
+    /// Pv = 65536): a pair appears when it is not zero or its bit is set in forceDisplay.
+    /// </summary>
+    public static unsafe void RenderBeitragValues(CXMLEasyNode* node, HealthInsuranceBeitragValues beitrag, int forceDisplay)
+    {
+        string[] names = { "Kv1000", "Kv2000", "Kv3000", "Kv6000", "Rv0100", "Rv0200", "Rv0300", "Rv0400", "Rv0500", "Rv0600", "Av0010", "Av0020", "Pv0001", "U1", "U2", "Kv", "Pv" };
+        ExactFloat[] ag = { beitrag.kv1000Ag, beitrag.kv2000Ag, beitrag.kv3000Ag, beitrag.kv6000Ag, beitrag.rv0100Ag, beitrag.rv0200Ag, beitrag.rv0300Ag, beitrag.rv0400Ag, beitrag.rv0500Ag, beitrag.rv0600Ag, beitrag.av0010Ag, beitrag.av0020Ag, beitrag.pv0001Ag, beitrag.u1, beitrag.u2, beitrag.kvAg, beitrag.pvAg };
+        ExactFloat[] an = { beitrag.kv1000An, beitrag.kv2000An, beitrag.kv3000An, beitrag.kv6000An, beitrag.rv0100An, beitrag.rv0200An, beitrag.rv0300An, beitrag.rv0400An, beitrag.rv0500An, beitrag.rv0600An, beitrag.av0010An, beitrag.av0020An, beitrag.pv0001An, null, null, beitrag.kvAn, beitrag.pvAn };
+        for (int i = 0; i < names.Length; i++)
+        {
+            bool hasAn = an[i] is not null;
+            if (0 != (forceDisplay & (1 << i)) || !ag[i].IsZero() || (hasAn && !an[i].IsZero()))
+            {
+                node->addChild(hasAn ? names[i] + "Ag" : names[i], ag[i].ToString());
+                if (hasAn)
+                {
+                    node->addChild(names[i] + "An", an[i].ToString());
+                }
+            }
+        }
+        if (!beitrag.aagErstattung.IsZero())
+        {
+            node->addChild("AagErstattung", beitrag.aagErstattung.ToString());
+        }
+        if (!beitrag.pauschSteuer.IsZero())
+        {
+            node->addChild("PauschSteuer", beitrag.pauschSteuer.ToString());
+        }
     }
     public void AddBeitragToKasse(int branchOfficeId, int kasseId, BeitragTypeEnum beitragTyp, HealthInsuranceBeitragValues beitrag)
     {

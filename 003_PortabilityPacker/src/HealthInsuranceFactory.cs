@@ -39,9 +39,24 @@ public class HealthInsuranceFactory
     private LgHealthInsuranceContributionRateProvider _contributionRateProvider;
     private LgBranchOfficeHealthInsuranceRefundProvider _refundRateProvider;
 
+    /// <summary>
+    /// The values are built from the branch office's contribution account at the fund on the first
+    /// request and reused afterwards. Without such an account an empty set is kept.
+    /// </summary>
     public HealthInsuranceValues GetHealthInsuranceValues(int healthInsuranceId)
     {
-        throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+        if (!_healthInsuranceStore.ContainsKey(healthInsuranceId))
+        {
+            HealthInsuranceValues retValue = new HealthInsuranceValues();
+            BranchOfficeHealthInsurance branchOfficeHealthInsurance = (BranchOfficeHealthInsurance)_branchOfficeHealthInsuranceProvider.GetRelated(_bstaetteId, healthInsuranceId);
+            if (null != branchOfficeHealthInsurance)
+            {
+                retValue.Initialize(branchOfficeHealthInsurance, _healthInsuranceProvider, _contributionRateProvider, _refundRateProvider);
+            }
+            _healthInsuranceStore[healthInsuranceId] = retValue;
+        }
+
+        return _healthInsuranceStore[healthInsuranceId];
     }
 
     #region IDisposable Pattern

@@ -195,11 +195,48 @@ public unsafe partial class ReportBeitragsabrechnung : BeitragsabrechnungHelper,
 
 	public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
 	{
-		throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+		// The helper reads the dates set here; data before January of the report year is not read.
+		this.ReportDate = dateReport;
+		this.FirstMonthDate = new DateTime(dateReport.Year, 1, 1);
+		DateTime dateVormonat = dateReport.AddMonths(-1);
+		short year = (short)dateReport.Year;
+		this._employeeProvider = (LgEmployeeProvider)factory.CreateProvider("Employee", year);
+		LgHealthInsuranceProvider healthInsuranceProvider = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", year);
+		this.InitFusions(healthInsuranceProvider);
+		int knappschaftId = this.FindBundesknappschaftId(healthInsuranceProvider);
+		BranchOfficeFactory branchOfficeFactory = new BranchOfficeFactory(
+			(LgCompanyProvider)factory.CreateProvider("Company", year),
+			(LgBranchOfficeProvider)factory.CreateProvider("BranchOffice", year),
+			(LgBuLaProvider)factory.CreateProvider("BuLa", year),
+			(LgBranchOfficeHealthInsuranceProvider)factory.CreateProvider("BranchOfficeHealthInsurance", year),
+			healthInsuranceProvider,
+			(LgHealthInsuranceContributionRateProvider)factory.CreateProvider("HealthInsuranceContributionRate", year),
+			(LgBranchOfficeHealthInsuranceRefundProvider)factory.CreateProvider("BranchOfficeHealthInsuranceRefund", year));
+		HealthInsuranceXmlRenderer healthInsuranceRenderer = new HealthInsuranceXmlRenderer(branchOfficeFactory);
+		this._employeeRenderer = new EmployeeBeitragsabrechnungXmlRenderer(EmployeeBAXmlRendererMode.Normal, false, listHI, dateReport, knappschaftId,
+			new BranchOfficeXmlRenderer(branchOfficeFactory), healthInsuranceRenderer, (LgEmployeeWageTypeProvider)factory.CreateProvider("EmployeeWageType", year));
+		this._xmlRoot = new XmlEasyNodeContainer(ReportXml.WriteKopf(this._xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken));
+
+		// 0 selects all employees of the report month.
+		IEnumerable<int> employees = (0 == eMAAuswahl) ? this._employeeProvider.GetEmployeesList(dateReport).Keys : listEmployee;
+		foreach (int employeeId in employees)
+		{
+			Employee employee = this.GetEmployee(employeeId, dateReport, dateReport, this._employeeProvider);
+			EmployeeHealthInsuranceMonth employeeValues = this.GetEmployeeValues(employee, this._employeeProvider, FusionMode.CURRENT_DAY);
+			if (null != employeeValues && this.MustRenderEmployee(employeeValues))
+			{
+				this._employeeRenderer.Render(employeeValues, BlockTypeEnum.NORMAL, this._xmlRoot);
+			}
+			this.CheckCorrectionsCurrentMonth(employeeId, dateReport, this.GetKorrFlags(employee));
+			Employee employeeVormonat = this.GetEmployee(employeeId, dateVormonat, dateVormonat, this._employeeProvider);
+			this.CheckCorrectionsPreviousMonth(employeeId, dateVormonat, this.GetKorrFlags(employeeVormonat), this.GetXKorrFlags(employeeVormonat));
+		}
+		healthInsuranceRenderer.RenderSummen();
+		this._threadInitialized.Set();
 	}
 
 	public char* GetFlushedXML(char* loopName)
 	{
-		throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+		return ReportXml.Flush(this._xmlDoc, loopName);
 	}
 }

@@ -89,13 +89,48 @@ public unsafe partial class ReportRestbeitragsschuld : BeitragsabrechnungHelper,
 		}
 	}
 
+	/// <summary>
+	/// For each employee of the previous month, as reported then, CheckRestbeitragsschuld writes
+	/// the new values and the cancelled old ones where that month has notices.
+	/// </summary>
 	public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
 	{
-		throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+		this._dateVormonat = dateReport.AddMonths(-1);
+		// The helper reads the dates set here; data before January of the previous month's year is
+		// not read.
+		this.ReportDate = dateReport;
+		this.FirstMonthDate = new DateTime(this._dateVormonat.Year, 1, 1);
+		short year = (short)dateReport.Year;
+		this._employeeProvider = (LgEmployeeProvider)factory.CreateProvider("Employee", year);
+		LgHealthInsuranceProvider healthInsuranceProvider = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", year);
+		this.InitFusions(healthInsuranceProvider);
+		BranchOfficeFactory branchOfficeFactory = new BranchOfficeFactory(
+			(LgCompanyProvider)factory.CreateProvider("Company", year),
+			(LgBranchOfficeProvider)factory.CreateProvider("BranchOffice", year),
+			(LgBuLaProvider)factory.CreateProvider("BuLa", year),
+			(LgBranchOfficeHealthInsuranceProvider)factory.CreateProvider("BranchOfficeHealthInsurance", year),
+			healthInsuranceProvider,
+			(LgHealthInsuranceContributionRateProvider)factory.CreateProvider("HealthInsuranceContributionRate", year),
+			(LgBranchOfficeHealthInsuranceRefundProvider)factory.CreateProvider("BranchOfficeHealthInsuranceRefund", year));
+		HealthInsuranceXmlRenderer healthInsuranceRenderer = new HealthInsuranceXmlRenderer(branchOfficeFactory);
+		this._employeeRenderer = new EmployeeBeitragsabrechnungXmlRenderer(EmployeeBAXmlRendererMode.Normal, false, listHI, dateReport,
+			this.FindBundesknappschaftId(healthInsuranceProvider), new BranchOfficeXmlRenderer(branchOfficeFactory), healthInsuranceRenderer,
+			(LgEmployeeWageTypeProvider)factory.CreateProvider("EmployeeWageType", year));
+		this._xmlRoot = new XmlEasyNodeContainer(ReportXml.WriteKopf(this._xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken));
+
+		// 0 selects all employees of the previous month.
+		IEnumerable<int> employees = (0 == eMAAuswahl) ? this._employeeProvider.GetEmployeesList(this._dateVormonat).Keys : listEmployee;
+		foreach (int employeeId in employees)
+		{
+			Employee employeePreviousMonth = this.GetEmployee(employeeId, this._dateVormonat, this._dateVormonat, this._employeeProvider);
+			this.CheckRestbeitragsschuld(employeePreviousMonth, this._employeeProvider, this._employeeRenderer, this._xmlRoot);
+		}
+		healthInsuranceRenderer.RenderSummen();
+		this._threadInitialized.Set();
 	}
 
 	public char* GetFlushedXML(char* loopName)
 	{
-		throw new NotImplementedException("Reports: Beitragsabrechnung and its variants, Versorgungswerke, Restbeitragsschuld and Kassenzugehoerigkeit write their XML");
+		return ReportXml.Flush(this._xmlDoc, loopName);
 	}
 }

@@ -25,7 +25,7 @@ namespace LgProObjectModel
         public virtual string GetProviderName()
         {
             // Same constant for every instance, whatever ID is set.
-            return "Company";
+            return "HealthInsurance";
         }
     }
 }

@@ -11,7 +11,7 @@ namespace LgProObjectModel
   #region internal classes
 
   // LXPROOBJM_API
-  internal partial class LgMeldeContainer : ILgDataObject, IDisposable
+  internal partial class LgMeldeContainer : LgFieldMapContainer, IDisposable
   {
     // very first step: initialize all map members (has to be done once and never changed!!!)
     private static bool _fieldMapIsInitialized = false;
@@ -27,6 +27,8 @@ namespace LgProObjectModel
     /// swap the main map, but GetMeldeMap is not, so this map stays the same for all.
     /// </summary>
     static Dictionary<string, string> _mapMelde = new Dictionary<string, string>();
+
+    static FieldMap _fieldMap = null;
 
     private unsafe CLxRecordset* _rec;
 
@@ -123,6 +125,32 @@ namespace LgProObjectModel
     protected Dictionary<string, string> GetMeldeMap()
     {
       return _mapMelde;
+    }
+
+    /// <summary>
+    /// Both maps hold one column per field, whatever type it is read as, so every type resolves
+    /// through the same joined map.
+    /// </summary>
+    protected override FieldMap GetFieldMap()
+    {
+      if (!_fieldMapIsInitialized)
+      {
+        InitFieldMap();
+        Dictionary<string, string> map = new Dictionary<string, string>(GetMap());
+        foreach (KeyValuePair<string, string> field in GetMeldeMap())
+        {
+          map.Add(field.Key, field.Value);
+        }
+        _fieldMap = new FieldMap();
+        _fieldMap.mapToInt8 = _fieldMap.mapToInt = _fieldMap.mapToLong = map;
+        _fieldMap.mapToString = _fieldMap.mapToExactFloat = _fieldMap.mapToDate = _fieldMap.mapToBool = map;
+      }
+      return _fieldMap;
+    }
+
+    protected override unsafe LODBSlib.CLxRecordset GetRecordset()
+    {
+      return _rec;
     }
 
     public override int GetUniqueID()
@@ -290,7 +318,7 @@ namespace LgProObjectModel
       }
       else if (providerName == "IncomeTaxCertification")
       {
-        return new LgSocialInsuranceNotificationProviderImpl(_database);
+        return new LgIncomeTaxCertificationProviderImpl(_database);
       }
       else if (providerName == "SocialInsuranceNotification")
       {
@@ -440,10 +468,16 @@ namespace LgProObjectModel
       return GetItemByID(lID);
     }
 
-    public virtual ILgAbstractDPItem GetItemByID(
+    public virtual unsafe ILgAbstractDPItem GetItemByID(
       int lID)
     {
-      throw new NotImplementedException("Data: the employee providers read their rows");
+      Cleanup();
+      _recordSet = CLxRecordset.Open(_database, GetBaseQuery() + "WHERE a.lID_Mitarbeiter = (SELECT lMitarbeiter FROM MPers WHERE lMPersNr = ?)", lID);
+      if (!HasMoreData())
+      {
+        return null;
+      }
+      return Current();
     }
 
     public virtual ILgAbstractDPItem GetRelated(
@@ -560,10 +594,16 @@ namespace LgProObjectModel
       return bReturn;
     }
 
-    public virtual ILgAbstractDPItem GetRelated(
+    public virtual unsafe ILgAbstractDPItem GetRelated(
       ILgDPUniqueID parentID)
     {
-      throw new NotImplementedException("Data: the employee providers read their rows");
+      Cleanup();
+      _recordSet = CLxRecordset.Open(_database, GetBaseQuery() + "AND a.lID_Mitarbeiter = (SELECT lMitarbeiter FROM MPers WHERE lMPersNr = ?)", parentID.GetID());
+      if (!HasMoreData())
+      {
+        return null;
+      }
+      return Current();
     }
 
     public virtual unsafe ILgAbstractDPItem Current()
@@ -600,6 +640,7 @@ namespace LgProObjectModel
     {
       string sResult = "SELECT b.szBezeichnung, b.szKurz";
       sResult += " FROM LX_MIT_KOSTENTRAEGER a, LX_KOSTENTRAEGER b ";
+      sResult += "WHERE a.lID_Kostentraeger = b.lID_Kostentraeger ";
       return sResult;
     }
 
@@ -671,10 +712,16 @@ namespace LgProObjectModel
       return GetItemByID(lID);
     }
 
-    public virtual ILgAbstractDPItem GetItemByID(
+    public virtual unsafe ILgAbstractDPItem GetItemByID(
       int lID)
     {
-      throw new NotImplementedException("Data: the employee providers read their rows");
+      Cleanup();
+      _recordSet = CLxRecordset.Open(_database, GetBaseQuery() + "WHERE lID_Mitarbeiter = (SELECT lMitarbeiter FROM MPers WHERE lMPersNr = ?)", lID);
+      if (!HasMoreData())
+      {
+        return null;
+      }
+      return Current();
     }
 
     public virtual ILgAbstractDPItem GetRelated(
@@ -782,10 +829,16 @@ namespace LgProObjectModel
       return bReturn;
     }
 
-    public virtual ILgAbstractDPItem GetRelated(
+    public virtual unsafe ILgAbstractDPItem GetRelated(
       ILgDPUniqueID parentID)
     {
-      throw new NotImplementedException("Data: the employee providers read their rows");
+      Cleanup();
+      _recordSet = CLxRecordset.Open(_database, GetBaseQuery() + "WHERE lID_Mitarbeiter = (SELECT lMitarbeiter FROM MPers WHERE lMPersNr = ?)", parentID.GetID());
+      if (!HasMoreData())
+      {
+        return null;
+      }
+      return Current();
     }
 
     public virtual unsafe ILgAbstractDPItem Current()
@@ -924,12 +977,17 @@ namespace LgProObjectModel
       return null;
     }
 
-    public virtual void EnumerateEmployeeHistory(
+    public virtual unsafe void EnumerateEmployeeHistory(
       DateTime dateFrom,
       DateTime dateTo,
       DateTime dateView)
     {
-      throw new NotImplementedException("Data: the employee providers read their rows");
+      // Every version of the billing months dateFrom to dateTo written up to dateView, in the
+      // order employee, billing month, written date.
+      _recordSet = CLxRecordset.Open(_database,
+        "SELECT * FROM MPers WHERE substr(dateAbrech, 1, 7) BETWEEN substr(?, 1, 7) AND substr(?, 1, 7) "
+        + "AND substr(datWritten, 1, 7) <= substr(?, 1, 7) ORDER BY lMitarbeiter, dateAbrech, datWritten",
+        dateFrom, dateTo, dateView);
     }
 
     public virtual unsafe ILgAbstractDPItem Current()

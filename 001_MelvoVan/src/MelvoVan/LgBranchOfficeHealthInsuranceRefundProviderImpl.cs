@@ -91,9 +91,33 @@ namespace MelvoVan
 			return	EnumerateRelatedBranchOfficeHealthInsuranceRefundRates(lBeitrKtoNr, lKasseNr);
 		}
 
+		/// <summary>
+		/// Reads the levy periods of the fund in the order they start and keeps, for each, the U1
+		/// and U2 slots that the contribution account chose (iESatzU1, iESatzU2). Without the
+		/// account there are no rows.
+		/// </summary>
 		public virtual ILgAbstractDPItem EnumerateRelatedBranchOfficeHealthInsuranceRefundRates(Int32 lBeitrKtoNr, Int32 lKasseNr)
 		{
-			throw new NotImplementedException("Data: the company, branch office, fund, rate, state and pool providers read their rows");
+			DataTable dttUml = new DataTable();
+			using (IDbCommand cmd = _database.CreateCommand("SELECT u.*, k.iESatzU1, k.iESatzU2 FROM KassenUml u INNER JOIN BStaettenBeitrKto k ON k.lID_BeitragsKto = ? WHERE u.lID_Besitzer = ? ORDER BY u.datGueltigAb", lBeitrKtoNr, lKasseNr))
+			using (IDataReader reader = cmd.ExecuteReader()) {
+				dttUml.Load(reader);
+			}
+			DataTable dttRefund = new DataTable();
+			dttRefund.Columns.Add("datGueltigAb", typeof(DateTime));
+			dttRefund.Columns.Add("prozU1Erstattung", typeof(double));
+			dttRefund.Columns.Add("prozU1ErstattSatz", typeof(double));
+			dttRefund.Columns.Add("prozU2Erstattung", typeof(double));
+			dttRefund.Columns.Add("prozU2ErstattSatz", typeof(double));
+			foreach (DataRowView dtr in dttUml.DefaultView) {
+				short iESatzU1 = Convert.ToInt16(dtr["iESatzU1"]);
+				short iESatzU2 = Convert.ToInt16(dtr["iESatzU2"]);
+				dttRefund.Rows.Add(Convert.ToDateTime(dtr["datGueltigAb"], System.Globalization.CultureInfo.InvariantCulture),
+					U1Erstattung(dtr, iESatzU1), U1ErstattungProzSatz(dtr, iESatzU1), U2Erstattung(dtr, iESatzU2), U2ErstattungProzSatz(dtr, iESatzU2));
+			}
+			_dtvTable = dttRefund.DefaultView;
+			_lRecordPtr = 0;
+			return HasMoreData() ? Current() : null;
 		}
 
 		/// <summary>

@@ -45,9 +45,17 @@ namespace MelvoVan
 			}
 		}
 		
+		/// <summary>
+		/// Opens the history of company lId, oldest entry first, and returns its first entry, or
+		/// null without one.
+		/// </summary>
 		public virtual ILgAbstractDPItem GetItemByID(Int32 lId)
 		{
-			return null;
+			_recordSet = _database.OpenRecordset("SELECT * FROM LG_FIRMA_STAMMHISTORY WHERE lID_Firma = ? ORDER BY dateHistory", lId);
+			if (!HasMoreData()) {
+				return null;
+			}
+			return Current();
 		}
 
 
@@ -64,9 +72,11 @@ namespace MelvoVan
 			return null;
 		}
 
-		public virtual ILgAbstractDPItem Current()
+		public virtual unsafe ILgAbstractDPItem Current()
 		{
-			return null;
+			LgCompanyStammHistoryContainer data = new LgCompanyStammHistoryContainer();
+			data.SetRecordset(_recordSet);
+			return new CompanyStammHistory(data);
 		}
 
 

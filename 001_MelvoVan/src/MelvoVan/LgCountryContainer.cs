@@ -12,13 +12,23 @@ namespace MelvoVan
 	/// <summary>
 	/// Data object over the provider's country recordset.
 	/// </summary>
-	class LgCountryContainer : ILgDataObject
+	class LgCountryContainer : LgFieldMapContainer
 	{
 		unsafe private	CLxRecordset _rec;
+		private static FieldMap _fieldMap = null;
 
-		protected virtual Dictionary<String, String> GetMap() 
+		protected override FieldMap GetFieldMap() 
 		{
-			return null;
+			if (_fieldMap == null) {
+				_fieldMap = new FieldMap();
+				_fieldMap.mapToString.Add("Name", "szName");
+			}
+			return _fieldMap;
+		}
+
+		protected override CLxRecordset GetRecordset()
+		{
+			return _rec;
 		}
 
 		/// <summary>

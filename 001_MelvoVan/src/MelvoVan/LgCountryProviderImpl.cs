@@ -43,9 +43,16 @@ namespace MelvoVan
 			}
 		}
 		
+		/// <summary>
+		/// Opens the country with the key itemID holds and returns it, or null without one.
+		/// </summary>
 		public virtual ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID)
 		{
-			return null;
+			_recordSet = _database.OpenRecordset("SELECT * FROM Land WHERE uiKey = ?", itemID.GetID());
+			if (!HasMoreData()) {
+				return null;
+			}
+			return Current();
 		}
 
 		public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)

@@ -90,6 +90,22 @@ namespace PortabilityPacker
 		private HealthInsuranceContributionRateItem _itemHealthInsuranceContributionRate;
 		private PayItemBasicItem _itemPayItemBasic;
 
+		public unsafe ReportLohnabrechnung()
+		{
+			_xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new(40u));
+			_itemCompanyBasic = new CompanyBasicItem();
+			_itemBranchOfficeBasic = new BranchOfficeBasicItem();
+			_itemEmployeeBasic = new EmployeeBasicItem();
+			_itemEmployeeDepartment = new EmployeeDepartmentItem();
+			_itemEmployeeCostCenter = new EmployeeCostCenterItem();
+			_itemMonatswerte = new Monatswerte();
+			_itemIncomeTax = new IncomeTaxItem();
+			_itemSocialInsurance = new SocialInsuranceItem();
+			_itemHealthInsuranceBasic = new HealthInsuranceBasicItem();
+			_itemHealthInsuranceContributionRate = new HealthInsuranceContributionRateItem();
+			_itemPayItemBasic = new PayItemBasicItem();
+		}
+
 		/// <summary>
 		/// Closes and deletes the XMLEasyDoc.
 		/// </summary>
@@ -225,14 +241,111 @@ namespace PortabilityPacker
 		}
 #endregion
 
-		public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+		/// <summary>
+		/// The pay slip of each employee: address, branch office, department, cost centre and
+		/// health fund, the pay items with an amount, taxes, contributions and the payout, also
+		/// in the other currency. The printed slip leaves out an employee whose pay items carry
+		/// no amount; the Koala export keeps every employee.
+		/// </summary>
+		public unsafe void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
 		{
-			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+			ValidateReportName(nameReport);
+			_factory = factory;
+			_dateReport = dateReport;
+			_dateHistory = dateHistory;
+			_koalaExportMode = String.Compare(nameReport, "lohnabrechnung (koala)", StringComparison.OrdinalIgnoreCase) == 0;
+			_providerCompany = (LgCompanyProvider)factory.CreateProvider("Company", (short)dateReport.Year);
+			_providerEmployee = (LgEmployeeProvider)factory.CreateProvider("Employee", (short)dateReport.Year);
+			_providerEmployeeDepartment = (LgEmployeeDepartmentProvider)factory.CreateProvider("EmployeeDepartment", (short)dateReport.Year);
+			_providerEmployeeCostCenter = (LgEmployeeCostCenterProvider)factory.CreateProvider("EmployeeCostCenter", (short)dateReport.Year);
+			_providerHealthInsurance = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", (short)dateReport.Year);
+			_providerPayItem = (LgPayItemProvider)factory.CreateProvider("PayItem", (short)dateReport.Year);
+			LgBranchOfficeProvider providerBranchOffice = (LgBranchOfficeProvider)factory.CreateProvider("BranchOffice", (short)dateReport.Year);
+
+			CXMLEasyNode* root = ReportXml.WriteKopf(_xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken);
+			PayrollXml.WriteFirma(root, _itemCompanyBasic, _providerCompany, dateReport);
+			foreach (int id in PayrollXml.EmployeeIds(_providerEmployee, listEmployee, eMAAuswahl, dateReport))
+			{
+				Employee employee = (Employee)_providerEmployee.GetByDate(id, _dateReport, _dateHistory);
+				if (employee == null)
+					continue;
+				List<int> keys = new List<int>();
+				for (_providerPayItem.GetRelated(employee.GetUniqueID(), _dateReport); _providerPayItem.HasMoreData(); _providerPayItem.Next())
+				{
+					_itemPayItemBasic.Initialize((PayItem)_providerPayItem.Current());
+					if (!keys.Contains(_itemPayItemBasic.Key()))
+						keys.Add(_itemPayItemBasic.Key());
+				}
+				keys.Sort();
+				if (!_koalaExportMode && !HasPayItemsAmounts(ref _dateReport, keys.ToArray()))
+					continue;
+				_itemEmployeeBasic.Initialize(employee);
+				_itemMonatswerte.Initialize(employee);
+				_itemIncomeTax.Initialize(employee, _dateReport);
+				_itemSocialInsurance.Initialize(employee);
+
+				CXMLEasyNode* mitarbeiter = root->addChild("Mitarbeiter");
+				PayrollXml.Write(mitarbeiter, _itemEmployeeBasic, "PersNr Name Vorname StreetHousenumber PostalCode City Eintritt Austritt");
+				BranchOffice branchOffice = (BranchOffice)providerBranchOffice.GetItemByID(_itemEmployeeBasic.BranchOfficeId());
+				if (branchOffice != null)
+				{
+					_itemBranchOfficeBasic.Initialize(branchOffice);
+					PayrollXml.Write(mitarbeiter, "Betriebsstaette", _itemBranchOfficeBasic, "Name BetriebsNr");
+				}
+				EmployeeDepartment department = (EmployeeDepartment)_providerEmployeeDepartment.GetItemByID(employee.GetUniqueID());
+				if (department != null)
+				{
+					_itemEmployeeDepartment.Initialize(department);
+					PayrollXml.Write(mitarbeiter, _itemEmployeeDepartment, "DepartmentName");
+				}
+				EmployeeCostCenter costCenter = (EmployeeCostCenter)_providerEmployeeCostCenter.GetItemByID(employee.GetUniqueID());
+				if (costCenter != null)
+				{
+					_itemEmployeeCostCenter.Initialize(costCenter);
+					PayrollXml.Write(mitarbeiter, _itemEmployeeCostCenter, "CostCenterName");
+				}
+				HealthInsurance healthInsurance = (HealthInsurance)_providerHealthInsurance.GetRelatedKV(employee);
+				if (healthInsurance != null)
+				{
+					_itemHealthInsuranceBasic.Initialize(healthInsurance);
+					_itemHealthInsuranceContributionRate.Initialize(healthInsurance);
+					CXMLEasyNode* kasse = mitarbeiter->addChild("Krankenkasse");
+					PayrollXml.Write(kasse, _itemHealthInsuranceBasic, "Name");
+					PayrollXml.Write(kasse, _itemHealthInsuranceContributionRate, "ContributionRateG BZ_PV");
+					CXMLEasyNode.Release(kasse);
+				}
+
+				// As in HasPayItemsAmounts, only the first entry of a key counts, and only with an amount.
+				CXMLEasyNode* lohnarten = mitarbeiter->addChild("Lohnarten");
+				int lastKey = -1;
+				for (_providerPayItem.GetRelated(employee.GetUniqueID(), _dateReport); _providerPayItem.HasMoreData(); _providerPayItem.Next())
+				{
+					_itemPayItemBasic.Initialize((PayItem)_providerPayItem.Current());
+					ExactFloat amount = null;
+					_itemPayItemBasic.Amount(ref amount);
+					if (_itemPayItemBasic.Key() != lastKey && !amount.IsZero())
+						PayrollXml.Write(lohnarten, "Lohnart", _itemPayItemBasic, "Key Name ItemsWorked ItemWage Amount");
+					amount.Dispose();
+					lastKey = _itemPayItemBasic.Key();
+				}
+				CXMLEasyNode.Release(lohnarten);
+
+				PayrollXml.Write(mitarbeiter, "Steuer", _itemIncomeTax, "TaxKlasseAsString BruttoSteuer Lohnsteuer SolZ Kirchensteuer");
+				PayrollXml.Write(mitarbeiter, "Sozialversicherung", _itemSocialInsurance, "KV RV AV PV SVAN");
+				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "BruttoGesamt Netto Vorschuss Auszahlung");
+				ExactFloat auszahlungAndere = null;
+				_itemMonatswerte.AuszahlungAndere(ref auszahlungAndere, _itemCompanyBasic.IsEuro());
+				mitarbeiter->addChild("AuszahlungAndere", auszahlungAndere.ToString());
+				auszahlungAndere.Dispose();
+				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "VacationEntitlement VacationTaken");
+				CXMLEasyNode.Release(mitarbeiter);
+			}
+			CXMLEasyNode.Release(root);
 		}
 
 		public unsafe char* GetFlushedXML(char* loopName)
 		{
-			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+			return ReportXml.Flush(_xmlDoc, loopName);
 		}
 	}
 }

@@ -67,6 +67,16 @@ namespace PortabilityPacker
 		private IncomeTaxItem _itemIncomeTax;
 		private SocialInsuranceItem _itemSocialInsurance;
 
+		public unsafe ReportLohnjournalJahr()
+		{
+			_xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new(40u));
+			_itemCompanyBasic = new CompanyBasicItem();
+			_itemEmployeeBasic = new EmployeeBasicItem();
+			_itemMonatswerte = new Monatswerte();
+			_itemIncomeTax = new IncomeTaxItem();
+			_itemSocialInsurance = new SocialInsuranceItem();
+		}
+
 		/// <summary>
 		/// Closes and deletes the XMLEasyDoc.
 		/// </summary>
@@ -124,14 +134,44 @@ namespace PortabilityPacker
 		}
 #endregion
 
-		public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+		/// <summary>
+		/// One journal line per employee with the sums of the year up to the report month.
+		/// </summary>
+		public unsafe void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
 		{
-			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+			ValidateReportName(nameReport);
+			_factory = factory;
+			_dateReport = dateReport;
+			_dateHistory = dateHistory;
+			_providerCompany = (LgCompanyProvider)factory.CreateProvider("Company", (short)dateReport.Year);
+			_providerEmployee = (LgEmployeeProvider)factory.CreateProvider("Employee", (short)dateReport.Year);
+
+			CXMLEasyNode* root = ReportXml.WriteKopf(_xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken);
+			PayrollXml.WriteFirma(root, _itemCompanyBasic, _providerCompany, dateReport);
+			foreach (int id in PayrollXml.EmployeeIds(_providerEmployee, listEmployee, eMAAuswahl, dateReport))
+			{
+				Employee employee = (Employee)_providerEmployee.GetByDate(id, _dateReport, _dateHistory);
+				if (employee == null)
+					continue;
+				_itemEmployeeBasic.Initialize(employee);
+				_itemMonatswerte.Initialize(employee);
+				_itemIncomeTax.Initialize(employee, _dateReport);
+				_itemSocialInsurance.Initialize(employee);
+
+				CXMLEasyNode* mitarbeiter = root->addChild("Mitarbeiter");
+				PayrollXml.Write(mitarbeiter, _itemEmployeeBasic, "PersNr Name Vorname");
+				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "BruttoGesamtSumAnnually");
+				PayrollXml.Write(mitarbeiter, _itemIncomeTax, "LohnsteuerSumAnnually SolZSumAnnually KirchensteuerSumAnnually");
+				PayrollXml.Write(mitarbeiter, _itemSocialInsurance, "KVSumAnnually RVSumAnnually AVSumAnnually PVSumAnnually SVANGesamtSumAnnually SVAGSumAnnually");
+				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "NettoSumAnnually VorschussSumAnnually AuszahlungSumAnnually");
+				CXMLEasyNode.Release(mitarbeiter);
+			}
+			CXMLEasyNode.Release(root);
 		}
 
 		public unsafe char* GetFlushedXML(char* loopName)
 		{
-			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+			return ReportXml.Flush(_xmlDoc, loopName);
 		}
 	}
 }

@@ -74,6 +74,18 @@ namespace PortabilityPacker
 		private GUVSumsItem _itemGUVSums;
 
 
+		public unsafe ReportLohnkonto()
+		{
+			_xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new(40u));
+			_itemCompanyBasic = new CompanyBasicItem();
+			_itemEmployeeBasic = new EmployeeBasicItem();
+			_itemMonatswerte = new Monatswerte();
+			_itemIncomeTax = new IncomeTaxItem();
+			_itemSocialInsurance = new SocialInsuranceItem();
+			_itemBuLaBasic = new BuLaBasicItem();
+			_itemGUVSums = new GUVSumsItem();
+		}
+
 		/// <summary>
 		/// Closes and deletes the XMLEasyDoc.
 		/// </summary>
@@ -132,14 +144,57 @@ namespace PortabilityPacker
 		}
 #endregion
 
-		public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+		/// <summary>
+		/// The payroll account of each employee: master data, the month's and the year's taxes,
+		/// contributions and pay, the state's flat church tax rate and the GUV sums.
+		/// </summary>
+		public unsafe void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
 		{
-			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+			ValidateReportName(nameReport);
+			_factory = factory;
+			_dateReport = dateReport;
+			_dateHistory = dateHistory;
+			_providerCompany = (LgCompanyProvider)factory.CreateProvider("Company", (short)dateReport.Year);
+			_providerEmployee = (LgEmployeeProvider)factory.CreateProvider("Employee", (short)dateReport.Year);
+			_providerGUV = (LgGUVProvider)factory.CreateProvider("GUV", (short)dateReport.Year);
+			_providerBuLa = (LgBuLaProvider)factory.CreateProvider("BuLa", (short)dateReport.Year);
+
+			CXMLEasyNode* root = ReportXml.WriteKopf(_xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken);
+			PayrollXml.WriteFirma(root, _itemCompanyBasic, _providerCompany, dateReport);
+			foreach (int id in PayrollXml.EmployeeIds(_providerEmployee, listEmployee, eMAAuswahl, dateReport))
+			{
+				Employee employee = (Employee)_providerEmployee.GetByDate(id, _dateReport, _dateHistory);
+				if (employee == null)
+					continue;
+				_itemEmployeeBasic.Initialize(employee);
+				_itemMonatswerte.Initialize(employee);
+				_itemIncomeTax.Initialize(employee, _dateReport);
+				_itemSocialInsurance.Initialize(employee);
+
+				CXMLEasyNode* mitarbeiter = root->addChild("Mitarbeiter");
+				PayrollXml.Write(mitarbeiter, _itemEmployeeBasic, "PersNr Name Vorname StreetHousenumber PostalCode City Geburtsdatum Eintritt Austritt");
+				PayrollXml.Write(mitarbeiter, "Steuer", _itemIncomeTax, "TaxKlasseAsString BruttoSteuer BruttoSteuerSumAnnually Lohnsteuer LohnsteuerSumAnnually SolZ SolZSumAnnually Kirchensteuer KirchensteuerSumAnnually PauschaleLohnsteuerAG PauschaleLohnsteuerAGSumAnnually");
+				PayrollXml.Write(mitarbeiter, "Sozialversicherung", _itemSocialInsurance, "PersonGroup KVBrutto KVBruttoSumAnnually RVBrutto RVBruttoSumAnnually KV KVSumAnnually RV RVSumAnnually AV AVSumAnnually PV PVSumAnnually KVAG RVAG AVAG PVAG");
+				PayrollXml.Write(mitarbeiter, "Bezuege", _itemMonatswerte, "BruttoGesamt BruttoGesamtSumAnnually Netto NettoSumAnnually Auszahlung AuszahlungSumAnnually");
+				_providerBuLa.EnumerateBuLaHistory(_itemEmployeeBasic.Bundesland(), _dateReport);
+				if (_providerBuLa.HasMoreData())
+				{
+					_itemBuLaBasic.Initialize((BuLa)_providerBuLa.Current());
+					PayrollXml.Write(mitarbeiter, _itemBuLaBasic, "ProzGUVPauschLSt");
+				}
+				for (_providerGUV.GetByMPersNr(employee.GetBaseInformation().GetMPersNr()); _providerGUV.HasMoreData(); _providerGUV.Next())
+				{
+					_itemGUVSums.Initialize((GUV)_providerGUV.Current());
+					PayrollXml.Write(mitarbeiter, "GUVSummen", _itemGUVSums, "SumPauschLSt SumSolZ SumKiStEv SumKiStKa SumKiStJu");
+				}
+				CXMLEasyNode.Release(mitarbeiter);
+			}
+			CXMLEasyNode.Release(root);
 		}
 
 		public unsafe char* GetFlushedXML(char* loopName)
 		{
-			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+			return ReportXml.Flush(_xmlDoc, loopName);
 		}
 	}
 }

@@ -110,6 +110,26 @@ namespace PortabilityPacker
 		private PayItemBasicItem _itemPayItemBasic;
 		private BAVBasicItem _itemBAVBasic;
 
+		public unsafe ReportPersonalstammblatt()
+		{
+			_xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new(40u));
+			_itemCompanyBasic = new CompanyBasicItem();
+			_itemEmployeeBasic = new EmployeeBasicItem();
+			_itemBranchOfficeBasic = new BranchOfficeBasicItem();
+			_itemMonatswerte = new Monatswerte();
+			_itemIncomeTax = new IncomeTaxItem();
+			_itemSocialInsurance = new SocialInsuranceItem();
+			_itemEmployeeDepartment = new EmployeeDepartmentItem();
+			_itemEmployeeCostCenter = new EmployeeCostCenterItem();
+			_itemHealthInsuranceU1U2 = new HealthInsuranceBasicItem();
+			_itemHealthInsuranceKV = new HealthInsuranceBasicItem();
+			_itemHealthInsuranceRV = new HealthInsuranceBasicItem();
+			_itemHealthInsuranceAV = new HealthInsuranceBasicItem();
+			_itemHealthInsurancePV = new HealthInsuranceBasicItem();
+			_itemPayItemBasic = new PayItemBasicItem();
+			_itemBAVBasic = new BAVBasicItem();
+		}
+
 		/// <summary>
 		/// Closes and deletes the XMLEasyDoc.
 		/// </summary>
@@ -168,14 +188,105 @@ namespace PortabilityPacker
 		}
 		#endregion
 
-		public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
+		/// <summary>
+		/// The master sheet of each employee: personal data, branch office, department, cost
+		/// centre, tax and insurance data, the five funds, the wage types and the company pension.
+		/// </summary>
+		public unsafe void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
 		{
-			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+			ValidateReportName(nameReport);
+			_factory = factory;
+			_dateReport = dateReport;
+			_dateHistory = dateHistory;
+			_providerCompany = (LgCompanyProvider)factory.CreateProvider("Company", (short)dateReport.Year);
+			_providerBranchOffice = (LgBranchOfficeProvider)factory.CreateProvider("BranchOffice", (short)dateReport.Year);
+			_providerEmployee = (LgEmployeeProvider)factory.CreateProvider("Employee", (short)dateReport.Year);
+			_providerEmployeeDepartment = (LgEmployeeDepartmentProvider)factory.CreateProvider("EmployeeDepartment", (short)dateReport.Year);
+			_providerEmployeeCostCenter = (LgEmployeeCostCenterProvider)factory.CreateProvider("EmployeeCostCenter", (short)dateReport.Year);
+			_providerHealthInsuranceU1U2 = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", (short)dateReport.Year);
+			_providerHealthInsuranceKV = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", (short)dateReport.Year);
+			_providerHealthInsuranceRV = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", (short)dateReport.Year);
+			_providerHealthInsuranceAV = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", (short)dateReport.Year);
+			_providerHealthInsurancePV = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", (short)dateReport.Year);
+			_providerPayItem = (LgPayItemProvider)factory.CreateProvider("PayItem", (short)dateReport.Year);
+			_providerBAV = (LgBAVProvider)factory.CreateProvider("BAV", (short)dateReport.Year);
+
+			CXMLEasyNode* root = ReportXml.WriteKopf(_xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken);
+			PayrollXml.WriteFirma(root, _itemCompanyBasic, _providerCompany, dateReport);
+			foreach (int id in PayrollXml.EmployeeIds(_providerEmployee, listEmployee, eMAAuswahl, dateReport))
+			{
+				Employee employee = (Employee)_providerEmployee.GetByDate(id, _dateReport, _dateHistory);
+				if (employee == null)
+					continue;
+				_dpitemEmployee = employee;
+				_itemEmployeeBasic.Initialize(employee);
+				_itemMonatswerte.Initialize(employee);
+				_itemIncomeTax.Initialize(employee, _dateReport);
+				_itemSocialInsurance.Initialize(employee);
+
+				CXMLEasyNode* mitarbeiter = root->addChild("Mitarbeiter");
+				PayrollXml.Write(mitarbeiter, _itemEmployeeBasic, "PersNr Name Vorname StreetHousenumber PostalCode City Geburtsdatum Nationalitaet Beruf Eintritt Austritt");
+				BranchOffice branchOffice = (BranchOffice)_providerBranchOffice.GetItemByID(_itemEmployeeBasic.BranchOfficeId());
+				if (branchOffice != null)
+				{
+					_itemBranchOfficeBasic.Initialize(branchOffice);
+					PayrollXml.Write(mitarbeiter, "Betriebsstaette", _itemBranchOfficeBasic, "Name BetriebsNr");
+				}
+				EmployeeDepartment department = (EmployeeDepartment)_providerEmployeeDepartment.GetItemByID(employee.GetUniqueID());
+				if (department != null)
+				{
+					_itemEmployeeDepartment.Initialize(department);
+					PayrollXml.Write(mitarbeiter, _itemEmployeeDepartment, "DepartmentName");
+				}
+				EmployeeCostCenter costCenter = (EmployeeCostCenter)_providerEmployeeCostCenter.GetItemByID(employee.GetUniqueID());
+				if (costCenter != null)
+				{
+					_itemEmployeeCostCenter.Initialize(costCenter);
+					PayrollXml.Write(mitarbeiter, _itemEmployeeCostCenter, "CostCenterName");
+				}
+				PayrollXml.Write(mitarbeiter, "Steuer", _itemIncomeTax, "TaxKlasseAsString NrFA NameFA TaxFreeAmountMonthly");
+				PayrollXml.Write(mitarbeiter, "Sozialversicherung", _itemSocialInsurance, "SocialInsuranceNoStandardized PersonGroup OccupationKey");
+				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "VacationEntitlement");
+				WriteKasse(mitarbeiter, "KasseKV", _itemHealthInsuranceKV, _providerHealthInsuranceKV.GetRelatedKV(employee));
+				WriteKasse(mitarbeiter, "KasseRV", _itemHealthInsuranceRV, _providerHealthInsuranceRV.GetRelatedRV(employee));
+				WriteKasse(mitarbeiter, "KasseAV", _itemHealthInsuranceAV, _providerHealthInsuranceAV.GetRelatedAV(employee));
+				WriteKasse(mitarbeiter, "KassePV", _itemHealthInsurancePV, _providerHealthInsurancePV.GetRelatedPV(employee));
+				WriteKasse(mitarbeiter, "KasseU1U2", _itemHealthInsuranceU1U2, _providerHealthInsuranceU1U2.GetItemByID(employee.GetSocialInsurance().GetSocialInsuranceCoreInformation().GetU1U2Kasse()));
+				CXMLEasyNode* lohnarten = mitarbeiter->addChild("Lohnarten");
+				int lastKey = -1;
+				for (_providerPayItem.GetRelated(employee.GetUniqueID(), _dateReport); _providerPayItem.HasMoreData(); _providerPayItem.Next())
+				{
+					_itemPayItemBasic.Initialize((PayItem)_providerPayItem.Current());
+					if (_itemPayItemBasic.Key() != lastKey)
+						PayrollXml.Write(lohnarten, "Lohnart", _itemPayItemBasic, "Key Name ItemWage");
+					lastKey = _itemPayItemBasic.Key();
+				}
+				CXMLEasyNode.Release(lohnarten);
+				for (_providerBAV.GetByMPersNr(employee.GetBaseInformation().GetMPersNr()); _providerBAV.HasMoreData(); _providerBAV.Next())
+				{
+					_itemBAVBasic.Initialize((BAV)_providerBAV.Current());
+					PayrollXml.Write(mitarbeiter, "BAV", _itemBAVBasic, "Empfaenger VertragsNr VertragsformAsString AGZuschuss Ueberweisung");
+				}
+				CXMLEasyNode.Release(mitarbeiter);
+			}
+			CXMLEasyNode.Release(root);
+		}
+
+		/// <summary>
+		/// The fund, if the employee has one for that branch of insurance.
+		/// </summary>
+		private unsafe void WriteKasse(CXMLEasyNode* mitarbeiter, string block, HealthInsuranceBasicItem itemHealthInsurance, ILgAbstractDPItem healthInsurance)
+		{
+			if (healthInsurance != null)
+			{
+				itemHealthInsurance.Initialize((HealthInsurance)healthInsurance);
+				PayrollXml.Write(mitarbeiter, block, itemHealthInsurance, "Name NameShort City");
+			}
 		}
 
 		public unsafe char* GetFlushedXML(char* loopName)
 		{
-			throw new NotImplementedException("Reports: Lohnabrechnung, Lohnjournal, LohnjournalJahr, Lohnkonto and Personalstammblatt write their XML");
+			return ReportXml.Flush(_xmlDoc, loopName);
 		}
 	}
 }

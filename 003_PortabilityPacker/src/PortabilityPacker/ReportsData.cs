@@ -40,6 +40,15 @@ namespace PortabilityPacker
 		
 		public readonly ExactFloat rvPauschal;
 
+		public BranchOfficeValues()
+		{
+			rv=new ExactFloat();
+			av=new ExactFloat();
+			pv=new ExactFloat();
+			kvPauschal=new ExactFloat();
+			rvPauschal=new ExactFloat();
+		}
+
 		/// <summary>
 		/// Call once per instance; the rates come from the federal state history entry for
 		/// dateAbrech.

@@ -5,7 +5,7 @@ namespace LgObjectModel.LGDataContainer
 	/// <summary>
     /// Summary description for LgEmployeeCostUnitContainer.
 	/// </summary>
-	class LgEmployeeCostUnitContainer: ILgDataObject
+	class LgEmployeeCostUnitContainer: LgFieldMapContainer
 	{
         private static FieldMap _fieldMap;
         private static bool _fieldMapIsInitialized = false;
@@ -33,6 +33,21 @@ namespace LgObjectModel.LGDataContainer
         public void SetRecordset(CLxRecordset mPersRec)
         {
             _mPersRec = mPersRec;
+        }
+
+        protected override FieldMap GetFieldMap()
+        {
+            if (!_fieldMapIsInitialized)
+            {
+                InitFieldMap();
+                _fieldMapIsInitialized = true;
+            }
+            return _fieldMap;
+        }
+
+        protected override CLxRecordset GetRecordset()
+        {
+            return _mPersRec;
         }
 	}
 }

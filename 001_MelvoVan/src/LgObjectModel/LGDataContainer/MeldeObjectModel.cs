@@ -483,6 +483,21 @@ partial class LgMeldeProviderImpl : LgMeldeProvider, IDisposable
     }
 
     /// <summary>
+    /// Opens the employee's notifications billed up to abrechDate, oldest first.
+    /// </summary>
+    public virtual void EnumerateMeldeHistory(int mitarbeiterID, DateTime abrechDate)
+    {
+        Free();
+        _recordSet = _database.OpenRecordset(
+            "SELECT a.*, b.szGrund, b.szBetriebsnr, b.szPersGruppe, b.szMehrfach, b.szBetriebOst, "
+            + "b.szBetriebWest, b.szKV, b.szRV, b.szAV, b.szPV, b.szTaetigkeit, b.szStaat, b.szDM, b.szEuro, "
+            + "b.szBrutto, b.szVon, b.szBis, b.lBetriebsnummer, b.iBAEGV, b.iBesStatusKennz "
+            + "FROM Melde a LEFT JOIN Meldedaten b ON b.lNr = a.lMeldeNr "
+            + "WHERE a.lMitarbeiter = ? AND a.dateAbrech <= ? ORDER BY a.dateAbrech, a.lMeldeNr",
+            mitarbeiterID, abrechDate);
+    }
+
+    /// <summary>
     /// Builds a new container and Melde on every call, each bound to the same _recordSet and Storno
     /// flag.
     /// </summary>
@@ -495,7 +510,12 @@ partial class LgMeldeProviderImpl : LgMeldeProvider, IDisposable
 
     public virtual bool Next()
     {
-        throw new NotImplementedException("Data: the employee providers read their rows");
+        if (_recordSet.OffEnd())
+        {
+            return false;
+        }
+        _recordSet.MoveNext();
+        return true;
     }
 
     public virtual bool HasMoreData()
@@ -594,7 +614,7 @@ namespace LgObjectModel.LGDataContainer
 	/// <summary>
     /// Summary description for LgAbsentTimesContainer.
 	/// </summary>
-	partial class LgAbsentTimesContainer: ILgDataObject
+	partial class LgAbsentTimesContainer: LgFieldMapContainer
 	{
         /// <summary>
         /// The map is static, so all instances share it. InitFieldMap creates a new map each time,
@@ -621,7 +641,7 @@ namespace LgObjectModel.LGDataContainer
 
 		public override int GetUniqueID()
 		{
-			return (Get_long("ID_MGUV"));
+			return (Get_long("ID_Fehlzeit"));
 		}
 
 		/// <summary>
@@ -642,5 +662,20 @@ namespace LgObjectModel.LGDataContainer
 		{
 			_mPersRec = mPersRec;
         }
+
+		protected override FieldMap GetFieldMap()
+		{
+			if (!_fieldMapIsInitialized)
+			{
+				InitFieldMap();
+				_fieldMapIsInitialized = true;
+			}
+			return _fieldMap;
+		}
+
+		protected override CLxRecordset GetRecordset()
+		{
+			return _mPersRec;
+		}
 	}
 }
