@@ -8,14 +8,14 @@ INSERT INTO LX_FINAMT VALUES (1, 1, '11/222/33333');
 INSERT INTO LX_BSTAETTE VALUES (1, 'Werk Nord', NULL, 'WN', '87654321', 1);
 INSERT INTO LX_BSTAETTE_ADRESSE VALUES (1, 'Ring', '1', '24103', 'Kiel', 1);
 INSERT INTO MPers (lMPersNr, lMitarbeiter, dateAbrech, datWritten, szPersNr, szLastName, szSurName, szStrasse, szHausnummer, szPlz, szOrt,
-    datBirthDate, datEintritt, iStKlasse, euctOutGesamtBrutto, euctSumGesamtBrutto, euctOutStBrutto, euctSumStBrutto, euctOutLSt, euctSumLSt,
+    datBirthDate, datEintritt, szNationalitaet, szBezBeruf, szSocialInsuranceNo, iPersonGroup, iStKlasse, dUrlaubsAnspruch, euctOutGesamtBrutto, euctSumGesamtBrutto, euctOutStBrutto, euctSumStBrutto, euctOutLSt, euctSumLSt,
     euctOutSolZ, euctSumSolZ, euctOutKiStBeide, euctSumKiStBeide, euctOutKVAN, euctSumKVANGesamt, euctOutRVAN, euctSumRVANGesamt,
-    euctOutAVAN, euctSumAVANGesamt, euctOutPVAN, euctSumPVANGesamt, euctOutSVAN, euctOutNettoVerdienst, euctSumNettoVerdienst,
+    euctOutAVAN, euctSumAVANGesamt, euctOutPVAN, euctSumPVANGesamt, euctOutSVAN, euctSumSVANGesamt, euctOutSVAGMonatlich, euctSumSVAGMonatlich, euctOutKVBrutto, euctOutRVBrutto, euctOutNettoVerdienst, euctSumNettoVerdienst,
     euctOutAuszahlung, euctSumAuszahlung, lID_BStaette, iBeschBundesland, lKVNr, lRVNr, lAVNr, lPVNr, lU1U2Kasse) VALUES
-    (1, 7, '2026-11-30', '2026-11-30', 'P7', 'Muster', 'Erika', 'Lindenweg', '3', '24103', 'Kiel', '1985-04-12', '2020-01-01', 1,
-     3000, 33000, 3000, 33000, 400, 4400, 0, 0, 36, 396, 255, 2805, 279, 3069, 39, 429, 51, 561, 624, 1752, 19272, 1752, 19272, 1, 1, 1, 1, 1, 1, 1),
-    (2, 8, '2026-11-30', '2026-11-30', 'P8', 'Beispiel', 'Max', 'Hafenstr.', '9', '24103', 'Kiel', '1990-09-30', '2024-03-01', 3,
-     2000, 22000, 2000, 22000, 60, 660, 0, 0, 0, 0, 170, 1870, 186, 2046, 26, 286, 34, 374, 416, 1524, 16764, 1524, 16764, 1, 1, 2, 2, 2, 2, 1);
+    (1, 7, '2026-11-30', '2026-11-30', 'P7', 'Muster', 'Erika', 'Lindenweg', '3', '24103', 'Kiel', '1985-04-12', '2020-01-01', 'deutsch', 'Kauffrau', '12120485M003', 101, 1, 30,
+     3000, 33000, 3000, 33000, 400, 4400, 0, 0, 36, 396, 255, 2805, 279, 3069, 39, 429, 51, 561, 624, 6864, 624, 6864, 3000, 3000, 1752, 19272, 1752, 19272, 1, 1, 1, 1, 1, 1, 1),
+    (2, 8, '2026-11-30', '2026-11-30', 'P8', 'Beispiel', 'Max', 'Hafenstr.', '9', '24103', 'Kiel', '1990-09-30', '2024-03-01', 'deutsch', 'Lagerist', '12300990B012', 101, 3, 28,
+     2000, 22000, 2000, 22000, 60, 660, 0, 0, 0, 0, 170, 1870, 186, 2046, 26, 286, 34, 374, 416, 4576, 416, 4576, 2000, 2000, 1524, 16764, 1524, 16764, 1, 1, 2, 2, 2, 2, 1);
 INSERT INTO LG_ABRECH (lID_Mitarbeiter, dateAbrech, lLohnKey, szName, LGdmpfBetrag, dStdZahl, dmpfStdSatz) VALUES
     (7, '2026-11-30', 100, 'Gehalt', 3000, 0, 0),
     (8, '2026-11-30', 300, 'Stundenlohn', 2000, 160, 12.5);

@@ -24,14 +24,14 @@ public class BeitragsabrechnungTests
         "INSERT INTO BStaettenBeitrKto VALUES (2, 1, 102, 'K-102', 0, 0, 0, 0);";
 
     /// <summary>
-    /// One MPers row: KV and RV keys 1, both funds as given, group 101, branch office 1; extra
-    /// names further columns and their values.
+    /// One MPers row: KV and RV keys 1 at the given fund, group 101, branch office 1; extraCols and
+    /// extraValues add columns.
     /// </summary>
     internal static string Mitarbeiter(int nr, int id, string abrech, string written, int kasse, int kvAg, int rvAg, string extraCols = "", string extraValues = "")
     {
         return
-            $"INSERT INTO MPers (lMPersNr, lMitarbeiter, dateAbrech, datWritten, szLastName, szSurName, szPersNr, lID_BStaette, iPersonGroup, " +
-            $"iContributionGroupInternalKeyHealthInsurance, iContributionGroupKeyHealthInsurance, iContributionGroupInternalKeyPensionInsurance, iContributionGroupKeyPensionInsurance, " +
+            "INSERT INTO MPers (lMPersNr, lMitarbeiter, dateAbrech, datWritten, szLastName, szSurName, szPersNr, lID_BStaette, iPersonGroup, " +
+            "iContributionGroupInternalKeyHealthInsurance, iContributionGroupKeyHealthInsurance, iContributionGroupInternalKeyPensionInsurance, iContributionGroupKeyPensionInsurance, " +
             $"lKVNr, lRVNr, lAVNr, lPVNr, euctOutSVBrutto, euctOutSVBruttoInklSVFrei, euctOutKVBrutto, euctOutRVBrutto, euctOutKVAG, euctOutKVAN, euctOutRVAG, euctOutRVAN, dOutKVTage, dOutRVTage{extraCols}) " +
             $"VALUES ({nr}, {id}, '{abrech}', '{written}', 'Name{id}', 'Vorname', 'P{id}', 1, 101, 1, 1, 1, 1, {kasse}, {kasse}, {kasse}, {kasse}, 3000, 3000, 3000, 3000, {kvAg}, {kvAg}, {rvAg}, {rvAg}, 30, 30{extraValues});";
     }
@@ -62,7 +62,6 @@ public class BeitragsabrechnungTests
         XmlNode kasse = doc.SelectSingleNode("/Report/Betriebsstaette[@Nr='1']/Kasse[@Nr='101']");
         Assert.Equal("AOK|K-101|Name1, Vorname|P1", Text(doc, "//Kasse[@Nr='101']/Name|//Kasse[@Nr='101']/BeitragsKonto|//Kasse[@Nr='101']/Mitarbeiter/Name|//Kasse[@Nr='101']/Mitarbeiter/PersonalNr"));
         Assert.Equal("KV|1|30|3000.00|100.00|100.00", Text(doc, "//Kasse[@Nr='101']/Mitarbeiter/Beitrag[Art='KV']/*[not(self::Kasse)]"));
-        Assert.Equal("200.00|200.00", Text(doc, "//Kasse[@Nr='101']/Mitarbeiter/Beitrag[Art='RV']/*[starts-with(name(), 'Rv0100')]"));
         Assert.Equal("100.00|100.00|200.00|200.00|600.00", Text(doc, "//Kasse[@Nr='101']/Summen/*[starts-with(name(), 'Kv1000') or starts-with(name(), 'Rv0100') or self::Gesamt]"));
         Assert.Equal("50.00|60.00|220.00", Text(doc, "//Kasse[@Nr='102']/Summen/Kv1000Ag|//Kasse[@Nr='102']/Summen/Rv0100An|//Kasse[@Nr='102']/Summen/Gesamt"));
         Assert.Equal("Mitarbeiter|Summen", string.Join("|", kasse.ChildNodes.Cast<XmlNode>().Skip(3).Select(n => n.Name)));

@@ -30,6 +30,29 @@ public partial class BeitragsabrechnungHelper : IDisposable
 	}
 
 	/// <summary>
+	/// Reads the fusions and the Bundesknappschaft from the funds and builds the employee renderer
+	/// over the providers of the report year; healthInsuranceRenderer keeps the fund totals.
+	/// </summary>
+	public EmployeeBeitragsabrechnungXmlRenderer CreateEmployeeRenderer(ILgDPFactory factory, List<int> listHI, DateTime dateReport, out HealthInsuranceXmlRenderer healthInsuranceRenderer)
+	{
+		short year = (short)dateReport.Year;
+		LgHealthInsuranceProvider healthInsuranceProvider = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", year);
+		InitFusions(healthInsuranceProvider);
+		int knappschaftId = FindBundesknappschaftId(healthInsuranceProvider);
+		BranchOfficeFactory branchOfficeFactory = new BranchOfficeFactory(
+			(LgCompanyProvider)factory.CreateProvider("Company", year),
+			(LgBranchOfficeProvider)factory.CreateProvider("BranchOffice", year),
+			(LgBuLaProvider)factory.CreateProvider("BuLa", year),
+			(LgBranchOfficeHealthInsuranceProvider)factory.CreateProvider("BranchOfficeHealthInsurance", year),
+			healthInsuranceProvider,
+			(LgHealthInsuranceContributionRateProvider)factory.CreateProvider("HealthInsuranceContributionRate", year),
+			(LgBranchOfficeHealthInsuranceRefundProvider)factory.CreateProvider("BranchOfficeHealthInsuranceRefund", year));
+		healthInsuranceRenderer = new HealthInsuranceXmlRenderer(branchOfficeFactory);
+		return new EmployeeBeitragsabrechnungXmlRenderer(EmployeeBAXmlRendererMode.Normal, false, listHI, dateReport, knappschaftId,
+			new BranchOfficeXmlRenderer(branchOfficeFactory), healthInsuranceRenderer, (LgEmployeeWageTypeProvider)factory.CreateProvider("EmployeeWageType", year));
+	}
+
+	/// <summary>
 	/// Returns the Kasse number of the first Bundesknappschaft entry in the history, or -1 if there
 	/// is none or the history is empty.
 	/// </summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 using LgStdObjectModel;
-using DatensatzberechnungNs;
 
 public unsafe partial class ReportBeitragsabrechnungVK : BeitragsabrechnungHelper, ILgPrintMethods
 {
@@ -149,25 +148,12 @@ public unsafe partial class ReportBeitragsabrechnungVK : BeitragsabrechnungHelpe
 
 	public void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
 	{
-		// Set through ReportDate, which the helper reads; this class's own _dateReport stays unused.
+		// Set through ReportDate, which the helper reads.
 		this.ReportDate = dateReport;
 		this.FirstMonthDate = new DateTime(dateReport.Year, 1, 1);
-		short year = (short)dateReport.Year;
-		this._employeeProvider = (LgEmployeeProvider)factory.CreateProvider("Employee", year);
-		LgHealthInsuranceProvider healthInsuranceProvider = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", year);
-		this.InitFusions(healthInsuranceProvider);
-		int knappschaftId = this.FindBundesknappschaftId(healthInsuranceProvider);
-		BranchOfficeFactory branchOfficeFactory = new BranchOfficeFactory(
-			(LgCompanyProvider)factory.CreateProvider("Company", year),
-			(LgBranchOfficeProvider)factory.CreateProvider("BranchOffice", year),
-			(LgBuLaProvider)factory.CreateProvider("BuLa", year),
-			(LgBranchOfficeHealthInsuranceProvider)factory.CreateProvider("BranchOfficeHealthInsurance", year),
-			healthInsuranceProvider,
-			(LgHealthInsuranceContributionRateProvider)factory.CreateProvider("HealthInsuranceContributionRate", year),
-			(LgBranchOfficeHealthInsuranceRefundProvider)factory.CreateProvider("BranchOfficeHealthInsuranceRefund", year));
-		HealthInsuranceXmlRenderer healthInsuranceRenderer = new HealthInsuranceXmlRenderer(branchOfficeFactory);
-		this._employeeRenderer = new EmployeeBeitragsabrechnungXmlRenderer(EmployeeBAXmlRendererMode.Normal, false, listHI, dateReport, knappschaftId,
-			new BranchOfficeXmlRenderer(branchOfficeFactory), healthInsuranceRenderer, (LgEmployeeWageTypeProvider)factory.CreateProvider("EmployeeWageType", year));
+		this._employeeProvider = (LgEmployeeProvider)factory.CreateProvider("Employee", (short)dateReport.Year);
+		HealthInsuranceXmlRenderer healthInsuranceRenderer;
+		this._employeeRenderer = this.CreateEmployeeRenderer(factory, listHI, dateReport, out healthInsuranceRenderer);
 		this._xmlRoot = new XmlEasyNodeContainer(ReportXml.WriteKopf(this._xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken));
 
 		// 0 selects all employees of the report month.
@@ -177,7 +163,7 @@ public unsafe partial class ReportBeitragsabrechnungVK : BeitragsabrechnungHelpe
 			Employee employee = this.GetEmployee(employeeId, dateReport, dateReport, this._employeeProvider);
 			if (null != employee)
 			{
-				EmployeeHealthInsuranceMonth employeeValues = this.GetEmployeeValues(employee, this._employeeProvider, FusionMode.CURRENT_DAY);
+				var employeeValues = this.GetEmployeeValues(employee, this._employeeProvider, FusionMode.CURRENT_DAY);
 				if (this.MustRenderEmployee(employeeValues))
 				{
 					this._employeeRenderer.Render(employeeValues, BlockTypeEnum.NORMAL, this._xmlRoot);
