@@ -10,7 +10,6 @@ internal class EmployeeBasicItem {
     protected Employee _employee;
     protected bool _isInitialized;
 
-    protected int _mitarbeiter;
     protected string _persNr;
     protected string _name;
     protected string _vorname;
@@ -58,7 +57,6 @@ internal class EmployeeBasicItem {
     protected void Initialize()
     {
       EmployeeBaseInformation info = _employee.GetBaseInformation();
-      _mitarbeiter   = info.GetMitarbeiter();
       _persNr        = info.GetPersNr();
       _name          = info.GetLastName();
       _vorname       = info.GetSurName();
@@ -82,11 +80,6 @@ internal class EmployeeBasicItem {
       _employee = employee;
 
       Initialize();
-    }
-
-    public int Mitarbeiter()
-    {
-      return _mitarbeiter;
     }
 
     public string PersNr()
