@@ -1201,3 +1201,18 @@ CREATE TABLE BAV (
     euctPauschBis REAL,
     bVertragVor01_05 INTEGER
 );
+
+-- Levy choices of a branch office's contribution account (raw table BStaettenBeitrKtoUmlWahl of
+-- LgRawTablesProviderImpl); lID_BeitragsKto is BStaettenBeitrKto.lID_BeitragsKto
+CREATE TABLE BStaettenBeitrKtoUmlWahl (
+    lNr INTEGER PRIMARY KEY,
+    lID_BeitragsKto INTEGER
+);
+
+-- Wage types (raw table Lohnarten of LgRawTablesProviderImpl): one row per wage key and
+-- valid-from date
+CREATE TABLE Lohnarten (
+    lNr INTEGER PRIMARY KEY,
+    lLohnKey INTEGER,
+    datAb TEXT
+);

@@ -36,19 +36,19 @@ internal partial class LgRawTablesProviderImpl : LgRawTablesProvider, IDisposabl
     private static readonly RawTable MPers = new RawTable("MPers", null, "dateAbrech", "lMPersNr", "lMitarbeiter", "dateAbrech", "datWritten", "datFirma");
     private static readonly RawTable Kassen = new RawTable("LXG_KRANKENKASSE", null, null, "lID_Krankenkasse");
     private static readonly RawTable KassenAdressen = new RawTable("LXG_KKASSE_ADRESSE", null, null, "lID_Besitzer");
-    private static readonly RawTable KassenBeitr = new RawTable("LXG_KSATZ_BEITRAG", null, null, "lID_Besitzer");
-    private static readonly RawTable KassenUml = new RawTable("KassenUml", null, null, "lKasseUmlNr");
+    private static readonly RawTable KassenBeitr = new RawTable("LXG_KSATZ_BEITRAG", null, null, "lID_KSatzBeitrag");
+    private static readonly RawTable KassenUml = new RawTable("KassenUml", null, null, "lID_KSatzUmlage");
     private static readonly RawTable Bula = new RawTable("Bula", null, null, "iBuLaNr", "dateAb");
     private static readonly RawTable Firmen = new RawTable("LX_FIRMA", "lID_Firma", null, "lID_Firma");
     private static readonly RawTable EuroWerte = new RawTable("EuroWerte", null, "(SELECT m.dateAbrech FROM MPers m WHERE m.lMPersNr = EuroWerte.lMPersNr)", "lMPersNr");
     private static readonly RawTable EuroSummen = new RawTable("EuroSummen", null, "(SELECT m.dateAbrech FROM MPers m WHERE m.lMPersNr = EuroSummen.lMPersNr)", "lMPersNr");
     private static readonly RawTable BNachwPool = new RawTable("BNachwPool", "lID_Firma", "dateAbrech", "lBNachwPoolNr");
     private static readonly RawTable Lohnarten = new RawTable("Lohnarten", null, null, "lNr");
-    private static readonly RawTable BStaetten = new RawTable("LX_BSTAETTE", "lID_Firma", null, "lID_BStaette");
-    private static readonly RawTable BStaettenAdressen = new RawTable("LX_BSTAETTE_ADRESSE", null, null, "lID_Adresse");
-    private static readonly RawTable BStaettenBeitrKto = new RawTable("LX_BSTAETTE_BEITRAGSKTO", null, null, "lID_BeitragsKto");
+    private static readonly RawTable BStaetten = new RawTable("LX_BSTAETTE", null, null, "lID_BStaette");
+    private static readonly RawTable BStaettenAdressen = new RawTable("LX_BSTAETTE_ADRESSE", null, null, "rowid");
+    private static readonly RawTable BStaettenBeitrKto = new RawTable("BStaettenBeitrKto", null, null, "lID_BeitragsKto");
     private static readonly RawTable BStaettenBeitrKtoUmlWahl = new RawTable("BStaettenBeitrKtoUmlWahl", null, null, "lNr");
-    private static readonly RawTable AnDTA = new RawTable("AnDTA", "lID_Firma", null, "lNr");
+    private static readonly RawTable AnDTA = new RawTable("AnDTA", null, null, "lNr");
     private static readonly RawTable Land = new RawTable("Land", null, null, "uiKey");
     private static readonly RawTable Abrech = new RawTable("LG_ABRECH", null, "dateAbrech", "lID_Abrech");
     private static readonly RawTable Melde = new RawTable("Melde", null, "dateAbrech", "lMeldeNr");
@@ -127,12 +127,12 @@ internal partial class LgRawTablesProviderImpl : LgRawTablesProvider, IDisposabl
     public virtual Int16 UpdateKassenAdressen(DataRow dtrRow, string szInternalFieldName) => Update(KassenAdressen, dtrRow, szInternalFieldName);
     public virtual Int16 DeleteFromKassenAdressen(int lKasseNr) => Delete(KassenAdressen, lKasseNr);
     public virtual DataTable GetKassenBeitr() => Select(KassenBeitr, null);
-    public virtual Int16 InsertIntoKassenBeitr(int lKasseBeitrNr) => Insert(KassenBeitr, "lID_Besitzer", lKasseBeitrNr);
+    public virtual Int16 InsertIntoKassenBeitr(int lKasseBeitrNr) => Insert(KassenBeitr, "lID_KSatzBeitrag", lKasseBeitrNr);
     public virtual Int16 UpdateKassenBeitr(DataRow dtrRow, string szInternalFieldName) => Update(KassenBeitr, dtrRow, szInternalFieldName);
     public virtual Int16 InsertIntoKassenBeitrAll(DataRow dtrRow) => InsertAll(KassenBeitr, dtrRow);
     public virtual Int16 DeleteFromKassenBeitr(int lKasseBeitrNr) => Delete(KassenBeitr, lKasseBeitrNr);
     public virtual DataTable GetKassenUml() => Select(KassenUml, null);
-    public virtual Int16 InsertIntoKassenUml(int lKasseUmlNr) => Insert(KassenUml, "lKasseUmlNr", lKasseUmlNr);
+    public virtual Int16 InsertIntoKassenUml(int lKasseUmlNr) => Insert(KassenUml, "lID_KSatzUmlage", lKasseUmlNr);
     public virtual Int16 InsertIntoKassenUmlAll(DataRow dtrRow) => InsertAll(KassenUml, dtrRow);
     public virtual Int16 UpdateKassenUml(DataRow dtrRow, string szInternalFieldName) => Update(KassenUml, dtrRow, szInternalFieldName);
     public virtual Int16 DeleteFromKassenUml(int lKasseUmlNr) => Delete(KassenUml, lKasseUmlNr);
@@ -169,7 +169,11 @@ internal partial class LgRawTablesProviderImpl : LgRawTablesProvider, IDisposabl
     public virtual Int16 UpdateBStaetten(DataRow dtrRow, string szInternalFieldName) => Update(BStaetten, dtrRow, szInternalFieldName);
     public virtual Int16 DeleteFromBStaetten(int lNr) => Delete(BStaetten, lNr);
     public virtual DataTable GetBStaettenAdressen() => Select(BStaettenAdressen, null);
-    public virtual Int16 InsertIntoBStaettenAdressen(int lNr, int lBesitzer, int lAdressTyp) => Insert(BStaettenAdressen, "lID_Adresse, lID_Besitzer, lID_AdressTyp", lNr, lBesitzer, lAdressTyp);
+    /// <summary>
+    /// lNr is the address row's own number; the address tables are kept per owner kind, so
+    /// lAdressTyp has no column to go in.
+    /// </summary>
+    public virtual Int16 InsertIntoBStaettenAdressen(int lNr, int lBesitzer, int lAdressTyp) => Insert(BStaettenAdressen, "rowid, lID_Besitzer", lNr, lBesitzer);
     public virtual Int16 InsertIntoBStaettenAdressenAll(DataRow dtrRow) => InsertAll(BStaettenAdressen, dtrRow);
     public virtual Int16 UpdateBStaettenAdressen(DataRow dtrRow, string szInternalFieldName) => Update(BStaettenAdressen, dtrRow, szInternalFieldName);
     public virtual Int16 DeleteFromBStaettenAdressen(int lNr) => Delete(BStaettenAdressen, lNr);
@@ -179,7 +183,7 @@ internal partial class LgRawTablesProviderImpl : LgRawTablesProvider, IDisposabl
     public virtual Int16 UpdateBStaettenBeitrKto(DataRow dtrRow, string szInternalFieldName) => Update(BStaettenBeitrKto, dtrRow, szInternalFieldName);
     public virtual Int16 DeleteFromBStaettenBeitrKto(int lNr) => Delete(BStaettenBeitrKto, lNr);
     public virtual DataTable GetBStaettenBeitrKtoUmlWahl() => Select(BStaettenBeitrKtoUmlWahl, null);
-    public virtual Int16 InsertIntoBStaettenBeitrKtoUmlWahl(int lNr, int lBeitrKto) => Insert(BStaettenBeitrKtoUmlWahl, "lNr, lBeitrKto", lNr, lBeitrKto);
+    public virtual Int16 InsertIntoBStaettenBeitrKtoUmlWahl(int lNr, int lBeitrKto) => Insert(BStaettenBeitrKtoUmlWahl, "lNr, lID_BeitragsKto", lNr, lBeitrKto);
     public virtual Int16 InsertIntoBStaettenBeitrKtoUmlWahlAll(DataRow dtrRow) => InsertAll(BStaettenBeitrKtoUmlWahl, dtrRow);
     public virtual Int16 UpdateBStaettenBeitrKtoUmlWahl(DataRow dtrRow, string szInternalFieldName) => Update(BStaettenBeitrKtoUmlWahl, dtrRow, szInternalFieldName);
     public virtual Int16 DeleteFromBStaettenBeitrKtoUmlWahl(int lNr) => Delete(BStaettenBeitrKtoUmlWahl, lNr);
@@ -242,7 +246,8 @@ internal partial class LgRawTablesProviderImpl : LgRawTablesProvider, IDisposabl
         szWhere = Where(table, szWhere, args);
         DataTable dtTable = new DataTable(table.Name);
         LODBSlib.CLxDatabase database = _database;
-        using (SqliteCommand command = database.CreateCommand("SELECT * FROM " + table.Name + (szWhere == null ? "" : " WHERE " + szWhere), args.ToArray()))
+        // A table without a key column of its own is keyed by SQLite's rowid, which * leaves out.
+        using (SqliteCommand command = database.CreateCommand("SELECT " + (table.Key[0] == "rowid" ? "rowid, *" : "*") + " FROM " + table.Name + (szWhere == null ? "" : " WHERE " + szWhere), args.ToArray()))
         using (SqliteDataReader reader = command.ExecuteReader())
         {
             dtTable.Load(reader);
