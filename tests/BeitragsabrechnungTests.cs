@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Xml;
 using Xunit;
 
@@ -36,15 +35,9 @@ public class BeitragsabrechnungTests
             $"VALUES ({nr}, {id}, '{abrech}', '{written}', 'Name{id}', 'Vorname', 'P{id}', 1, 101, 1, 1, 1, 1, {kasse}, {kasse}, {kasse}, {kasse}, 3000, 3000, 3000, 3000, {kvAg}, {kvAg}, {rvAg}, {rvAg}, 30, 30{extraValues});";
     }
 
-    internal static unsafe XmlDocument Report(string rows, string name, List<int> listHI = null)
+    internal static XmlDocument Report(string rows, string name, List<int> listHI = null)
     {
-        ILgPrintMethods report = new LgReportFactory().GetReport(name);
-        report.GenerateXML(TestDb.Factory(Stamm + rows), name, new List<int>(), 0, listHI ?? new List<int>(), new DateTime(2026, 11, 1), new DateTime(2026, 11, 1), "test", "1", name, false, false, false);
-        char* xml = report.GetFlushedXML(null);
-        XmlDocument doc = new XmlDocument();
-        doc.LoadXml(new string(xml));
-        Marshal.FreeHGlobal((IntPtr)xml);
-        return doc;
+        return TestDb.Report(name, Stamm + rows, new DateTime(2026, 11, 1), new DateTime(2026, 11, 1), listHI);
     }
 
     private static string Text(XmlDocument doc, string xpath)

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using Xunit;
 
@@ -17,17 +15,8 @@ public class MeldebescheinigungTests
     private static string Meldung(int nr, int ma, string abrech, string grund, int storno) =>
         $"INSERT INTO LG_SVMELDUNG (lMeldeNr, lMitarbeiter, dateAbrech, szGrund1, szBrutto1, bStorno, datErzeugung) VALUES ({nr}, {ma}, '{abrech}', '{grund}', '{nr}00', {storno}, '{abrech}');";
 
-    private static unsafe XElement Run(string name, string rows, params int[] ids)
-    {
-        ILgPrintMethods report = new LgReportFactory().GetReport(name);
-        report.GenerateXML(TestDb.Factory(Employees + rows), name, ids.ToList(), ids.Length == 0 ? 0 : 1, new List<int>(),
-            Nov, Nov, "test", "1", name, false, false, false);
-        char* xml = report.GetFlushedXML(null);
-        string text = new string(xml);
-        Marshal.FreeHGlobal((IntPtr)xml);
-        ((IDisposable)report).Dispose();
-        return XElement.Parse(text);
-    }
+    private static XElement Run(string name, string rows, params int[] ids) =>
+        XElement.Parse(TestDb.Report(name, Employees + rows, Nov, Nov, null, ids).OuterXml);
 
     private static string[] Values(XElement root, string block, string field) =>
         root.Elements("Mitarbeiter").Select(m => m.Element("Name").Value + ":" +

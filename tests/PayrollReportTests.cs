@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using System.Xml;
 using Xunit;
 
@@ -46,16 +44,9 @@ public class PayrollReportTests
         return "INSERT INTO LG_FIRMA VALUES (1, " + euro1 + ", " + euro2 + ", 2026, 1, 0, 0, 0);";
     }
 
-    private static unsafe XmlDocument Run(string rows, string name, DateTime dateHistory, params int[] ids)
+    private static XmlDocument Run(string rows, string name, DateTime dateHistory, params int[] ids)
     {
-        ILgPrintMethods report = new LgReportFactory().GetReport(name);
-        report.GenerateXML(TestDb.Factory(rows), name, new List<int>(ids), ids.Length == 0 ? 0 : 1, new List<int>(),
-            November, dateHistory, "test", "1.0", name, false, false, false);
-        char* xml = report.GetFlushedXML(null);
-        XmlDocument doc = new XmlDocument();
-        doc.LoadXml(new string(xml));
-        Marshal.FreeHGlobal((IntPtr)xml);
-        return doc;
+        return TestDb.Report(name, rows, November, dateHistory, null, ids);
     }
 
     private static string Value(XmlDocument doc, string persNr, string path)

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
+using System.Xml;
 using LgProObjectModel;
 
 /// <summary>
@@ -19,5 +22,22 @@ internal static class TestDb
         LgDPFactory factory = new LgDPFactory();
         factory.Initialize(db.Handle, firma);
         return factory;
+    }
+
+    /// <summary>
+    /// Runs the report of that name over Factory(rows) for the given employees (all without ids)
+    /// and gives its flushed XML.
+    /// </summary>
+    internal static unsafe XmlDocument Report(string name, string rows, DateTime date, DateTime dateHistory, List<int> listHI, params int[] ids)
+    {
+        ILgPrintMethods report = new LgReportFactory().GetReport(name);
+        report.GenerateXML(Factory(rows), name, new List<int>(ids), ids.Length == 0 ? 0 : 1, listHI ?? new List<int>(),
+            date, dateHistory, "test", "1", name, false, false, false);
+        char* xml = report.GetFlushedXML(null);
+        XmlDocument doc = new XmlDocument();
+        doc.LoadXml(new string(xml));
+        Marshal.FreeHGlobal((IntPtr)xml);
+        ((IDisposable)report).Dispose();
+        return doc;
     }
 }

@@ -25,7 +25,7 @@ public class ReportGegenstandswerte : ILgPrintMethods, IDisposable
         CXMLEasyNode* root = ReportXml.WriteKopf(_xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken);
         LgEmployeeProvider providerEmployee = (LgEmployeeProvider)factory.CreateProvider("Employee");
         LgPayItemProvider providerPayItem = (LgPayItemProvider)factory.CreateProvider("PayItem");
-        foreach (int employeeId in ReportMeldebescheinigung.GetEmployeeIds(providerEmployee, listEmployee, eMAAuswahl, dateReport))
+        foreach (int employeeId in PortabilityPacker.PayrollXml.EmployeeIds(providerEmployee, listEmployee, eMAAuswahl, dateReport))
         {
             Employee employee = (Employee)providerEmployee.GetByDate(employeeId, dateReport, dateHistory);
             if (employee == null)

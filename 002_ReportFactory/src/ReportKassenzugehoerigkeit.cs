@@ -181,18 +181,10 @@ public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgP
         FirstMonthDate = new DateTime(dateReport.Year, 1, 1);
         short year = (short)dateReport.Year;
         employeeProvider = (LgEmployeeProvider)factory.CreateProvider("Employee", year);
-        LgHealthInsuranceProvider provHi = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", year);
-        InitFusions(provHi);
-        BranchOfficeFactory branchOfficeFactory = new BranchOfficeFactory(
-            (LgCompanyProvider)factory.CreateProvider("Company", year),
-            (LgBranchOfficeProvider)factory.CreateProvider("BranchOffice", year),
-            (LgBuLaProvider)factory.CreateProvider("BuLa", year),
-            (LgBranchOfficeHealthInsuranceProvider)factory.CreateProvider("BranchOfficeHealthInsurance", year),
-            provHi,
-            (LgHealthInsuranceContributionRateProvider)factory.CreateProvider("HealthInsuranceContributionRate", year),
-            (LgBranchOfficeHealthInsuranceRefundProvider)factory.CreateProvider("BranchOfficeHealthInsuranceRefund", year));
+        int knappschaftId;
+        BranchOfficeFactory branchOfficeFactory = CreateBranchOfficeFactory(factory, year, out knappschaftId);
         employeeRenderer = new EmployeeKassenzugehoerigkeitXmlRenderer(EmployeeBAXmlRendererMode.Normal, false, listHI, dateReport,
-            FindBundesknappschaftId(provHi), new BranchOfficeXmlRenderer(branchOfficeFactory), new HealthInsuranceXmlRenderer(branchOfficeFactory),
+            knappschaftId, new BranchOfficeXmlRenderer(branchOfficeFactory), new HealthInsuranceXmlRenderer(branchOfficeFactory),
             (LgEmployeeWageTypeProvider)factory.CreateProvider("EmployeeWageType", year));
 
         xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new((uint)sizeof(CXMLEasyDoc)));

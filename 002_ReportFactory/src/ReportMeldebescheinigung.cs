@@ -72,7 +72,7 @@ public class ReportMeldebescheinigung : ILgPrintMethods, IDisposable
         CXMLEasyNode* root = ReportXml.WriteKopf(_xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken);
         LgEmployeeProvider providerEmployee = (LgEmployeeProvider)factory.CreateProvider("Employee");
         LgSocialInsuranceNotificationProvider providerNotification = (LgSocialInsuranceNotificationProvider)factory.CreateProvider("SocialInsuranceNotification");
-        foreach (int employeeId in GetEmployeeIds(providerEmployee, listEmployee, eMAAuswahl, dateReport))
+        foreach (int employeeId in PortabilityPacker.PayrollXml.EmployeeIds(providerEmployee, listEmployee, eMAAuswahl, dateReport))
         {
             Employee employee = (Employee)providerEmployee.GetByDate(employeeId, dateReport, dateHistory);
             if (employee == null)
@@ -129,18 +129,8 @@ public class ReportMeldebescheinigung : ILgPrintMethods, IDisposable
     }
 
     /// <summary>
-    /// The listed employees, or with eMAAuswahl 0 all employees of the report month. Shared with
+    /// Adds the employee's block with PersNr, Name and Vorname; the caller releases it. Shared with
     /// ReportGegenstandswerte.
-    /// </summary>
-    internal static List<int> GetEmployeeIds(LgEmployeeProvider providerEmployee, List<int> listEmployee, int eMAAuswahl, DateTime dateReport)
-    {
-        if (eMAAuswahl != 0)
-            return listEmployee;
-        return new List<int>(providerEmployee.GetEmployeesList(dateReport).Keys);
-    }
-
-    /// <summary>
-    /// Adds the employee's block with PersNr, Name and Vorname; the caller releases it.
     /// </summary>
     internal static unsafe CXMLEasyNode* WriteMitarbeiter(CXMLEasyNode* parent, Employee employee)
     {

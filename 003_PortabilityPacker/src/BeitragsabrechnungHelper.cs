@@ -30,16 +30,28 @@ public partial class BeitragsabrechnungHelper : IDisposable
 	}
 
 	/// <summary>
-	/// Reads the fusions and the Bundesknappschaft from the funds and builds the employee renderer
-	/// over the providers of the report year; healthInsuranceRenderer keeps the fund totals.
+	/// Builds the employee renderer over the providers of the report year;
+	/// healthInsuranceRenderer keeps the fund totals.
 	/// </summary>
 	public EmployeeBeitragsabrechnungXmlRenderer CreateEmployeeRenderer(ILgDPFactory factory, List<int> listHI, DateTime dateReport, out HealthInsuranceXmlRenderer healthInsuranceRenderer)
 	{
-		short year = (short)dateReport.Year;
+		int knappschaftId;
+		BranchOfficeFactory branchOfficeFactory = CreateBranchOfficeFactory(factory, (short)dateReport.Year, out knappschaftId);
+		healthInsuranceRenderer = new HealthInsuranceXmlRenderer(branchOfficeFactory);
+		return new EmployeeBeitragsabrechnungXmlRenderer(EmployeeBAXmlRendererMode.Normal, false, listHI, dateReport, knappschaftId,
+			new BranchOfficeXmlRenderer(branchOfficeFactory), healthInsuranceRenderer, (LgEmployeeWageTypeProvider)factory.CreateProvider("EmployeeWageType", (short)dateReport.Year));
+	}
+
+	/// <summary>
+	/// Reads the fusions and the Bundesknappschaft from the funds and gives the branch office
+	/// factory over the providers of that year.
+	/// </summary>
+	public BranchOfficeFactory CreateBranchOfficeFactory(ILgDPFactory factory, short year, out int knappschaftId)
+	{
 		LgHealthInsuranceProvider healthInsuranceProvider = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", year);
 		InitFusions(healthInsuranceProvider);
-		int knappschaftId = FindBundesknappschaftId(healthInsuranceProvider);
-		BranchOfficeFactory branchOfficeFactory = new BranchOfficeFactory(
+		knappschaftId = FindBundesknappschaftId(healthInsuranceProvider);
+		return new BranchOfficeFactory(
 			(LgCompanyProvider)factory.CreateProvider("Company", year),
 			(LgBranchOfficeProvider)factory.CreateProvider("BranchOffice", year),
 			(LgBuLaProvider)factory.CreateProvider("BuLa", year),
@@ -47,9 +59,6 @@ public partial class BeitragsabrechnungHelper : IDisposable
 			healthInsuranceProvider,
 			(LgHealthInsuranceContributionRateProvider)factory.CreateProvider("HealthInsuranceContributionRate", year),
 			(LgBranchOfficeHealthInsuranceRefundProvider)factory.CreateProvider("BranchOfficeHealthInsuranceRefund", year));
-		healthInsuranceRenderer = new HealthInsuranceXmlRenderer(branchOfficeFactory);
-		return new EmployeeBeitragsabrechnungXmlRenderer(EmployeeBAXmlRendererMode.Normal, false, listHI, dateReport, knappschaftId,
-			new BranchOfficeXmlRenderer(branchOfficeFactory), healthInsuranceRenderer, (LgEmployeeWageTypeProvider)factory.CreateProvider("EmployeeWageType", year));
 	}
 
 	/// <summary>

@@ -100,22 +100,9 @@ public unsafe partial class ReportRestbeitragsschuld : BeitragsabrechnungHelper,
 		// not read.
 		this.ReportDate = dateReport;
 		this.FirstMonthDate = new DateTime(this._dateVormonat.Year, 1, 1);
-		short year = (short)dateReport.Year;
-		this._employeeProvider = (LgEmployeeProvider)factory.CreateProvider("Employee", year);
-		LgHealthInsuranceProvider healthInsuranceProvider = (LgHealthInsuranceProvider)factory.CreateProvider("HealthInsurance", year);
-		this.InitFusions(healthInsuranceProvider);
-		BranchOfficeFactory branchOfficeFactory = new BranchOfficeFactory(
-			(LgCompanyProvider)factory.CreateProvider("Company", year),
-			(LgBranchOfficeProvider)factory.CreateProvider("BranchOffice", year),
-			(LgBuLaProvider)factory.CreateProvider("BuLa", year),
-			(LgBranchOfficeHealthInsuranceProvider)factory.CreateProvider("BranchOfficeHealthInsurance", year),
-			healthInsuranceProvider,
-			(LgHealthInsuranceContributionRateProvider)factory.CreateProvider("HealthInsuranceContributionRate", year),
-			(LgBranchOfficeHealthInsuranceRefundProvider)factory.CreateProvider("BranchOfficeHealthInsuranceRefund", year));
-		HealthInsuranceXmlRenderer healthInsuranceRenderer = new HealthInsuranceXmlRenderer(branchOfficeFactory);
-		this._employeeRenderer = new EmployeeBeitragsabrechnungXmlRenderer(EmployeeBAXmlRendererMode.Normal, false, listHI, dateReport,
-			this.FindBundesknappschaftId(healthInsuranceProvider), new BranchOfficeXmlRenderer(branchOfficeFactory), healthInsuranceRenderer,
-			(LgEmployeeWageTypeProvider)factory.CreateProvider("EmployeeWageType", year));
+		this._employeeProvider = (LgEmployeeProvider)factory.CreateProvider("Employee", (short)dateReport.Year);
+		HealthInsuranceXmlRenderer healthInsuranceRenderer;
+		this._employeeRenderer = this.CreateEmployeeRenderer(factory, listHI, dateReport, out healthInsuranceRenderer);
 		this._xmlRoot = new XmlEasyNodeContainer(ReportXml.WriteKopf(this._xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken));
 
 		// 0 selects all employees of the previous month.

@@ -4,9 +4,15 @@ using System.Globalization;
 using System.Reflection;
 using System.Xml;
 using MelvoVan;
+using LgStdReportFactory;
 
 namespace PortabilityPacker
 {
+	/// <summary>
+	/// Fills the Mitarbeiter element of an employee.
+	/// </summary>
+	internal unsafe delegate void MitarbeiterWriter(CXMLEasyNode* mitarbeiter, Employee employee);
+
 	/// <summary>
 	/// What the payroll reports share: the employees to print and the values of their items as
 	/// elements named after the accessors they come from.
@@ -20,10 +26,30 @@ namespace PortabilityPacker
 		{
 			if (eMAAuswahl != 0)
 				return listEmployee;
-			List<int> ids = new List<int>();
-			foreach (MA ma in providerEmployee.GetEmployeesList(dateReport).Values)
-				ids.Add(ma.MitarbeiterNr);
-			return ids;
+			return new List<int>(providerEmployee.GetEmployeesList(dateReport).Keys);
+		}
+
+		/// <summary>
+		/// One Mitarbeiter element per employee of EmployeeIds found for the report date (with print,
+		/// only those it accepts), written by write after the four items are initialized with the
+		/// employee; releases root at the end.
+		/// </summary>
+		public static unsafe void WriteMitarbeiter(CXMLEasyNode* root, LgEmployeeProvider providerEmployee, List<int> listEmployee, int eMAAuswahl, DateTime dateReport, DateTime dateHistory, EmployeeBasicItem itemEmployeeBasic, Monatswerte itemMonatswerte, IncomeTaxItem itemIncomeTax, SocialInsuranceItem itemSocialInsurance, Predicate<Employee> print, MitarbeiterWriter write)
+		{
+			foreach (int id in EmployeeIds(providerEmployee, listEmployee, eMAAuswahl, dateReport))
+			{
+				Employee employee = (Employee)providerEmployee.GetByDate(id, dateReport, dateHistory);
+				if (employee == null || (print != null && !print(employee)))
+					continue;
+				itemEmployeeBasic.Initialize(employee);
+				itemMonatswerte.Initialize(employee);
+				itemIncomeTax.Initialize(employee, dateReport);
+				itemSocialInsurance.Initialize(employee);
+				CXMLEasyNode* mitarbeiter = root->addChild("Mitarbeiter");
+				write(mitarbeiter, employee);
+				CXMLEasyNode.Release(mitarbeiter);
+			}
+			CXMLEasyNode.Release(root);
 		}
 
 		/// <summary>
@@ -58,6 +84,21 @@ namespace PortabilityPacker
 			CXMLEasyNode* child = node->addChild(block);
 			Write(child, item, accessors);
 			CXMLEasyNode.Release(child);
+		}
+
+		/// <summary>
+		/// The same for a row, if there is one, after item is initialized with it; without block
+		/// the children go into node itself.
+		/// </summary>
+		public static unsafe void Write(CXMLEasyNode* node, string block, object item, ILgAbstractDPItem row, string accessors)
+		{
+			if (row == null)
+				return;
+			item.GetType().GetMethod("Initialize", new Type[] { row.GetType() }).Invoke(item, new object[] { row });
+			if (block == null)
+				Write(node, item, accessors);
+			else
+				Write(node, block, item, accessors);
 		}
 
 		/// <summary>

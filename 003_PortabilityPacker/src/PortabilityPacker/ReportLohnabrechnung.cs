@@ -264,11 +264,8 @@ namespace PortabilityPacker
 
 			CXMLEasyNode* root = ReportXml.WriteKopf(_xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken);
 			PayrollXml.WriteFirma(root, _itemCompanyBasic, _providerCompany, dateReport);
-			foreach (int id in PayrollXml.EmployeeIds(_providerEmployee, listEmployee, eMAAuswahl, dateReport))
+			PayrollXml.WriteMitarbeiter(root, _providerEmployee, listEmployee, eMAAuswahl, _dateReport, _dateHistory, _itemEmployeeBasic, _itemMonatswerte, _itemIncomeTax, _itemSocialInsurance, employee =>
 			{
-				Employee employee = (Employee)_providerEmployee.GetByDate(id, _dateReport, _dateHistory);
-				if (employee == null)
-					continue;
 				List<int> keys = new List<int>();
 				for (_providerPayItem.GetRelated(employee.GetUniqueID(), _dateReport); _providerPayItem.HasMoreData(); _providerPayItem.Next())
 				{
@@ -277,33 +274,13 @@ namespace PortabilityPacker
 						keys.Add(_itemPayItemBasic.Key());
 				}
 				keys.Sort();
-				if (!_koalaExportMode && !HasPayItemsAmounts(ref _dateReport, keys.ToArray()))
-					continue;
-				_itemEmployeeBasic.Initialize(employee);
-				_itemMonatswerte.Initialize(employee);
-				_itemIncomeTax.Initialize(employee, _dateReport);
-				_itemSocialInsurance.Initialize(employee);
-
-				CXMLEasyNode* mitarbeiter = root->addChild("Mitarbeiter");
+				return _koalaExportMode || HasPayItemsAmounts(ref _dateReport, keys.ToArray());
+			}, (mitarbeiter, employee) =>
+			{
 				PayrollXml.Write(mitarbeiter, _itemEmployeeBasic, "PersNr Name Vorname StreetHousenumber PostalCode City Eintritt Austritt");
-				BranchOffice branchOffice = (BranchOffice)providerBranchOffice.GetItemByID(_itemEmployeeBasic.BranchOfficeId());
-				if (branchOffice != null)
-				{
-					_itemBranchOfficeBasic.Initialize(branchOffice);
-					PayrollXml.Write(mitarbeiter, "Betriebsstaette", _itemBranchOfficeBasic, "Name BetriebsNr");
-				}
-				EmployeeDepartment department = (EmployeeDepartment)_providerEmployeeDepartment.GetItemByID(employee.GetUniqueID());
-				if (department != null)
-				{
-					_itemEmployeeDepartment.Initialize(department);
-					PayrollXml.Write(mitarbeiter, _itemEmployeeDepartment, "DepartmentName");
-				}
-				EmployeeCostCenter costCenter = (EmployeeCostCenter)_providerEmployeeCostCenter.GetItemByID(employee.GetUniqueID());
-				if (costCenter != null)
-				{
-					_itemEmployeeCostCenter.Initialize(costCenter);
-					PayrollXml.Write(mitarbeiter, _itemEmployeeCostCenter, "CostCenterName");
-				}
+				PayrollXml.Write(mitarbeiter, "Betriebsstaette", _itemBranchOfficeBasic, providerBranchOffice.GetItemByID(_itemEmployeeBasic.BranchOfficeId()), "Name BetriebsNr");
+				PayrollXml.Write(mitarbeiter, null, _itemEmployeeDepartment, _providerEmployeeDepartment.GetItemByID(employee.GetUniqueID()), "DepartmentName");
+				PayrollXml.Write(mitarbeiter, null, _itemEmployeeCostCenter, _providerEmployeeCostCenter.GetItemByID(employee.GetUniqueID()), "CostCenterName");
 				HealthInsurance healthInsurance = (HealthInsurance)_providerHealthInsurance.GetRelatedKV(employee);
 				if (healthInsurance != null)
 				{
@@ -338,9 +315,7 @@ namespace PortabilityPacker
 				mitarbeiter->addChild("AuszahlungAndere", auszahlungAndere.ToString());
 				auszahlungAndere.Dispose();
 				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "VacationEntitlement VacationTaken");
-				CXMLEasyNode.Release(mitarbeiter);
-			}
-			CXMLEasyNode.Release(root);
+			});
 		}
 
 		public unsafe char* GetFlushedXML(char* loopName)

@@ -153,17 +153,8 @@ namespace PortabilityPacker
 
 			CXMLEasyNode* root = ReportXml.WriteKopf(_xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken);
 			PayrollXml.WriteFirma(root, _itemCompanyBasic, _providerCompany, dateReport);
-			foreach (int id in PayrollXml.EmployeeIds(_providerEmployee, listEmployee, eMAAuswahl, dateReport))
+			PayrollXml.WriteMitarbeiter(root, _providerEmployee, listEmployee, eMAAuswahl, _dateReport, _dateHistory, _itemEmployeeBasic, _itemMonatswerte, _itemIncomeTax, _itemSocialInsurance, null, (mitarbeiter, employee) =>
 			{
-				Employee employee = (Employee)_providerEmployee.GetByDate(id, _dateReport, _dateHistory);
-				if (employee == null)
-					continue;
-				_itemEmployeeBasic.Initialize(employee);
-				_itemMonatswerte.Initialize(employee);
-				_itemIncomeTax.Initialize(employee, _dateReport);
-				_itemSocialInsurance.Initialize(employee);
-
-				CXMLEasyNode* mitarbeiter = root->addChild("Mitarbeiter");
 				PayrollXml.Write(mitarbeiter, _itemEmployeeBasic, "PersNr Name Vorname");
 				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "BruttoGesamt");
 				PayrollXml.Write(mitarbeiter, _itemIncomeTax, "TaxKlasseAsString Lohnsteuer SolZ Kirchensteuer");
@@ -174,9 +165,7 @@ namespace PortabilityPacker
 					_itemGUVSums.Initialize((GUV)_providerGUV.Current());
 					PayrollXml.Write(mitarbeiter, "GUVSummen", _itemGUVSums, "SumPauschLSt SumSolZ SumKiStEv SumKiStKa SumKiStJu");
 				}
-				CXMLEasyNode.Release(mitarbeiter);
-			}
-			CXMLEasyNode.Release(root);
+			});
 		}
 
 		public unsafe char* GetFlushedXML(char* loopName)

@@ -148,25 +148,14 @@ namespace PortabilityPacker
 
 			CXMLEasyNode* root = ReportXml.WriteKopf(_xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken);
 			PayrollXml.WriteFirma(root, _itemCompanyBasic, _providerCompany, dateReport);
-			foreach (int id in PayrollXml.EmployeeIds(_providerEmployee, listEmployee, eMAAuswahl, dateReport))
+			PayrollXml.WriteMitarbeiter(root, _providerEmployee, listEmployee, eMAAuswahl, _dateReport, _dateHistory, _itemEmployeeBasic, _itemMonatswerte, _itemIncomeTax, _itemSocialInsurance, null, (mitarbeiter, employee) =>
 			{
-				Employee employee = (Employee)_providerEmployee.GetByDate(id, _dateReport, _dateHistory);
-				if (employee == null)
-					continue;
-				_itemEmployeeBasic.Initialize(employee);
-				_itemMonatswerte.Initialize(employee);
-				_itemIncomeTax.Initialize(employee, _dateReport);
-				_itemSocialInsurance.Initialize(employee);
-
-				CXMLEasyNode* mitarbeiter = root->addChild("Mitarbeiter");
 				PayrollXml.Write(mitarbeiter, _itemEmployeeBasic, "PersNr Name Vorname");
 				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "BruttoGesamtSumAnnually");
 				PayrollXml.Write(mitarbeiter, _itemIncomeTax, "LohnsteuerSumAnnually SolZSumAnnually KirchensteuerSumAnnually");
 				PayrollXml.Write(mitarbeiter, _itemSocialInsurance, "KVSumAnnually RVSumAnnually AVSumAnnually PVSumAnnually SVANGesamtSumAnnually SVAGSumAnnually");
 				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "NettoSumAnnually VorschussSumAnnually AuszahlungSumAnnually");
-				CXMLEasyNode.Release(mitarbeiter);
-			}
-			CXMLEasyNode.Release(root);
+			});
 		}
 
 		public unsafe char* GetFlushedXML(char* loopName)

@@ -213,45 +213,21 @@ namespace PortabilityPacker
 
 			CXMLEasyNode* root = ReportXml.WriteKopf(_xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken);
 			PayrollXml.WriteFirma(root, _itemCompanyBasic, _providerCompany, dateReport);
-			foreach (int id in PayrollXml.EmployeeIds(_providerEmployee, listEmployee, eMAAuswahl, dateReport))
+			PayrollXml.WriteMitarbeiter(root, _providerEmployee, listEmployee, eMAAuswahl, _dateReport, _dateHistory, _itemEmployeeBasic, _itemMonatswerte, _itemIncomeTax, _itemSocialInsurance, null, (mitarbeiter, employee) =>
 			{
-				Employee employee = (Employee)_providerEmployee.GetByDate(id, _dateReport, _dateHistory);
-				if (employee == null)
-					continue;
 				_dpitemEmployee = employee;
-				_itemEmployeeBasic.Initialize(employee);
-				_itemMonatswerte.Initialize(employee);
-				_itemIncomeTax.Initialize(employee, _dateReport);
-				_itemSocialInsurance.Initialize(employee);
-
-				CXMLEasyNode* mitarbeiter = root->addChild("Mitarbeiter");
 				PayrollXml.Write(mitarbeiter, _itemEmployeeBasic, "PersNr Name Vorname StreetHousenumber PostalCode City Geburtsdatum Nationalitaet Beruf Eintritt Austritt");
-				BranchOffice branchOffice = (BranchOffice)_providerBranchOffice.GetItemByID(_itemEmployeeBasic.BranchOfficeId());
-				if (branchOffice != null)
-				{
-					_itemBranchOfficeBasic.Initialize(branchOffice);
-					PayrollXml.Write(mitarbeiter, "Betriebsstaette", _itemBranchOfficeBasic, "Name BetriebsNr");
-				}
-				EmployeeDepartment department = (EmployeeDepartment)_providerEmployeeDepartment.GetItemByID(employee.GetUniqueID());
-				if (department != null)
-				{
-					_itemEmployeeDepartment.Initialize(department);
-					PayrollXml.Write(mitarbeiter, _itemEmployeeDepartment, "DepartmentName");
-				}
-				EmployeeCostCenter costCenter = (EmployeeCostCenter)_providerEmployeeCostCenter.GetItemByID(employee.GetUniqueID());
-				if (costCenter != null)
-				{
-					_itemEmployeeCostCenter.Initialize(costCenter);
-					PayrollXml.Write(mitarbeiter, _itemEmployeeCostCenter, "CostCenterName");
-				}
+				PayrollXml.Write(mitarbeiter, "Betriebsstaette", _itemBranchOfficeBasic, _providerBranchOffice.GetItemByID(_itemEmployeeBasic.BranchOfficeId()), "Name BetriebsNr");
+				PayrollXml.Write(mitarbeiter, null, _itemEmployeeDepartment, _providerEmployeeDepartment.GetItemByID(employee.GetUniqueID()), "DepartmentName");
+				PayrollXml.Write(mitarbeiter, null, _itemEmployeeCostCenter, _providerEmployeeCostCenter.GetItemByID(employee.GetUniqueID()), "CostCenterName");
 				PayrollXml.Write(mitarbeiter, "Steuer", _itemIncomeTax, "TaxKlasseAsString NrFA NameFA TaxFreeAmountMonthly");
 				PayrollXml.Write(mitarbeiter, "Sozialversicherung", _itemSocialInsurance, "SocialInsuranceNoStandardized PersonGroup OccupationKey");
 				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "VacationEntitlement");
-				WriteKasse(mitarbeiter, "KasseKV", _itemHealthInsuranceKV, _providerHealthInsuranceKV.GetRelatedKV(employee));
-				WriteKasse(mitarbeiter, "KasseRV", _itemHealthInsuranceRV, _providerHealthInsuranceRV.GetRelatedRV(employee));
-				WriteKasse(mitarbeiter, "KasseAV", _itemHealthInsuranceAV, _providerHealthInsuranceAV.GetRelatedAV(employee));
-				WriteKasse(mitarbeiter, "KassePV", _itemHealthInsurancePV, _providerHealthInsurancePV.GetRelatedPV(employee));
-				WriteKasse(mitarbeiter, "KasseU1U2", _itemHealthInsuranceU1U2, _providerHealthInsuranceU1U2.GetItemByID(employee.GetSocialInsurance().GetSocialInsuranceCoreInformation().GetU1U2Kasse()));
+				PayrollXml.Write(mitarbeiter, "KasseKV", _itemHealthInsuranceKV, _providerHealthInsuranceKV.GetRelatedKV(employee), "Name NameShort City");
+				PayrollXml.Write(mitarbeiter, "KasseRV", _itemHealthInsuranceRV, _providerHealthInsuranceRV.GetRelatedRV(employee), "Name NameShort City");
+				PayrollXml.Write(mitarbeiter, "KasseAV", _itemHealthInsuranceAV, _providerHealthInsuranceAV.GetRelatedAV(employee), "Name NameShort City");
+				PayrollXml.Write(mitarbeiter, "KassePV", _itemHealthInsurancePV, _providerHealthInsurancePV.GetRelatedPV(employee), "Name NameShort City");
+				PayrollXml.Write(mitarbeiter, "KasseU1U2", _itemHealthInsuranceU1U2, _providerHealthInsuranceU1U2.GetItemByID(employee.GetSocialInsurance().GetSocialInsuranceCoreInformation().GetU1U2Kasse()), "Name NameShort City");
 				CXMLEasyNode* lohnarten = mitarbeiter->addChild("Lohnarten");
 				int lastKey = -1;
 				for (_providerPayItem.GetRelated(employee.GetUniqueID(), _dateReport); _providerPayItem.HasMoreData(); _providerPayItem.Next())
@@ -267,21 +243,7 @@ namespace PortabilityPacker
 					_itemBAVBasic.Initialize((BAV)_providerBAV.Current());
 					PayrollXml.Write(mitarbeiter, "BAV", _itemBAVBasic, "Empfaenger VertragsNr VertragsformAsString AGZuschuss Ueberweisung");
 				}
-				CXMLEasyNode.Release(mitarbeiter);
-			}
-			CXMLEasyNode.Release(root);
-		}
-
-		/// <summary>
-		/// The fund, if the employee has one for that branch of insurance.
-		/// </summary>
-		private unsafe void WriteKasse(CXMLEasyNode* mitarbeiter, string block, HealthInsuranceBasicItem itemHealthInsurance, ILgAbstractDPItem healthInsurance)
-		{
-			if (healthInsurance != null)
-			{
-				itemHealthInsurance.Initialize((HealthInsurance)healthInsurance);
-				PayrollXml.Write(mitarbeiter, block, itemHealthInsurance, "Name NameShort City");
-			}
+			});
 		}
 
 		public unsafe char* GetFlushedXML(char* loopName)
