@@ -17,3 +17,8 @@ INSERT INTO MPers (lMPersNr, lMitarbeiter, dateAbrech, datWritten, szLastName, s
         233.60, 233.60, 297.60, 297.60, 41.60, 41.60, 57.60, 57.60, 30, 30, 30, 30),
     (2, 8, '2026-11-30', '2026-11-30', 'Beispiel', 'Max', 'P8', 1, 101, 1, 1, 1, 1, 1, 1, 1, 1, 102, 102, 102, 102, 2500, 2500, 2500, 2500, 2500, 2500,
         182.50, 182.50, 232.50, 232.50, 32.50, 32.50, 45.00, 45.00, 30, 30, 30, 30);
+-- October of employee 7 as reported then (flagged for a later notice) and as written again in November: Restbeitragsschuld.
+INSERT INTO MPers (lMPersNr, lMitarbeiter, dateAbrech, datWritten, szLastName, szSurName, szPersNr, lID_BStaette, iPersonGroup,
+    iContributionGroupInternalKeyHealthInsurance, iContributionGroupKeyHealthInsurance, lKVNr, euctOutSVBrutto, euctOutKVBrutto, euctOutKVAG, euctOutKVAN, dOutKVTage, iXKorrFlag10) VALUES
+    (3, 7, '2026-10-31', '2026-10-31', 'Muster', 'Erika', 'P7', 1, 101, 1, 1, 101, 3000, 3000, 219.00, 219.00, 31, 1),
+    (4, 7, '2026-10-31', '2026-11-30', 'Muster', 'Erika', 'P7', 1, 101, 1, 1, 101, 3200, 3200, 233.60, 233.60, 31, 0);

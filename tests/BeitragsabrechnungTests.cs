@@ -54,7 +54,7 @@ public class BeitragsabrechnungTests
 
         XmlNode kasse = doc.SelectSingleNode("/Report/Betriebsstaette[@Nr='1']/Kasse[@Nr='101']");
         Assert.Equal("AOK|K-101|Name1, Vorname|P1", Text(doc, "//Kasse[@Nr='101']/Name|//Kasse[@Nr='101']/BeitragsKonto|//Kasse[@Nr='101']/Mitarbeiter/Name|//Kasse[@Nr='101']/Mitarbeiter/PersonalNr"));
-        Assert.Equal("KV|1|30|3000.00|100.00|100.00", Text(doc, "//Kasse[@Nr='101']/Mitarbeiter/Beitrag[Art='KV']/*[not(self::Kasse)]"));
+        Assert.Equal("KV|1|30|3000.00|100.00|100.00", Text(doc, "//Kasse[@Nr='101']/Mitarbeiter/Beitrag[Art='KV']/*"));
         Assert.Equal("100.00|100.00|200.00|200.00|600.00", Text(doc, "//Kasse[@Nr='101']/Summen/*[starts-with(name(), 'Kv1000') or starts-with(name(), 'Rv0100') or self::Gesamt]"));
         Assert.Equal("50.00|60.00|220.00", Text(doc, "//Kasse[@Nr='102']/Summen/Kv1000Ag|//Kasse[@Nr='102']/Summen/Rv0100An|//Kasse[@Nr='102']/Summen/Gesamt"));
         Assert.Equal("Mitarbeiter|Summen", string.Join("|", kasse.ChildNodes.Cast<XmlNode>().Skip(3).Select(n => n.Name)));

@@ -15,10 +15,7 @@ internal static class TestDb
     {
         LODBSlib.CLxDatabase db = new LODBSlib.CLxDatabase("Data Source=:memory:");
         string schema = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "001_MelvoVan", "schema.sql"));
-        using (var command = db.CreateCommand(schema + rows))
-        {
-            command.ExecuteNonQuery();
-        }
+        db.Execute(schema + rows);
         LgDPFactory factory = new LgDPFactory();
         factory.Initialize(db.Handle, firma);
         return factory;

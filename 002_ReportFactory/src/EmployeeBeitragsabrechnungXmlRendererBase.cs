@@ -72,14 +72,13 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
     public abstract XmlEasyNodeContainer RenderEmployeeBlock(EmployeeHealthInsuranceMonth employeeValues, HealthInsuranceEmployeeBlockCache cache, BlockTypeEnum blockType, int kasseId, ExactFloat entgelt, sbyte bezugsArt, BlockFehlerEnum blockFehler, ExactFloat kurzArbeit, ExactFloat sfnZuschlag, XmlEasyNodeContainer xmlNode);
 
     /// <summary>
-    /// Writes one contribution line below the employee block: fund, branch, key, days, gross and
+    /// Writes one contribution line below the employee block: branch, key, days, gross and
     /// the amounts of the set. -999 stands for "none" in keyDisplay (levies) and tage (Störfall),
     /// so those are left out then.
     /// </summary>
     public unsafe void RenderBeitrag(int kasseId, BlockTypeEnum blockType, int forceDisplay, string beitragArt, short keyDisplay, short tage, ExactFloat brutto, HealthInsuranceBeitragValues beitrag, XmlEasyNodeContainer xmlNode)
     {
         CXMLEasyNode* node = xmlNode.Node->addChild("Beitrag");
-        node->addChild("Kasse", kasseId.ToString());
         node->addChild("Art", beitragArt);
         if (keyDisplay != -999)
             node->addChild("Schluessel", keyDisplay.ToString());

@@ -60,8 +60,7 @@ public class ReportMeldebescheinigung : ILgPrintMethods, IDisposable
     /// <summary>
     /// Writes for each employee (all of the report month when eMAAuswahl is 0) a Mitarbeiter block
     /// with the social-insurance notifications made for them up to dateReport, one Meldung each
-    /// with the notification's fields. A cancelled notification (Storno) stays on the certificate,
-    /// since the employee is told of cancellations too.
+    /// with the notification's fields; a cancelled notification is listed with its Storno flag.
     /// </summary>
     public unsafe void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
     {

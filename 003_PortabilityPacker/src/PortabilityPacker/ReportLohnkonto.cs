@@ -146,7 +146,7 @@ namespace PortabilityPacker
 
 		/// <summary>
 		/// The payroll account of each employee: master data, the month's and the year's taxes,
-		/// contributions and pay, the state's flat church tax rate and the GUV sums.
+		/// contributions and pay, the state's flat wage tax rate for GUV and the GUV sums.
 		/// </summary>
 		public unsafe void GenerateXML(ILgDPFactory factory, string nameReport, List<int> listEmployee, int eMAAuswahl, List<int> listHI, DateTime dateReport, DateTime dateHistory, string programName, string programVersion, string formularName, bool bFusszeileDrucken, bool bDatumDrucken, bool bFormularnameDrucken)
 		{
