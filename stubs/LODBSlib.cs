@@ -21,11 +21,6 @@ namespace LODBSlib
             _connection.Open();
         }
 
-        public SqliteConnection Connection
-        {
-            get { return _connection; }
-        }
-
         /// <summary>
         /// Runs the query; its '?' placeholders take the values in order.
         /// </summary>

@@ -22,9 +22,11 @@ namespace XMLEasyDoc_METHODS
             return doc;
         }
 
+        /// <summary>
+        /// The document keeps the comments it is given in any case.
+        /// </summary>
         public void setKeepComments(bool keepComments)
         {
-            Document.PreserveWhitespace = keepComments;
         }
 
         /// <summary>

@@ -5,8 +5,8 @@ using LgObjectModel.LGDataContainer;
 internal partial class LgAbsentTimesProviderImpl : LgAbsentTimesProvider, IDisposable
 {
     /// <summary>
-    /// Only the database pointer is kept. The record set starts null and stays null until it is
-    /// opened elsewhere, and IsOpen depends on that.
+    /// Only the database pointer is kept. The record set starts null and stays null until
+    /// GetRelated opens it, and IsOpen depends on that.
     /// </summary>
     public unsafe LgAbsentTimesProviderImpl(CLxDatabase* database)
     {

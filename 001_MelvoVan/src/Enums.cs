@@ -1,8 +1,6 @@
-/// <summary>
-/// The enums of the data model and of the reports. Where the data model reads a stored key
-/// number (K13, R7, P16, A11 ...), the member's value is that number. Members that the two report
-/// parts spell differently for one meaning share one value.
-/// </summary>
+// The enums of the data model and of the reports. Where the data model reads a stored key
+// number (K13, R7, P16, A11 ...), the member's value is that number. Members that the two report
+// parts spell differently for one meaning share one value.
 
 public enum GenderEnum
 {
@@ -293,11 +291,9 @@ public enum OstWestEnum
 public enum BlockTypeEnum
 {
     NORMAL = 0,
-    Korr = 1,
     NULLIERUNG = 1,
     Korrektur = 1,
     StorniertAufrechnung = 1,
-    Korr2 = 2,
     KORREKTUR = 2,
     CORRECTION = 2,
     Original = 3,

@@ -122,6 +122,7 @@ internal class LgBAVProviderImpl : LgBAVProvider, IDisposable
     {
         unsafe
         {
+            if (_recordSet != null) Module1.bdg(_recordSet);
             _recordSet = CLxRecordset.Open(_database, "SELECT * FROM BAV WHERE lMPersNr = ?", lMPersNr);
         }
         m_lMPersNr = lMPersNr;

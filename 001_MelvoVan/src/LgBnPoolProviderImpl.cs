@@ -52,6 +52,7 @@ internal partial class LgBnPoolProviderImpl : LgBnPoolProvider, IDisposable
     /// </summary>
     public virtual unsafe void EnumerateBnPool(DateTime date, BnPoolTypeEnum type, int lID)
     {
+        Free();
         _recordSet = CLxRecordset.Open(_database, "SELECT * FROM BNachwPool WHERE strftime('%Y-%m', dateAbrech) = strftime('%Y-%m', ?) AND iSatzArt = ? AND (? = 0 OR lRefKrankenkasse = ?) ORDER BY lBNachwPoolNr", date, type, lID, lID);
     }
 

@@ -104,6 +104,7 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
     {
         unsafe
         {
+            if (_recordSet != null) Module1.bdg(_recordSet);
             _recordSet = CLxRecordset.Open(_database, "SELECT * FROM BStaettenBeitrKto WHERE lID_BeitragsKto = ?", lID);
         }
 
@@ -112,6 +113,20 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
             return null;
 
         return Current();
+    }
+
+    /// <summary>
+    /// Opens the contribution account that a branch office holds at a fund and returns it, or null
+    /// if the office has none there.
+    /// </summary>
+    public virtual ILgAbstractDPItem GetRelated(int lBStaettNr, int lKasseNr)
+    {
+        unsafe
+        {
+            if (_recordSet != null) Module1.bdg(_recordSet);
+            _recordSet = CLxRecordset.Open(_database, "SELECT * FROM BStaettenBeitrKto WHERE lID_Besitzer = ? AND lID_Krankenkasse = ?", lBStaettNr, lKasseNr);
+        }
+        return HasMoreData() ? Current() : null;
     }
 
     // retrieve data for related provider

@@ -97,6 +97,7 @@ internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDis
     {
         unsafe
         {
+            if (_recordSet != null) Module1.bdg(_recordSet);
             _recordSet = CLxRecordset.Open(_database, GetBaseQuery() + "WHERE a.lID_BStaette = ?", lID);
         }
 

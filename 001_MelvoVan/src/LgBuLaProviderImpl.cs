@@ -145,6 +145,7 @@ internal class LgBuLaProviderImpl : LgBuLaProvider, IDisposable
     {
         unsafe
         {
+            if (_recordSet != null) Module1.bdg(_recordSet);
             _recordSet = CLxRecordset.Open(_database, "SELECT * FROM Bula WHERE iBuLaNr = ? AND dateAb <= ? ORDER BY dateAb DESC", lBundesland, dateAbrech);
         }
     }

@@ -127,7 +127,7 @@ internal partial class LgEmployeeProviderImpl : LgEmployeeProvider, IDisposable
     {
         // The version of the billing month as written up to dateWritten, or null without one. A
         // written date a hundred years back, as the contribution reports pass it, sets no cutoff.
-        if (dateWritten <= dateAbrech.AddYears(-100))
+        if (dateWritten <= dateAbrech.AddYears(-50))
         {
             dateWritten = DateTime.MaxValue;
         }

@@ -44,6 +44,7 @@ internal partial class LgGUVProviderImpl : LgGUVProvider, global::System.IDispos
   /// </summary>
   public virtual unsafe ILgAbstractDPItem GetByMPersNr(int lMPersNr)
   {
+    this.ReleaseResources();
     this._recordSet = CLxRecordset.Open(this._database, "SELECT * FROM GUV WHERE lMPersNr = ? ORDER BY lID_GUVVertrag", lMPersNr);
     return this.HasMoreData() ? this.Current() : null;
   }

@@ -31,6 +31,7 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
 
     public virtual unsafe ILgAbstractDPItem GetItemByID(int lID)
     {
+        Destroy();
         _recordSet = CLxRecordset.Open(_database, "SELECT * FROM LXG_KSATZ_BEITRAG WHERE lID_KSatzBeitrag = ?", lID);
         if (!HasMoreData())
             return null;
@@ -42,6 +43,7 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
     /// </summary>
     public virtual unsafe void EnumerateHealthInsuranceContributionRates(int lKasseNr)
     {
+        Destroy();
         _recordSet = CLxRecordset.Open(_database, "SELECT * FROM LXG_KSATZ_BEITRAG WHERE lID_Besitzer = ? ORDER BY datGueltigAb", lKasseNr);
     }
 

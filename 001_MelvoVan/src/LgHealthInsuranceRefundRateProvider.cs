@@ -46,6 +46,7 @@ internal partial class LgHealthInsuranceRefundRateProviderImpl :
 
   public virtual unsafe ILgAbstractDPItem GetItemByID(int lID)
   {
+    this.ReleaseResources();
     this._recordSet = CLxRecordset.Open(this._database, "SELECT * FROM KassenUml WHERE lID_KSatzUmlage = ?", lID);
     return this.HasMoreData() ? this.Current() : null;
   }

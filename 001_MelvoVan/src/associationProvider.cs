@@ -35,6 +35,7 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
     /// </summary>
     public virtual unsafe ILgAbstractDPItem GetItemByID(int lID)
     {
+        this.ReleaseProvider();
         this._recordSet = CLxRecordset.Open(this._database, this.GetBaseQuery() + "WHERE a.lID_Krankenkasse = ?", lID);
         if (!this.HasMoreData())
         {
@@ -48,6 +49,7 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
     /// </summary>
     public virtual unsafe void EnumerateHealthInsuranceHistory()
     {
+        this.ReleaseProvider();
         this._recordSet = CLxRecordset.Open(this._database, this.GetBaseQuery() + "ORDER BY a.lID_Krankenkasse");
     }
 

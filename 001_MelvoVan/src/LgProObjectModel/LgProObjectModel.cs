@@ -984,6 +984,7 @@ namespace LgProObjectModel
     {
       // Every version of the billing months dateFrom to dateTo written up to dateView, in the
       // order employee, billing month, written date.
+      Cleanup();
       _recordSet = CLxRecordset.Open(_database,
         "SELECT * FROM MPers WHERE substr(dateAbrech, 1, 7) BETWEEN substr(?, 1, 7) AND substr(?, 1, 7) "
         + "AND substr(datWritten, 1, 7) <= substr(?, 1, 7) ORDER BY lMitarbeiter, dateAbrech, datWritten",
