@@ -102,6 +102,18 @@ namespace PortabilityPacker
 		}
 
 		/// <summary>
+		/// One GUVSummen block per GUV contract of the employee record.
+		/// </summary>
+		public static unsafe void WriteGUVSummen(CXMLEasyNode* mitarbeiter, LgGUVProvider providerGUV, GUVSumsItem itemGUVSums, Employee employee)
+		{
+			for (providerGUV.GetByMPersNr(employee.GetBaseInformation().GetMPersNr()); providerGUV.HasMoreData(); providerGUV.Next())
+			{
+				itemGUVSums.Initialize((GUV)providerGUV.Current());
+				Write(mitarbeiter, "GUVSummen", itemGUVSums, "SumPauschLSt SumSolZ SumKiStEv SumKiStKa SumKiStJu");
+			}
+		}
+
+		/// <summary>
 		/// The company as valid for the report date, with the currency of that month.
 		/// </summary>
 		public static unsafe void WriteFirma(CXMLEasyNode* root, CompanyBasicItem itemCompanyBasic, LgCompanyProvider providerCompany, DateTime dateReport)

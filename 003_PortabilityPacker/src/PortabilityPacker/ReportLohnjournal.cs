@@ -160,11 +160,7 @@ namespace PortabilityPacker
 				PayrollXml.Write(mitarbeiter, _itemIncomeTax, "TaxKlasseAsString Lohnsteuer SolZ Kirchensteuer");
 				PayrollXml.Write(mitarbeiter, _itemSocialInsurance, "KV RV AV PV SVAN SVAG");
 				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "Netto Vorschuss Auszahlung");
-				for (_providerGUV.GetByMPersNr(employee.GetBaseInformation().GetMPersNr()); _providerGUV.HasMoreData(); _providerGUV.Next())
-				{
-					_itemGUVSums.Initialize((GUV)_providerGUV.Current());
-					PayrollXml.Write(mitarbeiter, "GUVSummen", _itemGUVSums, "SumPauschLSt SumSolZ SumKiStEv SumKiStKa SumKiStJu");
-				}
+				PayrollXml.WriteGUVSummen(mitarbeiter, _providerGUV, _itemGUVSums, employee);
 			});
 		}
 

@@ -173,11 +173,7 @@ namespace PortabilityPacker
 					_itemBuLaBasic.Initialize((BuLa)_providerBuLa.Current());
 					PayrollXml.Write(mitarbeiter, _itemBuLaBasic, "ProzGUVPauschLSt");
 				}
-				for (_providerGUV.GetByMPersNr(employee.GetBaseInformation().GetMPersNr()); _providerGUV.HasMoreData(); _providerGUV.Next())
-				{
-					_itemGUVSums.Initialize((GUV)_providerGUV.Current());
-					PayrollXml.Write(mitarbeiter, "GUVSummen", _itemGUVSums, "SumPauschLSt SumSolZ SumKiStEv SumKiStKa SumKiStJu");
-				}
+				PayrollXml.WriteGUVSummen(mitarbeiter, _providerGUV, _itemGUVSums, employee);
 			});
 		}
 
