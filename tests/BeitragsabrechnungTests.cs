@@ -61,13 +61,33 @@ public class BeitragsabrechnungTests
     }
 
     [Fact]
-    public void ACorrectedMonthGivesTheOldValuesBlockBeforeTheNewValuesBlock()
+    public void ACorrectedMonthGivesTheOldValuesBlockBeforeTheNewValuesBlockAndTotalsTheOldValuesAsPreviousMonth()
     {
         XmlDocument doc = Report(Mitarbeiter(1, 1, "2026-10-01", "2026-10-01", 101, 80, 0) + Mitarbeiter(2, 1, "2026-10-01", "2026-11-01", 101, 90, 0)
             + Mitarbeiter(3, 1, "2026-11-01", "2026-11-01", 101, 100, 0, ", iKorrigiert20zur_10", ", 4"), "Beitragsabrechnung");
 
-        Assert.Equal(new[] { "0:100.00", "1:80.00", "2:90.00" }, doc.SelectNodes("//Kasse[@Nr='101']/Mitarbeiter").Cast<XmlNode>()
-            .Select(n => n.Attributes["Block"].Value + ":" + n.SelectSingleNode("Beitrag[Art='KV']/Kv1000Ag").InnerText));
+        Assert.Equal("0:100.00|1:80.00|2:90.00", KassenzugehoerigkeitTests.Blocks(doc, "101"));
+        Assert.Equal("190.00|80.00", Text(doc, "//Kasse[@Nr='101']/Summen/Kv1000Ag|//Kasse[@Nr='101']/SummenVormonat/Kv1000Ag"));
+    }
+
+    [Fact]
+    public void AnEarlierMonthsCorrectionCancelsTheValuesReportedFirst()
+    {
+        XmlDocument doc = Report(Mitarbeiter(1, 1, "2026-09-01", "2026-09-01", 101, 80, 0) + Mitarbeiter(2, 1, "2026-09-01", "2026-10-01", 101, 90, 0)
+            + Mitarbeiter(3, 1, "2026-10-01", "2026-10-01", 101, 70, 0, ", iKorrigiert20zur_09, iXKorrFlag9", ", 4, 1")
+            + Mitarbeiter(4, 1, "2026-11-01", "2026-11-01", 101, 100, 0), "Beitragsabrechnung");
+
+        Assert.Equal("0:100.00|1:80.00|2:90.00", KassenzugehoerigkeitTests.Blocks(doc, "101"));
+    }
+
+    [Fact]
+    public void TheFundGivesTheContributionAndLevyRatesInForceInTheReportMonth()
+    {
+        XmlDocument doc = Report(Mitarbeiter(1, 1, "2026-11-01", "2026-11-01", 101, 100, 200)
+            + "INSERT INTO LXG_KSATZ_BEITRAG (lID_Besitzer, datGueltigAb, prozKVG, prozKVH, prozKVF) VALUES (101, '2025-01-01', 14.0, 13.5, 14.0), (101, '2026-01-01', 14.6, 14.0, 14.6);"
+            + "INSERT INTO KassenUml (lID_Besitzer, datGueltigAb, prozU1Erstattung1, prozU1Satz1, prozU2Erstattung1, prozU2Satz1) VALUES (101, '2026-01-01', 80, 1.6, 100, 0.44);", "Beitragsabrechnung");
+
+        Assert.Equal("14.60|14.00|14.60|1.60|0.44", Text(doc, "//Kasse[@Nr='101']/Beitragssatz/*|//Kasse[@Nr='101']/Erstattungssatz/*"));
     }
 
     [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 /// </summary>
 public class KassenzugehoerigkeitTests
 {
-    private static string Blocks(XmlDocument doc, string kasse)
+    internal static string Blocks(XmlDocument doc, string kasse)
     {
         return string.Join("|", doc.SelectNodes("//Kasse[@Nr='" + kasse + "']/Mitarbeiter").Cast<XmlNode>()
             .Select(n => n.Attributes["Block"].Value + ":" + n.SelectSingleNode("Beitrag[Art='KV']/Kv1000Ag").InnerText));
@@ -19,9 +19,9 @@ public class KassenzugehoerigkeitTests
     {
         XmlDocument doc = BeitragsabrechnungTests.Report(
             BeitragsabrechnungTests.Mitarbeiter(1, 1, "2026-10-01", "2026-10-01", 101, 80, 0, ", iXKorrFlag10", ", 1")
-            + BeitragsabrechnungTests.Mitarbeiter(2, 1, "2026-10-01", "2026-11-01", 101, 90, 0)
+            + BeitragsabrechnungTests.Mitarbeiter(2, 1, "2026-10-01", "1926-10-01", 101, 90, 0)
             + BeitragsabrechnungTests.Mitarbeiter(3, 2, "2026-10-01", "2026-10-01", 102, 40, 0, ", iXKorrFlag10", ", 1")
-            + BeitragsabrechnungTests.Mitarbeiter(4, 2, "2026-10-01", "2026-11-01", 102, 45, 0), "Restbeitragsschuld");
+            + BeitragsabrechnungTests.Mitarbeiter(4, 2, "2026-10-01", "1926-10-01", 102, 45, 0), "Restbeitragsschuld");
 
         Assert.Equal("2:90.00|0:80.00", Blocks(doc, "101"));
         Assert.Equal("2:45.00|0:40.00", Blocks(doc, "102"));

@@ -307,12 +307,12 @@ public enum BeitragTypeEnum
     Normal = 0,
     Stornierung = 1,
     Storniert = 1,
+    Vormonat = 1,
     Nachberechnung = 2,
     Kurzarbeit = 2,
     KUG = 2,
     Praktikant = 3,
-    Praktikanten = 3,
-    Vormonat = 4
+    Praktikanten = 3
 }
 
 public enum BlockFlavorEnum

@@ -125,12 +125,7 @@ internal partial class LgEmployeeProviderImpl : LgEmployeeProvider, IDisposable
 
     public virtual ILgAbstractDPItem GetByDate(int mitarbeiterID, DateTime dateAbrech, DateTime dateWritten)
     {
-        // The version of the billing month as written up to dateWritten, or null without one. A
-        // written date a hundred years back, as the contribution reports pass it, sets no cutoff.
-        if (dateWritten <= dateAbrech.AddYears(-50))
-        {
-            dateWritten = DateTime.MaxValue;
-        }
+        // The version of the billing month as written up to dateWritten, or null without one.
         return OpenByDate(mitarbeiterID, dateAbrech, dateWritten, "<=");
     }
 

@@ -160,8 +160,8 @@ public partial class BeitragsabrechnungHelper : IDisposable
 				// slots outside 1..24 are ignored.
 				if (korrMonth >= 1 && korrMonth <= 24 && (xkorrInformation.GetXKorrFlag(korrMonth) & 8) > 0)
 				{
-					// A written date 100 years back stands for "no cutoff" in the lookup. If it
-					// finds nothing, the lookup falls back to searching back from the report date.
+					// A written date 100 years back finds the version stored under such a date. If
+					// there is none, the lookup falls back to searching back from the report date.
 					DateTime dateNullClone = _dateReport.AddYears(-100);
 					Employee employeeEzCurrent = GetEmployee(employeeHealthInsuranceMonth.mitarbeiterId, _dateFirstMonth, dateNullClone, employeeProvider);
 					if (null == employeeEzCurrent)

@@ -249,6 +249,30 @@ public class HealthInsuranceXmlRenderer : IDisposable
             node->addChild("Name", healthInsuranceValues.name);
             node->addChild("Betriebsnummer", healthInsuranceValues.betriebsNummer);
             node->addChild("BeitragsKonto", healthInsuranceValues.beitragsKonto);
+            // The rate periods are ordered by their start; the one in force in dateAbrech is written.
+            HealthInsuranceContributionRateValues beitragssatz = healthInsuranceValues.contributionRates.FindLast(r => r.gueltigAb <= dateAbrech);
+            if (null != beitragssatz)
+            {
+                CXMLEasyNode* satzNode = node->addChild("Beitragssatz");
+                satzNode->addChild("Kv1000", beitragssatz.kv1000Rate.ToString());
+                satzNode->addChild("Kv2000", beitragssatz.kv2000Rate.ToString());
+                satzNode->addChild("Kv3000", beitragssatz.kv3000Rate.ToString());
+                CXMLEasyNode.Release(satzNode);
+            }
+            HealthInsuranceRefundRateValues erstattungssatz = healthInsuranceValues.refundRates.FindLast(r => r.gueltigAb <= dateAbrech);
+            if (null != erstattungssatz)
+            {
+                CXMLEasyNode* satzNode = node->addChild("Erstattungssatz");
+                if (erstattungssatz.hasU1Rate)
+                {
+                    satzNode->addChild("U1", erstattungssatz.u1Rate.ToString());
+                }
+                if (erstattungssatz.hasU2Rate)
+                {
+                    satzNode->addChild("U2", erstattungssatz.u2Rate.ToString());
+                }
+                CXMLEasyNode.Release(satzNode);
+            }
             HealthInsuranceRenderData renderData = new HealthInsuranceRenderData();
             renderData.xmlEasyNodeContainer = new XmlEasyNodeContainer(node);
             kassen[kasseId] = renderData;

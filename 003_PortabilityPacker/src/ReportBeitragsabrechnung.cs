@@ -118,8 +118,8 @@ public unsafe partial class ReportBeitragsabrechnung : BeitragsabrechnungHelper,
 		DateTime dateValidFrom = dateAbrech;
 
 		DateTime dateValidTo = dateAbrech;
-		// A written date 100 years back means no limit on the written date. dateCod, one month
-		// back, finds the version that was last reported.
+		// dateNull, 100 years back, finds only a version stored under such a written date. dateCod,
+		// one month back, finds the version that was last reported.
 		DateTime dateNull = dateValidTo.AddYears(-100);
 		DateTime dateCod = dateValidTo.AddMonths(-1);
 
@@ -127,7 +127,7 @@ public unsafe partial class ReportBeitragsabrechnung : BeitragsabrechnungHelper,
 		EmployeeHealthInsuranceMonth employeeValuesCurrentMonth;
 		EmployeeHealthInsuranceMonth employeeValuesPreviousMonth;
 
-		// Before estimation, the current month prefers the stored version without a cutoff.
+		// Before estimation, the current month prefers the version stored under dateNull.
 		// Otherwise it uses the version written up to dateAbrech, and the previous month may fall
 		// back to a search backwards.
 		if (beforeEstimation)

@@ -205,6 +205,11 @@ namespace PortabilityPacker
 		public readonly ExactFloat u2Rate;
 		public bool hasU2Rate;
 
+		public HealthInsuranceRefundRateValues()
+		{
+			u1Rate=new ExactFloat();
+			u2Rate=new ExactFloat();
+		}
 
 		/// <summary>
 		/// Reads the refund information anew for each value; each native temporary is freed in
@@ -298,6 +303,13 @@ namespace PortabilityPacker
 		public readonly ExactFloat kv2000Rate;
 
 		public readonly ExactFloat kv3000Rate;
+
+		public HealthInsuranceContributionRateValues()
+		{
+			kv1000Rate=new ExactFloat();
+			kv2000Rate=new ExactFloat();
+			kv3000Rate=new ExactFloat();
+		}
 
 		public void Initialize(HealthInsuranceContributionRate contributionRate)
 		{
