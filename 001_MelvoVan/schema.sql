@@ -254,6 +254,8 @@ CREATE TABLE MPers (
     euctOutPVZuschuss REAL,
     euctOutKVAbzug REAL,
     euctOutPVAbzug REAL,
+    euctOutRVAbzug REAL,
+    euctOutRVAbzugOld REAL,
     euctSumKVZuschuss REAL,
     euctSumRVZuschuss REAL,
     euctSumPVZuschuss REAL,

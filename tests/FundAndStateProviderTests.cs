@@ -104,7 +104,9 @@ public class FundAndStateProviderTests
             "INSERT INTO MPers (lMPersNr, lMitarbeiter, dateAbrech, datWritten, lKVNr, lRVNr, lAVNr, lPVNr) VALUES (1, 7, '2026-11-30', '2026-11-30', 1, 2, 3, 1);");
         Employee e = (Employee)((LgEmployeeProvider)f.CreateProvider("Employee")).GetByDate(7, new DateTime(2026, 11, 30), new DateTime(2026, 11, 30));
         var p = (LgHealthInsuranceProvider)f.CreateProvider("HealthInsurance");
-        Assert.Equal("AOK Plus", ((HealthInsurance)p.GetRelatedKV(e)).GetBaseInformation().GetName());
+        HealthInsurance kv = (HealthInsurance)p.GetRelatedKV(e);
+        // Fund 1 comes with its latest rate period, 2026's.
+        Assert.Equal(("AOK Plus", 3.6), (kv.GetBaseInformation().GetName(), F(kv.GetMiscellaneousInformation().GetBZ_PV)));
         Assert.Equal("Knappschaft", ((HealthInsurance)p.GetRelatedRV(e)).GetBaseInformation().GetName());
         Assert.Null(p.GetRelatedAV(e));
         Assert.Equal("AOK", ((HealthInsurance)p.GetRelatedPV(e)).GetBaseInformation().GetKurzname());

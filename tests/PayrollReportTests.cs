@@ -83,16 +83,17 @@ public class PayrollReportTests
     [Fact]
     public void LohnabrechnungWritesThePaySlipOfEachEmployeeWithAnAmount()
     {
-        XmlDocument doc = Run(Firma(0, 0) + Rows + MoreRows, "Lohnabrechnung", November);
+        XmlDocument doc = Run(Firma(0, 0) + Rows + MoreRows + "UPDATE MPers SET euctOutRVAbzug = 25 WHERE lMPersNr = 3;", "Lohnabrechnung", November);
         Assert.Equal(2, doc.SelectNodes("/Report/Mitarbeiter").Count);
         Assert.Equal(("Werk Nord", "VT", "AOK Nord", "14.60", "400.00", "240.00", "3000.00"),
             (Value(doc, "P7", "Betriebsstaette/Name"), Value(doc, "P7", "DepartmentName"), Value(doc, "P7", "Krankenkasse/Name"),
              Value(doc, "P7", "Krankenkasse/ContributionRateG"), Value(doc, "P7", "Steuer/Lohnsteuer"), Value(doc, "P7", "Sozialversicherung/KV"), Value(doc, "P7", "BruttoGesamt")));
         Assert.Equal("100", Value(doc, "P7", "Lohnarten/Lohnart/Key"));
         Assert.Single(doc.SelectNodes("/Report/Mitarbeiter[PersNr='P7']/Lohnarten/Lohnart"));
-        Assert.Equal(("ZE", "Barmer", "300", "160.00", "12.50", "2000.00"),
+        Assert.Equal(("ZE", "Barmer", "300", "160.00", "12.50", "2000.00", "25.00", ""),
             (Value(doc, "P8", "CostCenterName"), Value(doc, "P8", "Krankenkasse/Name"), Value(doc, "P8", "Lohnarten/Lohnart/Key"),
-             Value(doc, "P8", "Lohnarten/Lohnart/ItemsWorked"), Value(doc, "P8", "Lohnarten/Lohnart/ItemWage"), Value(doc, "P8", "Lohnarten/Lohnart/Amount")));
+             Value(doc, "P8", "Lohnarten/Lohnart/ItemsWorked"), Value(doc, "P8", "Lohnarten/Lohnart/ItemWage"), Value(doc, "P8", "Lohnarten/Lohnart/Amount"),
+             Value(doc, "P8", "Sozialversicherung/RVAbzug"), Value(doc, "P8", "Austritt")));
     }
 
     [Fact]

@@ -31,12 +31,13 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
     }
 
     /// <summary>
-    /// Opens the rows of the fund and returns the fund of the first one, or null without one.
+    /// Opens the rows of the fund, latest rate period first, and returns the fund of the first one,
+    /// or null without one.
     /// </summary>
     public virtual unsafe ILgAbstractDPItem GetItemByID(int lID)
     {
         this.ReleaseProvider();
-        this._recordSet = CLxRecordset.Open(this._database, this.GetBaseQuery() + "WHERE a.lID_Krankenkasse = ?", lID);
+        this._recordSet = CLxRecordset.Open(this._database, this.GetBaseQuery() + "WHERE a.lID_Krankenkasse = ? ORDER BY c.datGueltigAb DESC", lID);
         if (!this.HasMoreData())
         {
             return null;

@@ -55,7 +55,8 @@ namespace PortabilityPacker
 		/// <summary>
 		/// Adds one child per accessor of item named in accessors (separated by blanks): an
 		/// accessor takes no argument and returns the value, or fills an ExactFloat through ref.
-		/// Amounts are written as ExactFloat.ToString() gives them, dates as yyyy-MM-dd.
+		/// Amounts are written as ExactFloat.ToString() gives them, dates as yyyy-MM-dd (an unset
+		/// date as an empty element).
 		/// </summary>
 		public static unsafe void Write(CXMLEasyNode* node, object item, string accessors)
 		{
@@ -125,7 +126,7 @@ namespace PortabilityPacker
 		public static string Text(object value)
 		{
 			if (value is DateTime)
-				return ((DateTime)value).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+				return (DateTime)value == DateTime.MinValue ? "" : ((DateTime)value).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
 			if (value is bool)
 				return XmlConvert.ToString((bool)value);
 			return Convert.ToString(value, CultureInfo.InvariantCulture);

@@ -308,7 +308,7 @@ namespace PortabilityPacker
 				CXMLEasyNode.Release(lohnarten);
 
 				PayrollXml.Write(mitarbeiter, "Steuer", _itemIncomeTax, "TaxKlasseAsString BruttoSteuer Lohnsteuer SolZ Kirchensteuer");
-				PayrollXml.Write(mitarbeiter, "Sozialversicherung", _itemSocialInsurance, "KV RV AV PV SVAN");
+				PayrollXml.Write(mitarbeiter, "Sozialversicherung", _itemSocialInsurance, "KV RV AV PV SVAN RVAbzug");
 				PayrollXml.Write(mitarbeiter, _itemMonatswerte, "BruttoGesamt Netto Vorschuss Auszahlung");
 				ExactFloat auszahlungAndere = null;
 				_itemMonatswerte.AuszahlungAndere(ref auszahlungAndere, _itemCompanyBasic.IsEuro());

@@ -248,6 +248,8 @@ namespace LgObjectModel.LGDataContainer
             _fieldMap.mapToExactFloat.Add("OutPVZuschuss", "euctOutPVZuschuss");
             _fieldMap.mapToExactFloat.Add("OutKVAbzug", "euctOutKVAbzug");
             _fieldMap.mapToExactFloat.Add("OutPVAbzug", "euctOutPVAbzug");
+            _fieldMap.mapToExactFloat.Add("OutRVAbzug", "euctOutRVAbzug");
+            _fieldMap.mapToExactFloat.Add("OutRVAbzugOld", "euctOutRVAbzugOld");
             _fieldMap.mapToExactFloat.Add("SumKVZuschuss", "euctSumKVZuschuss");
             _fieldMap.mapToExactFloat.Add("SumRVZuschuss", "euctSumRVZuschuss");
             _fieldMap.mapToExactFloat.Add("SumPVZuschuss", "euctSumPVZuschuss");
