@@ -113,4 +113,15 @@ public class BeitragsabrechnungTests
 
         Assert.Equal("150.00|150.00|260.00|260.00", Text(doc, "//Kasse[@Nr='101']/Summen/*[starts-with(name(), 'Kv1000') or starts-with(name(), 'Rv0100')]"));
     }
+
+    [Fact]
+    public void VoluntaryAndPrivateKeysGiveTheEmployerTheSubsidyAndTheEmployeeTheRest()
+    {
+        const string cols = ", iContributionGroupInternalKeyCareInsurance, euctOutPVAN, euctOutKVZuschuss, euctOutPVZuschuss";
+        XmlDocument doc = Report(Mitarbeiter(1, 1, "2026-11-01", "2026-11-01", 101, 200, 0, cols, ", 8, 60, 80, 20")
+            + Mitarbeiter(2, 2, "2026-11-01", "2026-11-01", 101, 100, 0, cols, ", 43, 50, 30, 10")
+            + "UPDATE MPers SET iContributionGroupInternalKeyHealthInsurance = iContributionGroupInternalKeyCareInsurance;", "Beitragsabrechnung");
+
+        Assert.Equal("80.00|120.00|20.00|40.00|30.00|70.00|10.00|40.00|110.00|190.00|30.00|80.00", Text(doc, "//Kasse[@Nr='101']//*[self::KvAg or self::KvAn or self::PvAg or self::PvAn]"));
+    }
 }

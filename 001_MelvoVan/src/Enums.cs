@@ -95,6 +95,14 @@ public enum PayTypeSFNAdditionEnum
 {
 }
 
+// The voluntary and private members take the stored keys that Report.eswf.cs IsFreiwilligKV and
+// HealthInsuranceBasicItem.NameKVStandardized ("privat": 9, 14) name. ZuschussKVArt pairs 7/8 and
+// 17/18; the renderer posts 8 and 18 and writes no block for 7 and 17: Firmenzahler, Selbstzahler.
+// HealthInsuranceContributionRateItem.ContributionRate prints rate F for 13 and 41 (H, the higher
+// rate, for 2), and IsFreiwilligPV lacks both: Ermaessigt. Not decided by the first commit: Erhoeht
+// on 17/18 (Kinderlos in care), OhneKrankengeld on 19/40, Privat on 42/43 (no rate printed, as in
+// PVKeyEnum), Selbstzahler on a pair's lower key. Eleven members, twelve keys: 14, which no renderer
+// posts, keeps none.
 public enum KVKeyEnum
 {
     K0 = 0,
@@ -137,17 +145,17 @@ public enum KVKeyEnum
     BefreitAusbilderNichtPflichtversichert = 110,
     BefreitAltersteilzeitFalschVorZugang = 111,
     BefreitAltersteilzeitManuell = 112,
-    FreiwilligFirmenzahler = 113,
-    FreiwilligSelbstzahler = 114,
-    Privat = 115,
-    FreiwilligFirmenzahlerErmaessigt = 116,
-    FreiwilligSelbstzahlerErmaessigt = 117,
-    FreiwilligFirmenzahlerErhoeht = 118,
-    FreiwilligSelbstzahlerErhoeht = 119,
-    FreiwilligFirmenzahlerOhneKrankengeld = 120,
-    FreiwilligSelbstzahlerOhneKrankengeld = 121,
-    PrivatErmaessigt = 122,
-    PrivatErhoeht = 123
+    FreiwilligFirmenzahler = K8,
+    FreiwilligSelbstzahler = K7,
+    Privat = K9,
+    FreiwilligFirmenzahlerErmaessigt = K41,
+    FreiwilligSelbstzahlerErmaessigt = K13,
+    FreiwilligFirmenzahlerErhoeht = K18,
+    FreiwilligSelbstzahlerErhoeht = K17,
+    FreiwilligFirmenzahlerOhneKrankengeld = K40,
+    FreiwilligSelbstzahlerOhneKrankengeld = K19,
+    PrivatErmaessigt = K42,
+    PrivatErhoeht = K43
 }
 
 public enum RVKeyEnum
@@ -199,6 +207,10 @@ public enum AVKeyEnum
     KeinBeitragEntrichtungPauschalbeitrag = 102
 }
 
+// The voluntary and private members take the keys of Report.eswf.cs IsFreiwilligPV, one each.
+// ZuschussPVArt pairs 7/8 and 17/18; the renderer posts 8 and 18, not 7 and 17: Firmenzahler,
+// Selbstzahler. Not decided by the first commit: Kinderlos on 17/18, Privat on 42/43 (for which
+// ContributionRate prints no rate, as for the private 9), Freiwillig on 19/40, plain on the lower key.
 public enum PVKeyEnum
 {
     P0 = 0,
@@ -229,14 +241,14 @@ public enum PVKeyEnum
     AllgemeinerBeitragssatzGleitzone = 107,
     BeitragszuschlagKinderlose = 108,
     BeitragszuschlagKinderloseGleitzone = 109,
-    Freiwillig = 110,
-    FreiwilligFirmenzahler = 111,
-    FreiwilligSelbstzahler = 112,
-    Privat = 113,
-    PrivatZuschlag = 114,
-    FreiwilligKinderlos = 115,
-    FreiwilligFirmenzahlerKinderlos = 116,
-    FreiwilligSelbstzahlerKinderlos = 117
+    Freiwillig = P19,
+    FreiwilligFirmenzahler = P8,
+    FreiwilligSelbstzahler = 7,
+    Privat = P42,
+    PrivatZuschlag = P43,
+    FreiwilligKinderlos = P40,
+    FreiwilligFirmenzahlerKinderlos = P18,
+    FreiwilligSelbstzahlerKinderlos = 17
 }
 
 public enum GleitzoneArtEnum
