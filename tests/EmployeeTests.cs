@@ -76,6 +76,9 @@ public class EmployeeTests
         Assert.Equal((2, 8, 2, 8, 9), (e.GetKorrFlagInformation().GetHasCorrected(1), e.GetKorrFlagInformation().GetHasCorrected(24),
             e.GetMiscellaneousInformation().GetKorrigiert20zur(1), e.GetMiscellaneousInformation().GetKorrigiert20zur(24),
             e.GetXKorrFlagInformation().GetXKorrFlag(24)));
+
+        // The setter takes the value and disposes it.
+        e.GetEmployeeWorkingtimeInformation().SetRegularDailyWorkingTime(new ExactFloat(8));
     }
 
     [Fact]

@@ -242,6 +242,8 @@ public class FundAndStateProviderTests
         Assert.Null(g.GetByMPersNr(9));
 
         var v = (LgBAVProvider)f.CreateProvider("BAV");
+        // Before any rows are opened the provider has no data and does not move.
+        Assert.False(v.HasMoreData() || v.Next());
         BAVBaseInformation a = ((BAV)v.GetByMPersNr(1)).GetBaseInformation();
         Assert.Equal(("Kasse A", "V-1", "Bank", "99", 10020030, true, 25.0, 100.0, 146.0, (eBAVVertragsForm_t)1, (eBAVSteuer_t)1),
             (a.GetEmpfaenger(), a.GetVertragsNr(), a.GetBankname(), a.GetKontoNr(), a.GetBLZ(), a.GetVertragVor01_05(),

@@ -56,7 +56,7 @@ internal partial class LgAbsentTimesProviderImpl : LgAbsentTimesProvider, IDispo
     {
         // At end of data this returns false without moving, so calls made past the end keep
         // returning false.
-        if (this._recordSet->atEof() != 0)
+        if (this._recordSet == null || this._recordSet->atEof() != 0)
         {
             return false;
         }
@@ -69,7 +69,7 @@ internal partial class LgAbsentTimesProviderImpl : LgAbsentTimesProvider, IDispo
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool HasMoreData()
     {
-        return (byte)((this._recordSet->atEof() == 0) ? 1 : 0) != 0;
+        return this._recordSet != null && (byte)((this._recordSet->atEof() == 0) ? 1 : 0) != 0;
     }
 
     private unsafe void ReleaseProvider()

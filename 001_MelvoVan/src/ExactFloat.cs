@@ -111,11 +111,13 @@ public class ExactFloat : IDisposable
 	}
 
 	/// <summary>
-	/// Exact double comparison; use IsZero for a tolerance. Comparing with null dereferences the
-	/// operand and throws.
+	/// Exact double comparison; use IsZero for a tolerance. A null operand compares by reference,
+	/// so only null equals null.
 	/// </summary>
 	public static bool operator ==(ExactFloat ef1, ExactFloat ef2)
 	{
+		if ((object)ef1 == null || (object)ef2 == null)
+			return (object)ef1 == (object)ef2;
 		return ef1._double == ef2._double;
 	}
 
@@ -126,6 +128,8 @@ public class ExactFloat : IDisposable
 
 	public static bool operator !=(ExactFloat ef1, ExactFloat ef2)
 	{
+		if ((object)ef1 == null || (object)ef2 == null)
+			return (object)ef1 != (object)ef2;
 		return ef1._double != ef2._double;
 	}
 

@@ -95,7 +95,7 @@ internal partial class LgIncomeTaxCertificationProviderImpl : LgIncomeTaxCertifi
     {
         unsafe
         {
-            if (RecordsetFunctions.Eof(_recordSet) != 0)
+            if (_recordSet == null || RecordsetFunctions.Eof(_recordSet) != 0)
                 return false;
             RecordsetFunctions.MoveNext(_recordSet);
             return true;
@@ -106,7 +106,7 @@ internal partial class LgIncomeTaxCertificationProviderImpl : LgIncomeTaxCertifi
     {
         unsafe
         {
-            return (RecordsetFunctions.Eof(_recordSet) == 0);
+            return (_recordSet != null && RecordsetFunctions.Eof(_recordSet) == 0);
         }
     }
 

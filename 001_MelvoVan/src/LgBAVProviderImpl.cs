@@ -141,7 +141,7 @@ internal class LgBAVProviderImpl : LgBAVProvider, IDisposable
         {
             // At the end of data Next returns false without moving. HasMoreData negates this
             // check, so it is true exactly when Next would advance.
-            if (Module1.bdj(_recordSet) != 0)
+            if (_recordSet == null || Module1.bdj(_recordSet) != 0)
                 return false;
 
             Module1.bdh(_recordSet);
@@ -154,7 +154,7 @@ internal class LgBAVProviderImpl : LgBAVProvider, IDisposable
     {
         unsafe
         {
-            return Module1.bdj(_recordSet) == 0;
+            return _recordSet != null && Module1.bdj(_recordSet) == 0;
         }
     }
 

@@ -155,7 +155,7 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
         {
             // At the end of data Next returns false without moving. HasMoreData negates the same
             // check, so it is true exactly when Next would advance.
-            if (Module1.bdj(_recordSet) != 0)
+            if (_recordSet == null || Module1.bdj(_recordSet) != 0)
                 return false;
 
             Module1.bdh(_recordSet);
@@ -168,7 +168,7 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
     {
         unsafe
         {
-            return Module1.bdj(_recordSet) == 0;
+            return _recordSet != null && Module1.bdj(_recordSet) == 0;
         }
     }
 

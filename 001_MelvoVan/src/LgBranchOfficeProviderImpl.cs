@@ -49,14 +49,18 @@ internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDis
     }
 
     /// <summary>
-    /// Disposal here only clears the pointer. No native release call is made for this provider's
-    /// recordset.
+    /// The recordset is released only on explicit Dispose, and the finalizer path leaves it alone.
+    /// Nulling it after release keeps a second Dispose from releasing it again.
     /// </summary>
     protected virtual void Dispose(bool disposing)
     {
         if (disposing == true)
         {
-            unsafe { _recordSet = null; }
+            unsafe
+            {
+                if (_recordSet != null) Module1.bdg(_recordSet);
+                _recordSet = null;
+            }
         }
     }
 
@@ -134,7 +138,7 @@ internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDis
         {
             // At the end of data Next returns false without moving. HasMoreData negates the same
             // check.
-            if (Module1.bdj(_recordSet) != 0)
+            if (_recordSet == null || Module1.bdj(_recordSet) != 0)
                 return false;
             
             Module1.bdh(_recordSet);
@@ -147,7 +151,7 @@ internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDis
     {
         unsafe
         {
-            return Module1.bdj(_recordSet) == 0;
+            return _recordSet != null && Module1.bdj(_recordSet) == 0;
         }
     }
 

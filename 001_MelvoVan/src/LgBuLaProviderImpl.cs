@@ -120,7 +120,7 @@ internal class LgBuLaProviderImpl : LgBuLaProvider, IDisposable
         {
             // At the end of data Next returns false without moving. HasMoreData is the same check
             // negated, so it is true exactly when Next would advance.
-            if (Module1.bdj(_recordSet) != 0)
+            if (_recordSet == null || Module1.bdj(_recordSet) != 0)
                 return false;
 
             Module1.bdh(_recordSet); 
@@ -133,7 +133,7 @@ internal class LgBuLaProviderImpl : LgBuLaProvider, IDisposable
     {
         unsafe
         {
-            return Module1.bdj(_recordSet) == 0;
+            return _recordSet != null && Module1.bdj(_recordSet) == 0;
         }
     }
 

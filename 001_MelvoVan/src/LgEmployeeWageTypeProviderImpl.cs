@@ -82,7 +82,7 @@ internal partial class LgEmployeeWageTypeProviderImpl : LgEmployeeWageTypeProvid
     public virtual unsafe bool Next()
     {
         // When bdj reports non-zero, this returns false and bdh is not called.
-        if (Module1.bdj(_recordSet) != 0)
+        if (_recordSet == null || Module1.bdj(_recordSet) != 0)
         {
             return false;
         }
@@ -93,7 +93,7 @@ internal partial class LgEmployeeWageTypeProviderImpl : LgEmployeeWageTypeProvid
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool HasMoreData()
     {
-        return 0 == Module1.bdj(_recordSet);
+        return _recordSet != null && 0 == Module1.bdj(_recordSet);
     }
 
     private unsafe void ReleaseResources()

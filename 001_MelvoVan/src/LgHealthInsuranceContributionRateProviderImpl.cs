@@ -66,7 +66,7 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
     public virtual unsafe bool Next()
     {
         // True means a move happened, even when it lands on EOF.
-        int num = NativeRecordset.IsEof(_recordSet);
+        int num = _recordSet == null ? 1 : NativeRecordset.IsEof(_recordSet);
         if (num != 0)
             return false;
         NativeRecordset.MoveNext(_recordSet);
@@ -78,7 +78,7 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
     {
         bool result;
         // This checks EOF only, not whether the recordset is open.
-        if (NativeRecordset.IsEof(_recordSet) == 0)
+        if (_recordSet != null && NativeRecordset.IsEof(_recordSet) == 0)
             result = true;
         else
             result = false;

@@ -84,7 +84,7 @@ internal partial class LgSocialInsuranceNotificationProviderImpl : LgSocialInsur
     {
         unsafe
         {
-            if (RecordsetFunctions.Eof(_recordSet) != 0)
+            if (_recordSet == null || RecordsetFunctions.Eof(_recordSet) != 0)
                 return false;
             RecordsetFunctions.MoveNext(_recordSet);
             return true;
@@ -95,7 +95,7 @@ internal partial class LgSocialInsuranceNotificationProviderImpl : LgSocialInsur
     {
         unsafe
         {
-            return (RecordsetFunctions.Eof(_recordSet) == 0);
+            return (_recordSet != null && RecordsetFunctions.Eof(_recordSet) == 0);
         }
     }
 

@@ -109,7 +109,7 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool Next()
     {
-        if (this._recordSet->atEof() != 0)
+        if (this._recordSet == null || this._recordSet->atEof() != 0)
         {
             return false;
         }
@@ -122,7 +122,7 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
     {
         // True while the cursor is not at end of data.
         bool result;
-        if (this._recordSet->atEof() == 0)
+        if (this._recordSet != null && this._recordSet->atEof() == 0)
         {
             result = true;
         }

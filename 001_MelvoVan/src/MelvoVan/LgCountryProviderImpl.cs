@@ -75,7 +75,7 @@ namespace MelvoVan
 		/// </summary>
 		public virtual bool Next()
 		{
-			if (_recordSet.EndOfFile() != 0) {
+			if (_recordSet == null || _recordSet.EndOfFile() != 0) {
 				return false;
 			}
 			_recordSet.MoveNext();
@@ -84,7 +84,7 @@ namespace MelvoVan
 
 		public virtual bool HasMoreData()
 		{
-			return (_recordSet.EndOfFile()==0);
+			return (_recordSet != null && _recordSet.EndOfFile()==0);
 		}
 
 		#region IDisposable Support

@@ -510,7 +510,7 @@ partial class LgMeldeProviderImpl : LgMeldeProvider, IDisposable
 
     public virtual bool Next()
     {
-        if (_recordSet.OffEnd())
+        if (_recordSet == null || _recordSet.OffEnd())
         {
             return false;
         }
@@ -520,8 +520,7 @@ partial class LgMeldeProviderImpl : LgMeldeProvider, IDisposable
 
     public virtual bool HasMoreData()
     {
-        // Needs an attached recordset: while _recordSet is null this throws.
-        return !_recordSet.OffEnd();
+        return _recordSet != null && !_recordSet.OffEnd();
     }
 
     private void Free()
