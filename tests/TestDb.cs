@@ -35,6 +35,8 @@ internal static class TestDb
         doc.LoadXml(new string(xml));
         Marshal.FreeHGlobal((IntPtr)xml);
         ((IDisposable)report).Dispose();
+        // A second Dispose, which the contract allows, releases nothing again.
+        ((IDisposable)report).Dispose();
         return doc;
     }
 }

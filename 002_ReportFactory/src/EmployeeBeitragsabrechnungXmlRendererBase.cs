@@ -666,7 +666,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                     if (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno)
                         beitragType = BeitragTypeEnum.Stornierung;
                 }
-                _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, rvKasse, beitragType, beitrag);
+                _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, rvKasse, beitragType, beitrag);
                 ((IDisposable)beitrag).Dispose();
                 ((IDisposable)atzFiktivEz).Dispose();
             }

@@ -72,6 +72,7 @@ public class ReportGegenstandswerte : ILgPrintMethods, IDisposable
             {
                 Module1.cgg(xmlDoc);
                 Module1.delete(xmlDoc);
+                _xmlDoc = null;
             }
         }
     }

@@ -33,6 +33,7 @@ public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgP
                     provider.Next();
                 } while (provider.HasMoreData());
             }
+            ((IDisposable)provHi).Dispose();
         }
 
         return allEmployees;
@@ -164,6 +165,7 @@ public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgP
         try
         {
             FinishXMLDocGeneration();
+            threadInitialized.Close();
         }
         finally
         {

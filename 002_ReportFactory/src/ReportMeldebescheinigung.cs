@@ -43,10 +43,11 @@ public class ReportMeldebescheinigung : ILgPrintMethods, IDisposable
             CXMLEasyDoc* xmlDoc = _xmlDoc;
             if (xmlDoc != null)
             {
-                // cgg must run before delete, while the pointed-to document still exists; after
-                // delete the pointer dangles.
+                // cgg must run before delete, while the pointed-to document still exists; the
+                // field is cleared after delete, so a second Dispose does nothing.
                 Module1.cgg(xmlDoc);
                 Module1.delete(xmlDoc);
+                _xmlDoc = null;
             }
         }
     }
