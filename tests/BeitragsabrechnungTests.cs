@@ -124,4 +124,23 @@ public class BeitragsabrechnungTests
 
         Assert.Equal("80.00|120.00|20.00|40.00|30.00|70.00|10.00|40.00|110.00|190.00|30.00|80.00", Text(doc, "//Kasse[@Nr='101']//*[self::KvAg or self::KvAn or self::PvAg or self::PvAn]"));
     }
+    [Fact]
+    public void APartialRetirementOneOffPaymentIsTotalledUnderTheBranchOfficeOfItsMonth()
+    {
+        XmlDocument doc = Report("INSERT INTO LX_BSTAETTE VALUES (2, 'Werk Sued', NULL, NULL, '22222222', 0);" +
+            "INSERT INTO BStaettenBeitrKto VALUES (3, 2, 101, 'K-201', 0, 0, 0, 0);" +
+            Mitarbeiter(1, 1, "2026-10-01", "2026-10-01", 101, 80, 0) + "UPDATE MPers SET lID_BStaette = 2;" +
+            Mitarbeiter(2, 1, "2026-11-01", "2026-11-01", 101, 100, 200, ", datAnrechnungsDate, euctOutAltersteilzeitFiktivEZ, euctOutRVAGAltersteilzeitEZ", ", '2026-10-01', 500, 45"), "Beitragsabrechnung");
+
+        Assert.Equal("200.00|45.00", Text(doc, "//Betriebsstaette[@Nr='1']/Kasse[@Nr='101']/Summen/Rv0100Ag|//Betriebsstaette[@Nr='2']/Kasse[@Nr='101']/Summen/Rv0100Ag"));
+    }
+
+    [Fact]
+    public void APensionBaseWithinTheTopUpAboveTheSocialInsuranceGrossMovesNothingToTheOneOffFigures()
+    {
+        XmlDocument doc = Report(Mitarbeiter(1, 1, "2026-11-01", "2026-11-01", 101, 100, 200, ", euctOutRVBruttoAusAufstockung", ", 300")
+            + "UPDATE MPers SET euctOutRVBrutto = 3100;", "Beitragsabrechnung");
+
+        Assert.Equal("200.00|200.00", Text(doc, "//Kasse[@Nr='101']/Summen/Rv0100Ag|//Kasse[@Nr='101']/Summen/Rv0100An"));
+    }
 }

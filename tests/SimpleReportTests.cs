@@ -16,6 +16,7 @@ public class SimpleReportTests
         Marshal.FreeHGlobal((IntPtr)xml);
         Marshal.FreeHGlobal(loop);
         ((IDisposable)report).Dispose();
+        ((IDisposable)report).Dispose();
         return text;
     }
 

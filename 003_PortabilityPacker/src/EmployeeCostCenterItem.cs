@@ -104,7 +104,7 @@ internal class EmployeeCostCenterItem {
 
         string shortName;
          
-        if (_costcenterName != "")
+        if (longName != "")
         {
             shortName = _costcenterNameShort;
             if ((shortName != null) && (shortName != ""))

@@ -181,6 +181,7 @@ public unsafe partial class ReportBeitragsabrechnung : BeitragsabrechnungHelper,
 			try
 			{
 				this.DestroyXmlTree();
+				this._threadInitialized.Close();
 			}
 			finally
 			{

@@ -134,6 +134,7 @@ public unsafe partial class ReportBeitragsabrechnungVK : BeitragsabrechnungHelpe
 			try
 			{
 				this.DestroyXmlTree();
+				this._threadInitialized.Close();
 			}
 			finally
 			{

@@ -77,6 +77,7 @@ public unsafe partial class ReportRestbeitragsschuld : BeitragsabrechnungHelper,
 			try
 			{
 				this.DestroyXmlTree();
+				this._threadInitialized.Close();
 			}
 			finally
 			{

@@ -43,7 +43,7 @@ public class SimpleReport : ILgPrintMethods, IDisposable
 
   /// <summary>
   /// Native memory is freed only when disposing; with no finalizer, an undisposed report keeps its
-  /// document. _xmlDoc is not cleared, so a second Dispose call would free it again.
+  /// document. _xmlDoc is cleared afterwards, so a second Dispose call does nothing.
   /// </summary>
   protected virtual unsafe void Dispose(bool isDisposing)
   {
@@ -52,6 +52,7 @@ public class SimpleReport : ILgPrintMethods, IDisposable
       if (xmlDoc != null) {
           XMLEasyDoc_METHODS.Module1.bvq(xmlDoc);
           XMLEasyDoc_METHODS.Module1.delete(xmlDoc);
+          _xmlDoc = null;
       }
     }
   }

@@ -969,14 +969,14 @@ namespace DatensatzberechnungNs
 				}
 
 				bool rvExceedsSv;
-				ExactFloat svOhneAufstockung = null;
-				ExactFloat.op_Subtraction(ref svOhneAufstockung, svBrutto, aufstockungRvBrutto);
-				// The pension check compares against svBrutto minus the partial-retirement top-up
+				ExactFloat svMitAufstockung = null;
+				ExactFloat.op_Addition(ref svMitAufstockung, svBrutto, aufstockungRvBrutto);
+				// The pension check compares against svBrutto plus the partial-retirement top-up
 				// base, so the top-up amount never counts as excess. The excess and the
 				// proportional shares below also leave the top-up out. For example, with rvBrutto
 				// 5000, svBrutto 4000 and aufstockungRvBrutto 300, the excess is 700 and the share
 				// base is 4700. An rvAg of 470 then moves 470*700/4700 = 70 into rvAgEz.
-				using (svOhneAufstockung) rvExceedsSv = rvBrutto > svOhneAufstockung;
+				using (svMitAufstockung) rvExceedsSv = rvBrutto > svMitAufstockung;
 				if (rvExceedsSv)
 				{
 					ExactFloat difference = null, excess = null;
@@ -1011,8 +1011,8 @@ namespace DatensatzberechnungNs
 								value = null;
 								ExactFloat.op_Subtraction(ref value, rvAn, anShare);
 								using (value) rvAn.op_Assign(value);
-								// rvBrutto is capped at svBrutto itself, not at svBrutto minus the
-								// top-up, even though the test above used the reduced figure.
+								// rvBrutto is capped at svBrutto itself; the top-up stays outside
+								// it, as in the test above.
 								rvBrutto.op_Assign(svBrutto);
 								rvBruttoEz.op_Assign(excess);
 								value = null;

@@ -896,7 +896,7 @@ namespace LgStdReportFactory
                                 (BlockTypeEnum.StorniertAufrechnung == blockType || BlockTypeEnum.StorniertZustPgAnfang == blockType))
                                 beitragType = BeitragTypeEnum.Storniert;
 
-                            _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, kasseId, beitragType, beitrag);
+                            _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, kasseId, beitragType, beitrag);
                         }
                     }
                 }

@@ -222,13 +222,14 @@ namespace PortabilityPacker
 			{
 				unsafe
 				{
-					// The field is not set to null afterwards, so a second Dispose call would
-					// close and delete the same pointer again.
+					// The field is set to null afterwards, so a second Dispose call does
+					// nothing.
 					CXMLEasyDoc* objXMLDoc = _xmlDoc;		
 					if (objXMLDoc != null)
 					{
 						objXMLDoc->Close();
 						Module1.delete(objXMLDoc);
+						_xmlDoc = null;
 					}
 				}
 			}

@@ -118,13 +118,14 @@ namespace PortabilityPacker
 			{
 				unsafe
 				{
-					// The field keeps its value after delete, so calling Dispose twice would
-					// delete the same pointer again.
+					// The field is cleared after delete, so calling Dispose twice deletes
+					// nothing again.
 					CXMLEasyDoc* objXMLDoc = _xmlDoc;		
 					if (objXMLDoc != null)
 					{
 						objXMLDoc->Close();
 						Module1.delete(objXMLDoc);
+						_xmlDoc = null;
 					}
 				}
 			}

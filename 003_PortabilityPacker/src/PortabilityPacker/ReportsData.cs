@@ -494,10 +494,17 @@ namespace PortabilityPacker
 		}
 
 		/// <summary>
-		/// Does nothing, so the rate values held in the lists are not disposed here.
+		/// Disposes the rate values held in the lists.
 		/// </summary>
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
+			if(disposing)
+			{
+				foreach(HealthInsuranceRefundRateValues refundRate in refundRates)
+					refundRate.Dispose();
+				foreach(HealthInsuranceContributionRateValues contributionRate in contributionRates)
+					contributionRate.Dispose();
+			}
 		}
 		public void Dispose()
 		{
