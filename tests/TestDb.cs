@@ -4,6 +4,11 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Xml;
 using LgProObjectModel;
+using Xunit;
+
+// The containers build their static field maps on first use, as the host runs one report at a
+// time; the test classes therefore run one after another too.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
 /// An in-memory database from 001_MelvoVan/schema.sql plus a test's rows, handed to the factory
