@@ -95,7 +95,7 @@ public enum PayTypeSFNAdditionEnum
 {
 }
 
-// The voluntary and private members take the stored keys that Report.eswf.cs IsFreiwilligKV and
+// The voluntary and private members take the stored keys that SocialInsuranceItem.IsFreiwilligKV and
 // HealthInsuranceBasicItem.NameKVStandardized ("privat": 9, 14) name. ZuschussKVArt pairs 7/8 and
 // 17/18; the renderer posts 8 and 18 and writes no block for 7 and 17: Firmenzahler, Selbstzahler.
 // HealthInsuranceContributionRateItem.ContributionRate prints rate F for 13 and 41 (H, the higher
@@ -207,7 +207,7 @@ public enum AVKeyEnum
     KeinBeitragEntrichtungPauschalbeitrag = 102
 }
 
-// The voluntary and private members take the keys of Report.eswf.cs IsFreiwilligPV, one each.
+// The voluntary and private members take the keys of SocialInsuranceItem.IsFreiwilligPV, one each.
 // ZuschussPVArt pairs 7/8 and 17/18; the renderer posts 8 and 18, not 7 and 17: Firmenzahler,
 // Selbstzahler. Not decided by the first commit: Kinderlos on 17/18, Privat on 42/43 (for which
 // ContributionRate prints no rate, as for the private 9), Freiwillig on 19/40, plain on the lower key.
