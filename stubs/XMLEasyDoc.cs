@@ -132,7 +132,4 @@ public unsafe partial class Module1
 {
     public static void* @new(uint size) { return (void*)Marshal.AllocHGlobal((int)size); }
     public static void delete(void* memory) { Marshal.FreeHGlobal((IntPtr)memory); }
-    public static XMLEasyDoc_METHODS.CXMLEasyDoc* bvr(XMLEasyDoc_METHODS.CXMLEasyDoc* doc) { return XMLEasyDoc_METHODS.CXMLEasyDoc.Construct(doc); }
-    public static void bvq(XMLEasyDoc_METHODS.CXMLEasyDoc* doc) { doc->Destruct(); }
-    public static void cgg(XMLEasyDoc_METHODS.CXMLEasyDoc* doc) { doc->Destruct(); }
 }

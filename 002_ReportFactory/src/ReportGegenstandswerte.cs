@@ -13,7 +13,7 @@ public class ReportGegenstandswerte : ILgPrintMethods, IDisposable
 
     public unsafe ReportGegenstandswerte()
     {
-        _xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new((uint)sizeof(CXMLEasyDoc)));
+        _xmlDoc = CXMLEasyDoc.Construct((CXMLEasyDoc*)Module1.@new((uint)sizeof(CXMLEasyDoc)));
     }
 
     /// <summary>
@@ -70,7 +70,7 @@ public class ReportGegenstandswerte : ILgPrintMethods, IDisposable
             CXMLEasyDoc* xmlDoc = _xmlDoc;
             if (xmlDoc != null)
             {
-                Module1.cgg(xmlDoc);
+                xmlDoc->Destruct();
                 Module1.delete(xmlDoc);
                 _xmlDoc = null;
             }

@@ -127,7 +127,7 @@ public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgP
         if (null != num)
         {
             CXMLEasyDoc* num2 = num;
-            Module1.cgg(num2);
+            num2->Destruct();
             Module1.delete((void*)num2);
         }
         this.xmlDoc = null;
@@ -189,7 +189,7 @@ public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgP
             knappschaftId, new BranchOfficeXmlRenderer(branchOfficeFactory), new HealthInsuranceXmlRenderer(branchOfficeFactory),
             (LgEmployeeWageTypeProvider)factory.CreateProvider("EmployeeWageType", year));
 
-        xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new((uint)sizeof(CXMLEasyDoc)));
+        xmlDoc = CXMLEasyDoc.Construct((CXMLEasyDoc*)Module1.@new((uint)sizeof(CXMLEasyDoc)));
         xmlRoot = new XmlEasyNodeContainer(ReportXml.WriteKopf(xmlDoc, nameReport, dateReport, programName, programVersion, formularName, bFusszeileDrucken, bDatumDrucken, bFormularnameDrucken));
 
         // 0 selects all employees of the report month.

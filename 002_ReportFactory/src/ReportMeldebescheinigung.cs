@@ -16,7 +16,7 @@ public class ReportMeldebescheinigung : ILgPrintMethods, IDisposable
 
     public unsafe ReportMeldebescheinigung()
     {
-        _xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new((uint)sizeof(CXMLEasyDoc)));
+        _xmlDoc = CXMLEasyDoc.Construct((CXMLEasyDoc*)Module1.@new((uint)sizeof(CXMLEasyDoc)));
     }
 
     private unsafe void ReleaseXmlDoc()
@@ -24,7 +24,7 @@ public class ReportMeldebescheinigung : ILgPrintMethods, IDisposable
         CXMLEasyDoc* xmlDoc = _xmlDoc;
         if (xmlDoc != null)
         {
-            Module1.cgg(xmlDoc);
+            xmlDoc->Destruct();
             Module1.delete(xmlDoc);
         }
     }
@@ -43,9 +43,9 @@ public class ReportMeldebescheinigung : ILgPrintMethods, IDisposable
             CXMLEasyDoc* xmlDoc = _xmlDoc;
             if (xmlDoc != null)
             {
-                // cgg must run before delete, while the pointed-to document still exists; the
+                // Destruct must run before delete, while the pointed-to document still exists; the
                 // field is cleared after delete, so a second Dispose does nothing.
-                Module1.cgg(xmlDoc);
+                xmlDoc->Destruct();
                 Module1.delete(xmlDoc);
                 _xmlDoc = null;
             }

@@ -12,7 +12,7 @@ public class SimpleReport : ILgPrintMethods, IDisposable
   {
     var ptr = (XMLEasyDoc_METHODS.CXMLEasyDoc*)XMLEasyDoc_METHODS.Module1.@new(40u);
     try {
-      _xmlDoc = (ptr != null) ? XMLEasyDoc_METHODS.Module1.bvr(ptr) : null;
+      _xmlDoc = (ptr != null) ? XMLEasyDoc_METHODS.CXMLEasyDoc.Construct(ptr) : null;
     } catch {
       XMLEasyDoc_METHODS.Module1.delete(ptr);
       throw;
@@ -36,7 +36,7 @@ public class SimpleReport : ILgPrintMethods, IDisposable
   {
     var xmlDoc = _xmlDoc;
     if (xmlDoc != null) {
-      XMLEasyDoc_METHODS.Module1.bvq(xmlDoc);
+      xmlDoc->Destruct();
       XMLEasyDoc_METHODS.Module1.delete(xmlDoc);
     }
   }
@@ -50,7 +50,7 @@ public class SimpleReport : ILgPrintMethods, IDisposable
     if (isDisposing) {
       var xmlDoc = _xmlDoc;
       if (xmlDoc != null) {
-          XMLEasyDoc_METHODS.Module1.bvq(xmlDoc);
+          xmlDoc->Destruct();
           XMLEasyDoc_METHODS.Module1.delete(xmlDoc);
           _xmlDoc = null;
       }

@@ -92,7 +92,7 @@ namespace PortabilityPacker
 
 		public unsafe ReportLohnabrechnung()
 		{
-			_xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new(40u));
+			_xmlDoc = CXMLEasyDoc.Construct((CXMLEasyDoc*)Module1.@new(40u));
 			_itemCompanyBasic = new CompanyBasicItem();
 			_itemBranchOfficeBasic = new BranchOfficeBasicItem();
 			_itemEmployeeBasic = new EmployeeBasicItem();

@@ -71,7 +71,7 @@ namespace PortabilityPacker
 
 		public unsafe ReportLohnjournal()
 		{
-			_xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new(40u));
+			_xmlDoc = CXMLEasyDoc.Construct((CXMLEasyDoc*)Module1.@new(40u));
 			_itemCompanyBasic = new CompanyBasicItem();
 			_itemEmployeeBasic = new EmployeeBasicItem();
 			_itemMonatswerte = new Monatswerte();

@@ -76,7 +76,7 @@ namespace PortabilityPacker
 
 		public unsafe ReportLohnkonto()
 		{
-			_xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new(40u));
+			_xmlDoc = CXMLEasyDoc.Construct((CXMLEasyDoc*)Module1.@new(40u));
 			_itemCompanyBasic = new CompanyBasicItem();
 			_itemEmployeeBasic = new EmployeeBasicItem();
 			_itemMonatswerte = new Monatswerte();

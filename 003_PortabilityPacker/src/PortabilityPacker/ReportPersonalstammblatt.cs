@@ -112,7 +112,7 @@ namespace PortabilityPacker
 
 		public unsafe ReportPersonalstammblatt()
 		{
-			_xmlDoc = Module1.bvr((CXMLEasyDoc*)Module1.@new(40u));
+			_xmlDoc = CXMLEasyDoc.Construct((CXMLEasyDoc*)Module1.@new(40u));
 			_itemCompanyBasic = new CompanyBasicItem();
 			_itemEmployeeBasic = new EmployeeBasicItem();
 			_itemBranchOfficeBasic = new BranchOfficeBasicItem();
