@@ -10,11 +10,11 @@ public class SimpleReport : ILgPrintMethods, IDisposable
 
   public unsafe SimpleReport()
   {
-    var ptr = (XMLEasyDoc_METHODS.CXMLEasyDoc*)XMLEasyDoc_METHODS.Module1.@new(40u);
+    var xmlDocMemory = (XMLEasyDoc_METHODS.CXMLEasyDoc*)XMLEasyDoc_METHODS.Module1.@new(40u);
     try {
-      _xmlDoc = (ptr != null) ? XMLEasyDoc_METHODS.CXMLEasyDoc.Construct(ptr) : null;
+      _xmlDoc = (xmlDocMemory != null) ? XMLEasyDoc_METHODS.CXMLEasyDoc.Construct(xmlDocMemory) : null;
     } catch {
-      XMLEasyDoc_METHODS.Module1.delete(ptr);
+      XMLEasyDoc_METHODS.Module1.delete(xmlDocMemory);
       throw;
     }
   }

@@ -2600,12 +2600,12 @@ internal class SocialInsuranceItem : IDisposable
 	/// </summary>
 	public string ZuschussKVArt()
 	{
-		int num = _contributionGroupInternalKeyHealthInsurance;
-		if (num == 7 || num == 8)
+		int contributionGroupInternalKeyHealthInsurance = _contributionGroupInternalKeyHealthInsurance;
+		if (contributionGroupInternalKeyHealthInsurance == 7 || contributionGroupInternalKeyHealthInsurance == 8)
 		{
 			return "Zuschuss Hälfte aus Beitrag";
 		}
-		if (num == 17 || num == 18)
+		if (contributionGroupInternalKeyHealthInsurance == 17 || contributionGroupInternalKeyHealthInsurance == 18)
 		{
 			return "Zuschuss aus Entgelt";
 		}
