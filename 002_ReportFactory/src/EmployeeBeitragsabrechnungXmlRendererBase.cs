@@ -267,7 +267,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 // Both the employer and employee shares are distributed.
                 DistributeKvBeitrag(employeeValues.kvKeyEz, new ExactFloat(employeeValues.kvAgEz), new ExactFloat(employeeValues.kvAnEz), ref forceDisplay, beitrag);
                 ExactFloat kvDisplay = new ExactFloat(kv);
-                RenderBeitrag(kvKasse, blockType, forceDisplay, kvName, (short)employeeValues.kvKeyDisplayEz, employeeValues.kvTageEz, kvDisplay, beitrag, block);
+                RenderBeitrag(kvKasse, blockType, forceDisplay, kvName, employeeValues.kvKeyDisplayEz, employeeValues.kvTageEz, kvDisplay, beitrag, block);
                 BeitragTypeEnum btEz = BeitragTypeEnum.Normal;
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly)
                     if (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno)

@@ -282,7 +282,7 @@ namespace LgStdReportFactory
                             ExactFloat forceDisplayBeitrag = new ExactFloat(displayBeitrag);
                             // A key display of -999 is used elsewhere where no key applies; here
                             // the one-off display key is cast to short and must fit that range.
-                            RenderBeitrag(kasseId, blockType, forceBeitrag, beitragArt, (short)employeeValues.kvKeyDisplayEz, employeeValues.kvTageEz, 
+                            RenderBeitrag(kasseId, blockType, forceBeitrag, beitragArt, employeeValues.kvKeyDisplayEz, employeeValues.kvTageEz, 
                                 forceDisplayBeitrag, beitrag, blockNode);
 
                             // Beitrag in übergeordnete Summen aufnehmen 

@@ -168,7 +168,7 @@ namespace PortabilityPacker
                     object val = _providerAbsentTimes.Current();
                     // The dates are taken as they are; no check is made that the 'from' date comes
                     // before the 'to' date.
-                    AbsentTimes objAT = (AbsentTimes)(object)(val);
+                    AbsentTimes objAT = (AbsentTimes)val;
                     AbsentTimeItem item = new AbsentTimeItem();
                     item.SetAbsentTimeType(objAT.GetAbsentTimeInformation().GetAbsentTimeType());
                     item.SetAbsentTimeName(objAT.GetAbsentTimeInformation().GetAbsentTimeName());
@@ -329,7 +329,7 @@ namespace PortabilityPacker
                     object value = _providerEmployee.Current();
                     // The employee record is read but not used; every entry keeps its default
                     // values.
-                    Employee empl = (Employee)(object)(value);
+                    Employee empl = (Employee)value;
 
                     IncomeTaxCertificationItem item = new IncomeTaxCertificationItem();
                     // Adds one entry per employee that remains in the provider.
@@ -483,7 +483,7 @@ namespace PortabilityPacker
                     object value = _providerEmployee.Current();
                     // The employee record is read but not used; every entry keeps its default
                     // values.
-                    Employee empl = (Employee)(object)(value);
+                    Employee empl = (Employee)value;
 
                     SocialInsuranceNotificationItem item = new SocialInsuranceNotificationItem();
                     // Adds one entry per employee that remains in the provider.

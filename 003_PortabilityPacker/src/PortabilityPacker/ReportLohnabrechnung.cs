@@ -158,7 +158,7 @@ namespace PortabilityPacker
 			unsafe
 			{
 				// Test the pay items ..
-				Employee emp = (Employee)(object)(_providerEmployee.Current());
+				Employee emp = (Employee)_providerEmployee.Current();
 				// GetRelated sorts the pay items by id and date, so entries with the same key
 				// follow one another and the first of each key is the one tested.
 				_providerPayItem.GetRelated(emp.GetUniqueID(), currentDate);
@@ -167,7 +167,7 @@ namespace PortabilityPacker
 				while (_providerPayItem.HasMoreData())
 				{
 					object currP = _providerPayItem.Current();
-					PayItem payItmP = (PayItem)(object)(currP);
+					PayItem payItmP = (PayItem)currP;
 					_itemPayItemBasic.Initialize(payItmP);
 					int lohnKeyId = _itemPayItemBasic.Key();
 					// Later entries of an already tested key are skipped; only the first entry per

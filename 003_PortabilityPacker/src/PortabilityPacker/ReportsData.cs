@@ -73,7 +73,7 @@ namespace PortabilityPacker
 			if(buLaProvider.HasMoreData())
 			{
 				object curr=buLaProvider.Current();
-				BuLa itemBuLa=(BuLa)(object)curr;
+				BuLa itemBuLa=(BuLa)curr;
 				BuLaBaseInformation buLaInfo=itemBuLa.GetBaseInformation();
 				// Each temporary is freed in finally after its value is copied into the field, so
 				// no native value is leaked if the assignment throws.
@@ -133,7 +133,7 @@ namespace PortabilityPacker
 			}
 			// The company comes from a null related id; with no company, steuerNummer and
 			// kurzArbeit keep their previous values.
-			Company company=(Company)(object)((ILgAbstractDP)companyProvider).GetRelated((ILgDPUniqueID)null);
+			Company company=(Company)companyProvider.GetRelated((ILgDPUniqueID)null);
 			if (null != company)
 			{
 				CompanyMiscellaneousInformation cmp=company.GetMiscellaneousInformation();
@@ -430,7 +430,7 @@ namespace PortabilityPacker
 			this.kasseId=branchOfficeHealthInsurance.GetHealthInsuranceInformation().GetKasseNr();
 			this.beitragsKonto=branchOfficeHealthInsurance.GetHealthInsuranceInformation().GetBeitragsKtoNr();
 			this.beitragsKontoId=branchOfficeHealthInsurance.GetUniqueID().GetID();
-			HealthInsurance healthInsurance=(HealthInsurance)(object)(healthInsuranceProvider.GetItemByID(this.kasseId));
+			HealthInsurance healthInsurance=(HealthInsurance)healthInsuranceProvider.GetItemByID(this.kasseId);
 			if(null!=healthInsurance)
 			{
 				this.name=healthInsurance.GetBaseInformation().GetName();
@@ -469,7 +469,7 @@ namespace PortabilityPacker
 			{
 				do
 				{
-					HealthInsuranceContributionRate contributionRate=(HealthInsuranceContributionRate)(object)(contributionRateProvider.Current());
+					HealthInsuranceContributionRate contributionRate=(HealthInsuranceContributionRate)contributionRateProvider.Current();
 					HealthInsuranceContributionRateValues item=new HealthInsuranceContributionRateValues();
 					item.Initialize(contributionRate);
 					contributionRates.Add(item);
@@ -483,7 +483,7 @@ namespace PortabilityPacker
 			{
 				do
 				{
-					BranchOfficeHealthInsuranceRefund refund=(BranchOfficeHealthInsuranceRefund)(object)(refundRateProvider.Current());
+					BranchOfficeHealthInsuranceRefund refund=(BranchOfficeHealthInsuranceRefund)refundRateProvider.Current();
 					HealthInsuranceRefundRateValues item=new HealthInsuranceRefundRateValues();
 					item.Initialize(refund);
 					refundRates.Add(item);
