@@ -343,10 +343,10 @@ public class HealthInsuranceXmlRenderer : IDisposable
     }
     public void AddBeitragToKasse(int branchOfficeId, int kasseId, BeitragTypeEnum beitragTyp, HealthInsuranceBeitragValues beitrag)
     {
-        HealthInsuranceBeitragValues healthInsuranceBeitragValues = default(HealthInsuranceBeitragValues);
-        HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = default(HealthInsuranceBeitragValues);
-        HealthInsuranceBeitragValues healthInsuranceBeitragValues3 = default(HealthInsuranceBeitragValues);
-        HealthInsuranceBeitragValues healthInsuranceBeitragValues4 = default(HealthInsuranceBeitragValues);
+        HealthInsuranceBeitragValues summen = default(HealthInsuranceBeitragValues);
+        HealthInsuranceBeitragValues summenKug = default(HealthInsuranceBeitragValues);
+        HealthInsuranceBeitragValues summenVormonat = default(HealthInsuranceBeitragValues);
+        HealthInsuranceBeitragValues summenPraktikant = default(HealthInsuranceBeitragValues);
         // Both lookups use the indexer, so the branch office and the insurer must already be
         // registered. Otherwise this throws KeyNotFoundException and nothing is added.
         HealthInsuranceRenderData healthInsuranceRenderData = this._healthInsuranceXmlNodes[branchOfficeId][kasseId];
@@ -357,48 +357,48 @@ public class HealthInsuranceXmlRenderer : IDisposable
             case BeitragTypeEnum.Vormonat:
                 // The sum is built in a temporary, then copied into the stored total through the
                 // setter. The temporary is disposed in finally even if the copy throws.
-                healthInsuranceRenderData.SummenVormonat.op_Addition(ref healthInsuranceBeitragValues3, beitrag);
+                healthInsuranceRenderData.SummenVormonat.op_Addition(ref summenVormonat, beitrag);
                 try
                 {
-                    healthInsuranceRenderData.SummenVormonat = healthInsuranceBeitragValues3;
+                    healthInsuranceRenderData.SummenVormonat = summenVormonat;
                 }
                 finally
                 {
-                    healthInsuranceBeitragValues3.Dispose();
+                    summenVormonat.Dispose();
                 }
                 return;
             case BeitragTypeEnum.KUG:
-                healthInsuranceRenderData.SummenKug.op_Addition(ref healthInsuranceBeitragValues2, beitrag);
+                healthInsuranceRenderData.SummenKug.op_Addition(ref summenKug, beitrag);
                 try
                 {
-                    healthInsuranceRenderData.SummenKug = healthInsuranceBeitragValues2;
+                    healthInsuranceRenderData.SummenKug = summenKug;
                 }
                 finally
                 {
-                    healthInsuranceBeitragValues2.Dispose();
+                    summenKug.Dispose();
                 }
                 return;
             case BeitragTypeEnum.Praktikanten:
-                healthInsuranceRenderData.SummenPraktikant.op_Addition(ref healthInsuranceBeitragValues4, beitrag);
+                healthInsuranceRenderData.SummenPraktikant.op_Addition(ref summenPraktikant, beitrag);
                 try
                 {
-                    healthInsuranceRenderData.SummenPraktikant = healthInsuranceBeitragValues4;
+                    healthInsuranceRenderData.SummenPraktikant = summenPraktikant;
                 }
                 finally
                 {
-                    healthInsuranceBeitragValues4.Dispose();
+                    summenPraktikant.Dispose();
                 }
                 return;
         }
         // This is the regular case, reached by any type the switch does not return for.
-        healthInsuranceRenderData.Summen.op_Addition(ref healthInsuranceBeitragValues, beitrag);
+        healthInsuranceRenderData.Summen.op_Addition(ref summen, beitrag);
         try
         {
-            healthInsuranceRenderData.Summen = healthInsuranceBeitragValues;
+            healthInsuranceRenderData.Summen = summen;
         }
         finally
         {
-            healthInsuranceBeitragValues.Dispose();
+            summen.Dispose();
         }
     }
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
