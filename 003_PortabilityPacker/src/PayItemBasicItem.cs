@@ -142,8 +142,7 @@ internal class PayItemBasicItem : IDisposable
 	/// </summary>
 	public void Amount(ref ExactFloat h)
 	{
-		ExactFloat s = new ExactFloat(_amount);
-		h = s;
+		h = new ExactFloat(_amount);
 	}
 
 	public CurrencyEnum Currency() => _currency;
@@ -153,8 +152,7 @@ internal class PayItemBasicItem : IDisposable
 
 	public void FullAmount(ref ExactFloat h)
 	{
-		ExactFloat s = new ExactFloat(_fullAmount);
-		h = s;
+		h = new ExactFloat(_fullAmount);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -165,20 +163,17 @@ internal class PayItemBasicItem : IDisposable
 
 	public void ItemsWorked(ref ExactFloat h)
 	{
-		ExactFloat s = new ExactFloat(_itemsWorked);
-		h = s;
+		h = new ExactFloat(_itemsWorked);
 	}
 
 	public void ItemWage(ref ExactFloat h)
 	{
-		ExactFloat s = new ExactFloat(_itemWage);
-		h = s;
+		h = new ExactFloat(_itemWage);
 	}
 
 	public void AddedPercentage(ref ExactFloat h)
 	{
-		ExactFloat s = new ExactFloat(_addedPercentage);
-		h = s;
+		h = new ExactFloat(_addedPercentage);
 	}
 
 	public PayTypeCategoryEnum Category() => _category;
@@ -209,8 +204,7 @@ internal class PayItemBasicItem : IDisposable
 	{
 		// Any nonzero value means the employer bears the item ("Arbeitgeber"). Only 0 means the
 		// employee ("Arbeitnehmer"), so for example both 1 and 2 read as employer.
-		string result = ((_tax_0an1ag != 0) ? "Arbeitgeber" : "Arbeitnehmer");
-		return result;
+		return (_tax_0an1ag != 0) ? "Arbeitgeber" : "Arbeitnehmer";
 	}
 
 	public PayTypeSFNAdditionEnum SFNAddtion() => _SFNAddition;

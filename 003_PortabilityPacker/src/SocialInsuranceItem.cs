@@ -1797,56 +1797,47 @@ internal class SocialInsuranceItem : IDisposable
 	/// </summary>
 	public void BruttoKVPV(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_bruttoKVPV);
-		ex = exactFloat;
+		ex = new ExactFloat(_bruttoKVPV);
 	}
 
 	public void BruttoKVPVEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_bruttoKVPVEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_bruttoKVPVEZ);
 	}
 
 	public void BruttoKVPVSumMonthly(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_bruttoKVPVSumMonthly);
-		ex = exactFloat;
+		ex = new ExactFloat(_bruttoKVPVSumMonthly);
 	}
 
 	public void BruttoKVPVSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_bruttoKVPVSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_bruttoKVPVSumAnnually);
 	}
 
 	public void BruttoRVAV(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_bruttoRVAV);
-		ex = exactFloat;
+		ex = new ExactFloat(_bruttoRVAV);
 	}
 
 	public void BruttoRVAVEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_bruttoRVAVEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_bruttoRVAVEZ);
 	}
 
 	public void BruttoRVAVSumMonthly(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_bruttoRVAVSumMonthly);
-		ex = exactFloat;
+		ex = new ExactFloat(_bruttoRVAVSumMonthly);
 	}
 
 	public void BruttoRVAVSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_bruttoRVAVSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_bruttoRVAVSumAnnually);
 	}
 
 	public void KVBruttoStoerfall(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_bruttoKVStoerfall);
-		ex = exactFloat;
+		ex = new ExactFloat(_bruttoKVStoerfall);
 	}
 
 	/// <summary>
@@ -1855,20 +1846,17 @@ internal class SocialInsuranceItem : IDisposable
 	/// </summary>
 	public void KV(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVAN);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVAN);
 	}
 
 	public void KVEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVANEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVANEZ);
 	}
 
 	public void KVANStoerfall(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVANStoerfall);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVANStoerfall);
 	}
 
 	/// <summary>
@@ -1876,512 +1864,427 @@ internal class SocialInsuranceItem : IDisposable
 	/// </summary>
 	public void KVSumMonthly(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVANSumMonthly);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVANSumMonthly);
 	}
 
 	public void KVSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVANSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVANSumAnnually);
 	}
 
 	public void PV(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVAN);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVAN);
 	}
 
 	public void PVEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVANEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVANEZ);
 	}
 
 	public void PVANStoerfall(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVANStoerfall);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVANStoerfall);
 	}
 
 	public void PVSumMonthly(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVANSumMonthly);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVANSumMonthly);
 	}
 
 	public void PVSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVANSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVANSumAnnually);
 	}
 
 	public void RVBruttoStoerfall(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_bruttoRVStoerfall);
-		ex = exactFloat;
+		ex = new ExactFloat(_bruttoRVStoerfall);
 	}
 
 	public void RV(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVAN);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVAN);
 	}
 
 	public void RVEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVANEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVANEZ);
 	}
 
 	public void RVANStoerfall(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVANStoerfall);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVANStoerfall);
 	}
 
 	public void RVAusAufstockung(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVAusAufstockung);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVAusAufstockung);
 	}
 
 	public void RVAusAufstockungOhne(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVAusAufstockungOhne);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVAusAufstockungOhne);
 	}
 
 	public void RVAusAufstockungEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVAusAufstockungEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVAusAufstockungEZ);
 	}
 
 	public void RVSumMonthly(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVANSumMonthly);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVANSumMonthly);
 	}
 
 	public void RVSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVANSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVANSumAnnually);
 	}
 
 	public void KVAG(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVAG);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVAG);
 	}
 
 	public void RVAG(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVAG);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVAG);
 	}
 
 	public void AVAG(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVAG);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVAG);
 	}
 
 	public void PVAG(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVAG);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVAG);
 	}
 
 	public void KVAGSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVAGSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVAGSumAnnually);
 	}
 
 	public void RVAGSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVAGSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVAGSumAnnually);
 	}
 
 	public void AVAGSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVAGSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVAGSumAnnually);
 	}
 
 	public void PVAGSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVAGSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVAGSumAnnually);
 	}
 
 	public void KVAGGesamt(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVAGGesamt);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVAGGesamt);
 	}
 
 	public void RVAGGesamt(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVAGGesamt);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVAGGesamt);
 	}
 
 	public void AVAGGesamt(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVAGGesamt);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVAGGesamt);
 	}
 
 	public void PVAGGesamt(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVAGGesamt);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVAGGesamt);
 	}
 
 	public void KVAGGesamtSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVAGGesamtSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVAGGesamtSumAnnually);
 	}
 
 	public void RVAGGesamtSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVAGGesamtSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVAGGesamtSumAnnually);
 	}
 
 	public void AVAGGesamtSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVAGGesamtSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVAGGesamtSumAnnually);
 	}
 
 	public void PVAGGesamtSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVAGGesamtSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVAGGesamtSumAnnually);
 	}
 
 	public void AV(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVAN);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVAN);
 	}
 
 	public void AVEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVANEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVANEZ);
 	}
 
 	public void AVANStoerfall(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVANStoerfall);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVANStoerfall);
 	}
 
 	public void AVSumMonthly(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVANSumMonthly);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVANSumMonthly);
 	}
 
 	public void AVSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVANSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVANSumAnnually);
 	}
 
 	public void KVDays(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVTage);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVTage);
 	}
 
 	public void RVDays(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVTage);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVTage);
 	}
 
 	public void AVDays(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVTage);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVTage);
 	}
 
 	public void PVDays(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVTage);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVTage);
 	}
 
 	public void KVDaysSumAnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVTageSumAnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVTageSumAnually);
 	}
 
 	public void RVDaysSumAnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVTageSumAnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVTageSumAnually);
 	}
 
 	public void AVDaysSumAnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVTageSumAnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVTageSumAnually);
 	}
 
 	public void PVDaysSumAnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVTageSumAnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVTageSumAnually);
 	}
 
 	public void KVZuschuss(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVZuschuss);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVZuschuss);
 	}
 
 	public void RVZuschuss(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVZuschuss);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVZuschuss);
 	}
 
 	public void PVZuschuss(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVZuschuss);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVZuschuss);
 	}
 
 	public void KVAbzug(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVAbzug);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVAbzug);
 	}
 
 	public void RVAbzug(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVAbzug);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVAbzug);
 	}
 
 	public void PVAbzug(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVAbzug);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVAbzug);
 	}
 
 	public void KVZuschussSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVZuschussSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVZuschussSumAnnually);
 	}
 
 	public void RVZuschussSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVZuschussSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVZuschussSumAnnually);
 	}
 
 	public void PVZuschussSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVZuschussSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVZuschussSumAnnually);
 	}
 
 	public void KVAbzugSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVAbzugSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVAbzugSumAnnually);
 	}
 
 	public void PVAbzugSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVAbzugSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVAbzugSumAnnually);
 	}
 
 	public void RVAbzugSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVAbzugSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVAbzugSumAnnually);
 	}
 
 	public void UmlageU1(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_UmlageU1);
-		ex = exactFloat;
+		ex = new ExactFloat(_UmlageU1);
 	}
 
 	public void UmlageU2(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_UmlageU2);
-		ex = exactFloat;
+		ex = new ExactFloat(_UmlageU2);
 	}
 
 	public void UmlageU1EZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_UmlageU1EZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_UmlageU1EZ);
 	}
 
 	public void UmlageU2EZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_UmlageU2EZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_UmlageU2EZ);
 	}
 
 	public void UmlageU1SumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_UmlageU1SumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_UmlageU1SumAnnually);
 	}
 
 	public void UmlageU2SumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_UmlageU2SumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_UmlageU2SumAnnually);
 	}
 
 	public void UmlageU1EZSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_UmlageU1EZSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_UmlageU1EZSumAnnually);
 	}
 
 	public void UmlageU2EZSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_UmlageU2EZSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_UmlageU2EZSumAnnually);
 	}
 
 	public void KVBrutto(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVBrutto);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVBrutto);
 	}
 
 	public void RVBrutto(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVBrutto);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVBrutto);
 	}
 
 	public void AVBrutto(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVBrutto);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVBrutto);
 	}
 
 	public void PVBrutto(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVBrutto);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVBrutto);
 	}
 
 	public void KVBruttoEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVBruttoEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVBruttoEZ);
 	}
 
 	public void RVBruttoEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVBruttoEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVBruttoEZ);
 	}
 
 	public void AVBruttoEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVBruttoEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVBruttoEZ);
 	}
 
 	public void PVBruttoEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVBruttoEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVBruttoEZ);
 	}
 
 	public void KVBruttoGesamt(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVBruttoGesamt);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVBruttoGesamt);
 	}
 
 	public void RVBruttoGesamt(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVBruttoGesamt);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVBruttoGesamt);
 	}
 
 	public void AVBruttoGesamt(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVBruttoGesamt);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVBruttoGesamt);
 	}
 
 	public void PVBruttoGesamt(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVBruttoGesamt);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVBruttoGesamt);
 	}
 
 	public void KVBruttoSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVBruttoSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVBruttoSumAnnually);
 	}
 
 	public void RVBruttoSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVBruttoSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVBruttoSumAnnually);
 	}
 
 	public void AVBruttoSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVBruttoSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVBruttoSumAnnually);
 	}
 
 	public void PVBruttoSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVBruttoSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVBruttoSumAnnually);
 	}
 
 	public void KVBruttoGesamtSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_KVBruttoGesamtSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_KVBruttoGesamtSumAnnually);
 	}
 
 	public void RVBruttoGesamtSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_RVBruttoGesamtSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_RVBruttoGesamtSumAnnually);
 	}
 
 	public void AVBruttoGesamtSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_AVBruttoGesamtSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_AVBruttoGesamtSumAnnually);
 	}
 
 	public void PVBruttoGesamtSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_PVBruttoGesamtSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_PVBruttoGesamtSumAnnually);
 	}
 
 	public int PersonGroup()
@@ -2426,38 +2329,32 @@ internal class SocialInsuranceItem : IDisposable
 
 	public void SVAG(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_SVAG);
-		ex = exactFloat;
+		ex = new ExactFloat(_SVAG);
 	}
 
 	public void SVAGSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_SVAGSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_SVAGSumAnnually);
 	}
 
 	public void SVAN(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_SVAN);
-		ex = exactFloat;
+		ex = new ExactFloat(_SVAN);
 	}
 
 	public void SVANEZ(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_SVANEZ);
-		ex = exactFloat;
+		ex = new ExactFloat(_SVANEZ);
 	}
 
 	public void SVANGesamt(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_SVANGesamt);
-		ex = exactFloat;
+		ex = new ExactFloat(_SVANGesamt);
 	}
 
 	public void SVANGesamtSumAnnually(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_SVANGesamtSumAnnually);
-		ex = exactFloat;
+		ex = new ExactFloat(_SVANGesamtSumAnnually);
 	}
 
 	public bool MaerzKlauselAllow()
@@ -2510,26 +2407,22 @@ internal class SocialInsuranceItem : IDisposable
 
 	public void BBGKV(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_BBGKV);
-		ex = exactFloat;
+		ex = new ExactFloat(_BBGKV);
 	}
 
 	public void BBGRV(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_BBGRV);
-		ex = exactFloat;
+		ex = new ExactFloat(_BBGRV);
 	}
 
 	public void BBGAV(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_BBGAV);
-		ex = exactFloat;
+		ex = new ExactFloat(_BBGAV);
 	}
 
 	public void BBGPV(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_BBGPV);
-		ex = exactFloat;
+		ex = new ExactFloat(_BBGPV);
 	}
 
 	public int KPRAV_checked()
@@ -2539,14 +2432,12 @@ internal class SocialInsuranceItem : IDisposable
 
 	public void KVPraemie(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_kvpraemie);
-		ex = exactFloat;
+		ex = new ExactFloat(_kvpraemie);
 	}
 
 	public void PVPraemie(ref ExactFloat ex)
 	{
-		ExactFloat exactFloat = new ExactFloat(_pvpraemie);
-		ex = exactFloat;
+		ex = new ExactFloat(_pvpraemie);
 	}
 
 	/// <summary>
