@@ -70,16 +70,16 @@ internal class XKorrList
     Employee employee = (Employee)_providerEmployee.Current();
 
     int index;
-    XKorrItem g_pXKorrItem;
+    XKorrItem xKorrItem;
     for(index = 0; index <= 24; index++)
     {
-      g_pXKorrItem = new XKorrItem();
+      xKorrItem = new XKorrItem();
 
-      g_pXKorrItem.SetXKorrFlag(index,
+      xKorrItem.SetXKorrFlag(index,
         employee.GetXKorrFlagInformation().GetXKorrFlag(index)
       );
     
-      _listXKorr.Add(g_pXKorrItem);
+      _listXKorr.Add(xKorrItem);
     }
   }
 
