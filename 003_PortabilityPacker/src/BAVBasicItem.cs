@@ -82,24 +82,19 @@ internal class BAVBasicItem : IDisposable {
     /// stored amount.
     /// </summary>
     public void AGZuschuss(ref ExactFloat h) {
-        ExactFloat ex = new ExactFloat(_AGZuschuss);
-        h = ex;
+        h = new ExactFloat(_AGZuschuss);
     }
     public void Ueberweisung(ref ExactFloat h) {
-        ExactFloat ex = new ExactFloat(_ueberweisung);
-        h = ex;
+        h = new ExactFloat(_ueberweisung);
     }
     public void SteuerfreiBis(ref ExactFloat h) {
-        ExactFloat ex = new ExactFloat(_steuerfreiBis);
-        h = ex;
+        h = new ExactFloat(_steuerfreiBis);
     }
     public void SVFreiBis(ref ExactFloat h) {
-        ExactFloat ex = new ExactFloat(_SVFreiBis);
-        h = ex;
+        h = new ExactFloat(_SVFreiBis);
     }
     public void PauschBis(ref ExactFloat h) {
-        ExactFloat ex = new ExactFloat(_pauschBis);
-        h = ex;
+        h = new ExactFloat(_pauschBis);
     }
     public int AuszahlungsArt() {
         return _auszahlungsart;

@@ -21,8 +21,7 @@ internal class BuLaBasicItem : IDisposable {
         Initialize();
     }
     public void ProzGUVPauschLSt(ref ExactFloat h) {
-        ExactFloat ex = new ExactFloat(_prozGUVPauschLSt);
-        h = ex;
+        h = new ExactFloat(_prozGUVPauschLSt);
     }
     protected virtual void Dispose(bool disposing) {
         if (!disposing) {
