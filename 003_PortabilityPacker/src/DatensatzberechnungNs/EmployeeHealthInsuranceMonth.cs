@@ -1153,7 +1153,7 @@ namespace DatensatzberechnungNs
 				{
 					try
 					{
-						((IDisposable)value).Dispose();
+						value.Dispose();
 					}
 					catch (Exception ex)
 					{
