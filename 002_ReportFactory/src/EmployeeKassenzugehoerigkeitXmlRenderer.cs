@@ -54,21 +54,21 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 		if (IsKvBlockNeeded(employeeValues.kvKey, employeeValues.personenGruppe))
 		{
 			int kvKasse = employeeValues.kvKasse;
-			using (ExactFloat family = new ExactFloat(employeeValues.kvBrutto))
+			using (ExactFloat kvBruttoF = new ExactFloat(employeeValues.kvBrutto))
 			{
 				if (IsKasseWanted(kvKasse))
 				{
 					// The branch office and fund nodes come first so the employee block is
 					// attached beneath them.
-					XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, kvKasse, xmlNode);
+					XmlEasyNodeContainer bsKassenNode = RenderBsAndKasse(employeeValues.betriebsStaetteId, kvKasse, xmlNode);
 					BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
-					ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+					ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
 					ExactFloat excessBrutto = new ExactFloat(0.0);
-					ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
+					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
 					// The block is filled from entgelt with zero excess pay and the SFN surcharge
 					// amount; the same arguments are passed by every branch below, so the branches
 					// differ only in which fund id they use.
-					RenderEmployeeBlock(employeeValues, cache, blockType, kvKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+					RenderEmployeeBlock(employeeValues, cache, blockType, kvKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 					// These values are built and disposed within this scope and are not handed on;
 					// a blockFehler of TERM_5008 additionally sets atzFehler.
 					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
@@ -87,24 +87,24 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 	{
 		HealthInsuranceBeitragValues healthInsuranceBeitragValues = null;
 		int personenGruppe = employeeValues.personenGruppe;
-		RVKeyEnum rVKeyEnum = employeeValues.rvKey;
+		RVKeyEnum rvKey = employeeValues.rvKey;
 		// Pension keys 0 and 7 skip the block unless the person group is 110, which always gets a
 		// pension block.
-		if ((rVKeyEnum == (RVKeyEnum)0 || rVKeyEnum == (RVKeyEnum)7) && personenGruppe != 110)
+		if ((rvKey == (RVKeyEnum)0 || rvKey == (RVKeyEnum)7) && personenGruppe != 110)
 		{
 			return;
 		}
 		int rvKasse = employeeValues.rvKasse;
-		using (ExactFloat family = new ExactFloat(employeeValues.rvBrutto))
+		using (ExactFloat rvBruttoF = new ExactFloat(employeeValues.rvBrutto))
 		{
 			if (IsKasseWanted(rvKasse))
 			{
-				XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, rvKasse, xmlNode);
+				XmlEasyNodeContainer bsKassenNode = RenderBsAndKasse(employeeValues.betriebsStaetteId, rvKasse, xmlNode);
 				BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
-				ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+				ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
 				ExactFloat excessBrutto = new ExactFloat(0.0);
-				ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
-				RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+				ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
+				RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 				using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 				{
 					healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
@@ -123,20 +123,20 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 	{
 		HealthInsuranceBeitragValues healthInsuranceBeitragValues = null;
 		int personenGruppe = employeeValues.personenGruppe;
-		AVKeyEnum aVKeyEnum = employeeValues.avKey;
-		if (aVKeyEnum != 0 || personenGruppe == 110)
+		AVKeyEnum avKey = employeeValues.avKey;
+		if (avKey != 0 || personenGruppe == 110)
 		{
 			int avKasse = employeeValues.avKasse;
-			using (ExactFloat family = new ExactFloat(employeeValues.avBrutto))
+			using (ExactFloat avBruttoF = new ExactFloat(employeeValues.avBrutto))
 			{
 				if (IsKasseWanted(avKasse))
 				{
-					XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, avKasse, xmlNode);
+					XmlEasyNodeContainer bsKassenNode = RenderBsAndKasse(employeeValues.betriebsStaetteId, avKasse, xmlNode);
 					BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
-					ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+					ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
 					ExactFloat excessBrutto = new ExactFloat(0.0);
-					ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
-					RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
+					RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
@@ -153,21 +153,21 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 	{
 		HealthInsuranceBeitragValues healthInsuranceBeitragValues = null;
 		int personenGruppe = employeeValues.personenGruppe;
-		PVKeyEnum pVKeyEnum = employeeValues.pvKey;
+		PVKeyEnum pvKey = employeeValues.pvKey;
 		// Care keys 0, 9, 16 and 10 mean no care block, except for person group 110.
-		if ((pVKeyEnum != (PVKeyEnum)0 && pVKeyEnum != (PVKeyEnum)9 && pVKeyEnum != (PVKeyEnum)16 && pVKeyEnum != (PVKeyEnum)10) || personenGruppe == 110)
+		if ((pvKey != (PVKeyEnum)0 && pvKey != (PVKeyEnum)9 && pvKey != (PVKeyEnum)16 && pvKey != (PVKeyEnum)10) || personenGruppe == 110)
 		{
 			int pvKasse = employeeValues.pvKasse;
-			using (ExactFloat family = new ExactFloat(employeeValues.pvBrutto))
+			using (ExactFloat pvBruttoF = new ExactFloat(employeeValues.pvBrutto))
 			{
 				if (IsKasseWanted(pvKasse))
 				{
-					XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, pvKasse, xmlNode);
+					XmlEasyNodeContainer bsKassenNode = RenderBsAndKasse(employeeValues.betriebsStaetteId, pvKasse, xmlNode);
 					BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
-					ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+					ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
 					ExactFloat excessBrutto = new ExactFloat(0.0);
-					ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
-					RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
+					RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
@@ -190,16 +190,16 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 		if (employeeValues.u1Pflicht || !employeeValues.u1.IsZero() || (!employeeValues.aagErstattung.IsZero() && AagErstattungArt.AAG_ERSTATTUNGSART_BRUTTOLOHNZAHLUNGEN == employeeValues.aagErstattungsArt))
 		{
 			int umlageKasse = employeeValues.umlageKasse;
-			using (ExactFloat family = new ExactFloat(employeeValues.umlageBrutto))
+			using (ExactFloat umlageBruttoF = new ExactFloat(employeeValues.umlageBrutto))
 			{
 				if (IsKasseWanted(umlageKasse))
 				{
-					XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, umlageKasse, xmlNode);
+					XmlEasyNodeContainer bsKassenNode = RenderBsAndKasse(employeeValues.betriebsStaetteId, umlageKasse, xmlNode);
 					BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
-					ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+					ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
 					ExactFloat excessBrutto = new ExactFloat(0.0);
-					ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
-					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
+					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
@@ -228,16 +228,16 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 		if (employeeValues.u2Pflicht || !employeeValues.u2.IsZero())
 		{
 			int umlageKasse = employeeValues.umlageKasse;
-			using (ExactFloat family = new ExactFloat(employeeValues.umlageBrutto))
+			using (ExactFloat umlageBruttoF = new ExactFloat(employeeValues.umlageBrutto))
 			{
 				if (IsKasseWanted(umlageKasse))
 				{
-					XmlEasyNodeContainer xmlEasyNodeContainer = RenderBsAndKasse(employeeValues.betriebsStaetteId, umlageKasse, xmlNode);
+					XmlEasyNodeContainer bsKassenNode = RenderBsAndKasse(employeeValues.betriebsStaetteId, umlageKasse, xmlNode);
 					BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
-					ExactFloat exactFloat = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
+					ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
 					ExactFloat excessBrutto = new ExactFloat(0.0);
-					ExactFloat family2 = new ExactFloat(employeeValues.entgelt);
-					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, family2, (sbyte)76, blockFehler, excessBrutto, exactFloat, xmlEasyNodeContainer);
+					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
+					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
