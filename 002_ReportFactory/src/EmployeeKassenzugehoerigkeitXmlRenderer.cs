@@ -71,7 +71,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 					RenderEmployeeBlock(employeeValues, cache, blockType, kvKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 					// These values are built and disposed within this scope and are not handed on;
 					// a blockFehler of TERM_5008 additionally sets atzFehler.
-					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+					using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
 						if (BlockFehlerEnum.TERM_5008 == blockFehler)
@@ -105,7 +105,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 				ExactFloat excessBrutto = new ExactFloat(0.0);
 				ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
 				RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
-				using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+				using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 				{
 					healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
 					if (BlockFehlerEnum.TERM_5008 == blockFehler)
@@ -137,7 +137,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 					ExactFloat excessBrutto = new ExactFloat(0.0);
 					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
 					RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
-					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+					using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
 						if (BlockFehlerEnum.TERM_5008 == blockFehler)
@@ -168,7 +168,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 					ExactFloat excessBrutto = new ExactFloat(0.0);
 					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
 					RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
-					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+					using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
 						if (BlockFehlerEnum.TERM_5008 == blockFehler)
@@ -200,7 +200,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 					ExactFloat excessBrutto = new ExactFloat(0.0);
 					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
 					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
-					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+					using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
 						if (BlockFehlerEnum.TERM_5008 == blockFehler)
@@ -238,7 +238,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 					ExactFloat excessBrutto = new ExactFloat(0.0);
 					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
 					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
-					using (HealthInsuranceBeitragValues healthInsuranceBeitragValues2 = healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
+					using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
 						if (BlockFehlerEnum.TERM_5008 == blockFehler)
