@@ -68,7 +68,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 					// The block is filled from entgelt with zero excess pay and the SFN surcharge
 					// amount; the same arguments are passed by every branch below, so the branches
 					// differ only in which fund id they use.
-					RenderEmployeeBlock(employeeValues, cache, blockType, kvKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
+					RenderEmployeeBlock(employeeValues, cache, blockType, kvKasse, entgeltF, (sbyte)'L', blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 					// These values are built and disposed within this scope and are not handed on;
 					// a blockFehler of TERM_5008 additionally sets atzFehler.
 					using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
@@ -90,7 +90,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 		RVKeyEnum rvKey = employeeValues.rvKey;
 		// Pension keys 0 and 7 skip the block unless the person group is 110, which always gets a
 		// pension block.
-		if ((rvKey == (RVKeyEnum)0 || rvKey == (RVKeyEnum)7) && personenGruppe != 110)
+		if ((rvKey == RVKeyEnum.R0 || rvKey == RVKeyEnum.R7) && personenGruppe != 110)
 		{
 			return;
 		}
@@ -104,7 +104,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 				ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
 				ExactFloat excessBrutto = new ExactFloat(0.0);
 				ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
-				RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
+				RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, entgeltF, (sbyte)'L', blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 				using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 				{
 					healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
@@ -124,7 +124,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 		HealthInsuranceBeitragValues healthInsuranceBeitragValues = null;
 		int personenGruppe = employeeValues.personenGruppe;
 		AVKeyEnum avKey = employeeValues.avKey;
-		if (avKey != 0 || personenGruppe == 110)
+		if (avKey != AVKeyEnum.A0 || personenGruppe == 110)
 		{
 			int avKasse = employeeValues.avKasse;
 			using (ExactFloat avBruttoF = new ExactFloat(employeeValues.avBrutto))
@@ -136,7 +136,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 					ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
 					ExactFloat excessBrutto = new ExactFloat(0.0);
 					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
-					RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
+					RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, entgeltF, (sbyte)'L', blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 					using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
@@ -155,7 +155,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 		int personenGruppe = employeeValues.personenGruppe;
 		PVKeyEnum pvKey = employeeValues.pvKey;
 		// Care keys 0, 9, 16 and 10 mean no care block, except for person group 110.
-		if ((pvKey != (PVKeyEnum)0 && pvKey != (PVKeyEnum)9 && pvKey != (PVKeyEnum)16 && pvKey != (PVKeyEnum)10) || personenGruppe == 110)
+		if ((pvKey != PVKeyEnum.P0 && pvKey != PVKeyEnum.P9 && pvKey != PVKeyEnum.P16 && pvKey != PVKeyEnum.P10) || personenGruppe == 110)
 		{
 			int pvKasse = employeeValues.pvKasse;
 			using (ExactFloat pvBruttoF = new ExactFloat(employeeValues.pvBrutto))
@@ -167,7 +167,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 					ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
 					ExactFloat excessBrutto = new ExactFloat(0.0);
 					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
-					RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
+					RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, entgeltF, (sbyte)'L', blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 					using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
@@ -199,7 +199,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 					ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
 					ExactFloat excessBrutto = new ExactFloat(0.0);
 					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
-					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
+					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, entgeltF, (sbyte)'L', blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 					using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
@@ -237,7 +237,7 @@ public class EmployeeKassenzugehoerigkeitXmlRenderer : EmployeeBeitragsabrechnun
 					ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
 					ExactFloat excessBrutto = new ExactFloat(0.0);
 					ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
-					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, entgeltF, (sbyte)76, blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
+					RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, entgeltF, (sbyte)'L', blockFehler, excessBrutto, sfnSvPflBruttoF, bsKassenNode);
 					using (healthInsuranceBeitragValues = new HealthInsuranceBeitragValues())
 					{
 						healthInsuranceBeitragValues.blockFehler = (int)blockFehler;
