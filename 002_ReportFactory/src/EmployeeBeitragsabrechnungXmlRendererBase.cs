@@ -254,8 +254,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                     new ExactFloat(0d), new ExactFloat(0d),
                     vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitragEz = new HealthInsuranceBeitragValues();
-                beitrag = beitragEz;
+                beitrag = new HealthInsuranceBeitragValues();
                 // The error state is carried on the contribution as well as passed to the employee
                 // block. TriggerAtzFehler also sets atzFehler.
                 beitrag.blockFehler = (int)blockFehler;
@@ -296,8 +295,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.entgeltEz), 69,
                     blockFehler, new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitragEz = new HealthInsuranceBeitragValues();
-                beitrag = beitragEz;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -331,8 +329,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, new ExactFloat(employeeValues.entgeltEz), 69,
                     blockFehler, new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitragEz = new HealthInsuranceBeitragValues();
-                beitrag = beitragEz;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -366,8 +363,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, new ExactFloat(employeeValues.entgeltEz), 69,
                     blockFehler, new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitragEz = new HealthInsuranceBeitragValues();
-                beitrag = beitragEz;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -404,8 +400,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, new ExactFloat(employeeValues.entgeltEz), 69,
                     blockFehler, new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -440,8 +435,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, new ExactFloat(employeeValues.entgeltEz), 69,
                     blockFehler, new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -483,8 +477,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, kvKasse, new ExactFloat(employeeValues.kugEntgelt), 70, blockFehler,
                     new ExactFloat(employeeValues.kugKurzarbeiterGeld), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -528,8 +521,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.kugEntgelt), 70, blockFehler,
                     new ExactFloat(employeeValues.kugKurzarbeiterGeld), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -568,8 +560,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, new ExactFloat(employeeValues.kugEntgelt), 70, blockFehler,
                     new ExactFloat(employeeValues.kugKurzarbeiterGeld), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -612,8 +603,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.atzFiktiv), 97, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -650,8 +640,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.atzFiktivEz), 65, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -695,8 +684,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.aufstockungRvBrutto), 102, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -738,8 +726,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, kvKasse, new ExactFloat(employeeValues.stoerfall), 83, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -776,8 +763,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.stoerfall), 83, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -811,8 +797,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, new ExactFloat(employeeValues.stoerfall), 83, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -846,8 +831,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, new ExactFloat(employeeValues.stoerfall), 83, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -887,8 +871,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(rv), 80, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -924,8 +907,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, new ExactFloat(sv), 80, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
