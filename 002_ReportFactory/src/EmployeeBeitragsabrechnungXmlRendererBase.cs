@@ -223,7 +223,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         beitragType = BeitragTypeEnum.Stornierung;
                 }
                 _healthInsuranceRenderer.AddBeitragToKasse(betriebsStaetteId, kasseId, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
+                beitrag.Dispose();
             }
         }
     }
@@ -273,8 +273,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         btEz = BeitragTypeEnum.Stornierung;
                 // beitrag is disposed right after posting, so nothing may use it after this call.
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, kvKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)kv).Dispose();
+                beitrag.Dispose();
+                kv.Dispose();
             }
         }
     }
@@ -307,8 +307,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, rvKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)rv).Dispose();
+                beitrag.Dispose();
+                rv.Dispose();
             }
         }
     }
@@ -341,8 +341,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, avKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)av).Dispose();
+                beitrag.Dispose();
+                av.Dispose();
             }
         }
     }
@@ -375,8 +375,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, pvKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)pv).Dispose();
+                beitrag.Dispose();
+                pv.Dispose();
             }
         }
     }
@@ -413,8 +413,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, umlageKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)umlageBrutto).Dispose();
+                beitrag.Dispose();
+                umlageBrutto.Dispose();
             }
         }
     }
@@ -447,8 +447,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, umlageKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)umlageBrutto).Dispose();
+                beitrag.Dispose();
+                umlageBrutto.Dispose();
             }
         }
     }
@@ -499,8 +499,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         beitragType = BeitragTypeEnum.Stornierung;
                 }
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, kvKasse, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)kv).Dispose();
+                beitrag.Dispose();
+                kv.Dispose();
             }
         }
     }
@@ -538,8 +538,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         beitragType = BeitragTypeEnum.Stornierung;
                 }
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, rvKasse, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)rv).Dispose();
+                beitrag.Dispose();
+                rv.Dispose();
             }
         }
     }
@@ -577,8 +577,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         beitragType = BeitragTypeEnum.Stornierung;
                 }
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, pvKasse, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)pv).Dispose();
+                beitrag.Dispose();
+                pv.Dispose();
             }
         }
     }
@@ -616,8 +616,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     beitragType = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, rvKasse, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)atzFiktiv).Dispose();
+                beitrag.Dispose();
+                atzFiktiv.Dispose();
             }
         }
     }
@@ -656,8 +656,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         beitragType = BeitragTypeEnum.Stornierung;
                 }
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, rvKasse, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)atzFiktivEz).Dispose();
+                beitrag.Dispose();
+                atzFiktivEz.Dispose();
             }
         }
     }
@@ -698,8 +698,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, rvKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)rv).Dispose();
+                beitrag.Dispose();
+                rv.Dispose();
             }
         }
     }
@@ -741,8 +741,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, kvKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)kv).Dispose();
+                beitrag.Dispose();
+                kv.Dispose();
             }
         }
     }
@@ -775,8 +775,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, rvKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)rv).Dispose();
+                beitrag.Dispose();
+                rv.Dispose();
             }
         }
     }
@@ -809,8 +809,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, avKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)av).Dispose();
+                beitrag.Dispose();
+                av.Dispose();
             }
         }
     }
@@ -843,8 +843,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, pvKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)pv).Dispose();
+                beitrag.Dispose();
+                pv.Dispose();
             }
         }
     }
@@ -885,8 +885,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, rvKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)rv).Dispose();
+                beitrag.Dispose();
+                rv.Dispose();
             }
         }
     }
@@ -919,8 +919,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, avKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)sv).Dispose();
+                beitrag.Dispose();
+                sv.Dispose();
             }
         }
     }

@@ -33,7 +33,7 @@ public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgP
                     provider.Next();
                 } while (provider.HasMoreData());
             }
-            ((IDisposable)provHi).Dispose();
+            provHi.Dispose();
         }
 
         return allEmployees;
@@ -132,7 +132,7 @@ public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgP
         }
         this.xmlDoc = null;
         LgEmployeeProvider lgEmployeeProvider = this.employeeProvider;
-        if (null != (object)lgEmployeeProvider)
+        if (null != lgEmployeeProvider)
         {
             IDisposable disposable = lgEmployeeProvider as IDisposable;
             if (disposable != null)
