@@ -1225,18 +1225,16 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
         // The gap is measured against the system clock at call time, not against a date in
         // employeeValues. The same input can therefore give a different result when run on another
         // day.
-        DateTime dateAbrech = DateTime.Now;
-        // whole is the number of months from the billing month to the current month: (yearNow -
+        DateTime dateNow = DateTime.Now;
+        // monthsGap is the number of months from the billing month to the current month: (yearNow -
         // yearAbrech) * 12 - monthAbrech + monthNow. Billing month 12 with current month 1 of the
         // next year gives 12 - 12 + 1 = 1. Billing month 3 with current month 5 of the same year
         // gives -3 + 5 = 2.
-        int dateMonthMonths = (dateAbrech.Year - _dateAbrech.Year) * 12 - _dateAbrech.Month;
-        int dateAbrechMonth = dateAbrech.Month;
-        int whole = dateMonthMonths + dateAbrechMonth;
-        // The unsigned cast folds a range test into one compare. Only whole = -1, 0 or 1 maps to
+        int monthsGap = (dateNow.Year - _dateAbrech.Year) * 12 - _dateAbrech.Month + dateNow.Month;
+        // The unsigned cast folds a range test into one compare. Only monthsGap = -1, 0 or 1 maps to
         // 0..2 and passes. A gap of 2 gives 3, and anything below -1 wraps to a huge value, so
         // both return ZeitraumFehler.
-        if ((uint)(whole + 1) > 2u)
+        if ((uint)(monthsGap + 1) > 2u)
             return BlockFehlerEnum.ZeitraumFehler;
         return BlockFehlerEnum.KeinFehler;
     }
@@ -1248,11 +1246,9 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
         if (!umlagePflicht && employeeValues.personenGruppe == 103)
             return BlockFehlerEnum.TriggerAtzFehler;
 
-        DateTime dateAbrech = DateTime.Now;
-        int dateMonthMonths = (dateAbrech.Year - _dateAbrech.Year) * 12 - _dateAbrech.Month;
-        int dateAbrechMonth = dateAbrech.Month;
-        int whole = dateMonthMonths + dateAbrechMonth;
-        if ((uint)(whole + 1) > 2u)
+        DateTime dateNow = DateTime.Now;
+        int monthsGap = (dateNow.Year - _dateAbrech.Year) * 12 - _dateAbrech.Month + dateNow.Month;
+        if ((uint)(monthsGap + 1) > 2u)
             return BlockFehlerEnum.ZeitraumFehler;
         return BlockFehlerEnum.KeinFehler;
     }
