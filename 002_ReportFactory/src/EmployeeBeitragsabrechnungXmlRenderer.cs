@@ -282,9 +282,9 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                         int umlageU1 = 0;
                         if (employeeValues.u1Pflicht)
                         {
-                            // Bit 8192 in the flags passed to RenderBeitrag marks the employee as
-                            // liable for U1; without it the flags stay 0.
-                            umlageU1 |= 8192;
+                            // ForceDisplay_U1 in the flags passed to RenderBeitrag marks the employee
+                            // as liable for U1; without it the flags stay 0.
+                            umlageU1 |= ForceDisplay_U1;
                         }
 
                         umlageValues.u1.op_Assign(employeeValues.u1);
@@ -333,8 +333,8 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                         {
                             umlageValues.atzFehler = true;
                         }
-                        // U2 always uses flag 16384; unlike U1 there is no liability condition.
-                        const int umlageU2 = 16384;
+                        // U2 always uses ForceDisplay_U2; unlike U1 there is no liability condition.
+                        int umlageU2 = ForceDisplay_U2;
                         umlageValues.u2.op_Assign(employeeValues.u2);
 
                         ExactFloat beitragF = new ExactFloat(umlageBruttoF);

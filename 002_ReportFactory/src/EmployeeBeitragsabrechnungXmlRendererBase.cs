@@ -11,8 +11,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
     /// Base class that renders, per employee and payment kind, the branch office, insurer and
     /// employee blocks, and posts each contribution to its insurer. The constants below are
     /// single-bit flags OR'd into forceDisplay, so each must stay a distinct power of two; e.g.
-    /// Kv1000 | Rv0100 = 1 + 16 = 17. The U1 and U2 one-off methods pass 8192 and 16384 as
-    /// literals, so changing those two values here would not reach them.
+    /// Kv1000 | Rv0100 = 1 + 16 = 17.
     /// </summary>
     protected static int ForceDisplay_Kv1000 = 1;
     protected static int ForceDisplay_Kv2000 = 2;
@@ -406,9 +405,9 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
 
                 beitrag.u1.Assign(employeeValues.u1Ez);
                 ExactFloat umlageDisplay = new ExactFloat(umlageBrutto);
-                // U1 has no key to distribute, so its display flag is passed directly: 8192 equals
-                // ForceDisplay_U1. -999 stands where other blocks pass the key display value.
-                RenderBeitrag(umlageKasse, blockType, 8192 /* forceDisplay U1 */, u1Name, -999, employeeValues.umlageTageEz, umlageDisplay, beitrag, block);
+                // U1 has no key to distribute, so its display flag ForceDisplay_U1 is passed
+                // directly. -999 stands where other blocks pass the key display value.
+                RenderBeitrag(umlageKasse, blockType, ForceDisplay_U1, u1Name, -999, employeeValues.umlageTageEz, umlageDisplay, beitrag, block);
                 BeitragTypeEnum btEz = BeitragTypeEnum.Normal;
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
@@ -441,8 +440,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
 
                 beitrag.u2.Assign(employeeValues.u2Ez);
                 ExactFloat umlageDisplay = new ExactFloat(umlageBrutto);
-                // 16384 equals ForceDisplay_U2, passed directly for the same reason as in AddU1Ez.
-                RenderBeitrag(umlageKasse, blockType, 16384 /* U2 */, u2Name, -999, employeeValues.umlageTageEz, umlageDisplay, beitrag, block);
+                // ForceDisplay_U2 is passed directly for the same reason as in AddU1Ez.
+                RenderBeitrag(umlageKasse, blockType, ForceDisplay_U2, u2Name, -999, employeeValues.umlageTageEz, umlageDisplay, beitrag, block);
                 BeitragTypeEnum btEz = BeitragTypeEnum.Normal;
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
