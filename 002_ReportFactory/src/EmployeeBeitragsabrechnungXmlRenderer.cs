@@ -102,7 +102,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                         // The error code is stored on the values so the fund totals reflect it; a
                         // partial-retirement error also sets its own flag.
                         kvAllgValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             kvAllgValues.atzFehler = true;
                         }
@@ -150,7 +150,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     using (rvValues = new HealthInsuranceBeitragValues())
                     {
                         rvValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             rvValues.atzFehler = true;
                         }
@@ -171,7 +171,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
     {
         HealthInsuranceBeitragValues avValues = null;
         // Person group 110 always gets an unemployment block, even with no unemployment key.
-        if ((int)AVKeyEnum.OHNE != (int)employeeValues.avKey || employeeValues.personenGruppe == 110)
+        if (AVKeyEnum.OHNE != employeeValues.avKey || employeeValues.personenGruppe == 110)
         {
             int avKasse = employeeValues.avKasse;
             int avKeyDisplay = employeeValues.avKeyDisplay;
@@ -191,7 +191,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     using (avValues = new HealthInsuranceBeitragValues())
                     {
                         avValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             avValues.atzFehler = true;
                         }
@@ -232,7 +232,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     using (pvValues = new HealthInsuranceBeitragValues())
                     {
                         pvValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             pvValues.atzFehler = true;
                         }
@@ -274,7 +274,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     using (umlageValues = new HealthInsuranceBeitragValues())
                     {
                         umlageValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             umlageValues.atzFehler = true;
                         }
@@ -329,7 +329,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     using (umlageValues = new HealthInsuranceBeitragValues())
                     {
                         umlageValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             umlageValues.atzFehler = true;
                         }
