@@ -76,7 +76,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
         HealthInsuranceBeitragValues kvAllgValues = null;
         if (IsKvBlockNeeded(employeeValues.kvKey, employeeValues.personenGruppe))
         {
-            int kasseIdsKrv = employeeValues.kvKasse;
+            int kvKasse = employeeValues.kvKasse;
             int kvKeyDisplay = employeeValues.kvKeyDisplay;
             short kvTage = employeeValues.kvTage;
             // The gross is wrapped in a using block, so it is disposed when the method leaves the
@@ -84,9 +84,9 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
             using (ExactFloat kvBruttoF = new ExactFloat(employeeValues.kvBrutto))
             {
                 const string blockName = "KV";
-                if (IsKasseWanted(kasseIdsKrv))
+                if (IsKasseWanted(kvKasse))
                 {
-                    XmlEasyNodeContainer bsKassenNode = RenderBsAndKasse(employeeValues.betriebsStaetteId, kasseIdsKrv, xmlNode);
+                    XmlEasyNodeContainer bsKassenNode = RenderBsAndKasse(employeeValues.betriebsStaetteId, kvKasse, xmlNode);
                     BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
                     ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
                     // The social-insurance gross is passed as zero for current pay; only the pay
@@ -95,7 +95,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
                     // 'L' is the marker passed to the employee block for these current-pay blocks.
                     XmlEasyNodeContainer beschaeftigtContainer = RenderEmployeeBlock(employeeValues, cache,
-                    blockType, kasseIdsKrv, entgeltF, (sbyte)'L', blockFehler, svBruttoF, sfnSvPflBruttoF, bsKassenNode);
+                    blockType, kvKasse, entgeltF, (sbyte)'L', blockFehler, svBruttoF, sfnSvPflBruttoF, bsKassenNode);
 
                     using (kvAllgValues = new HealthInsuranceBeitragValues())
                     {
@@ -114,11 +114,11 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                         DistributeKvBeitrag(employeeValues.kvKey, agF, anF, ref smallBlockType, kvAllgValues);
                         ExactFloat beitragF = new ExactFloat(kvBruttoF);
                         // The displayed key is narrowed to short for the render call.
-                        RenderBeitrag(kasseIdsKrv, blockType, smallBlockType, blockName, (short)kvKeyDisplay, kvTage, beitragF, kvAllgValues, beschaeftigtContainer);
+                        RenderBeitrag(kvKasse, blockType, smallBlockType, blockName, (short)kvKeyDisplay, kvTage, beitragF, kvAllgValues, beschaeftigtContainer);
 
                         // Totals are added only after rendering, and only for wanted funds, so
                         // filtered funds never accumulate contributions.
-                        AddBeitragToKasse(employeeValues.betriebsStaetteId, kasseIdsKrv, blockType, BlockFlavorEnum.DEFAULT, kvAllgValues);
+                        AddBeitragToKasse(employeeValues.betriebsStaetteId, kvKasse, blockType, BlockFlavorEnum.DEFAULT, kvAllgValues);
                     }
                 }
             }
