@@ -70,12 +70,10 @@ internal class KorrekturList {
         if (_listHatKorrigiert.Count > 0) {
             idx = ((KorrekturItem)_listHatKorrigiert[0]).GetMonth();
             if (idx > 12) {
-                DateTime nextYear = new DateTime((_date.Year - 1), (idx - 12), 1, 0, 0, 0);
-                ret = nextYear;
+                ret = new DateTime((_date.Year - 1), (idx - 12), 1, 0, 0, 0);
             }
             else {
-                DateTime year = new DateTime(_date.Year, (idx), 1, 0, 0, 0);
-                ret = year;
+                ret = new DateTime(_date.Year, (idx), 1, 0, 0, 0);
             }
             _listHatKorrigiert.RemoveAt(0);
         }
@@ -126,8 +124,7 @@ internal class KorrekturList {
             }
         }
 
-        bool isHatKorrigiert = (_listHatKorrigiert.Count > 0);
-        _isHatKorrigiert = isHatKorrigiert;
+        _isHatKorrigiert = (_listHatKorrigiert.Count > 0);
     }
 
     protected void SetListWurdeKorrigiert() {
@@ -153,7 +150,6 @@ internal class KorrekturList {
             }
         }
 
-        bool isWurdeKorrigiert = (_listWurdeKorrigiert.Count > 0);
-        _isWurdeKorrigiert = isWurdeKorrigiert;
+        _isWurdeKorrigiert = (_listWurdeKorrigiert.Count > 0);
     }
 };
