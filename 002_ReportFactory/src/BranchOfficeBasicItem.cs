@@ -115,8 +115,6 @@ class BranchOfficeBasicItem
     {
         string ret = "";
 
-        ret = "";
-
         if(_isInitialized)
         {
             if(_nameShort != "")

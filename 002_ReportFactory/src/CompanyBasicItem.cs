@@ -34,8 +34,7 @@ class CompanyBasicItem
         _dpitemCompany=null;
 
         // Tick zero marks "no date given"; IsEuro then keeps the default of Euro.
-        DateTime dt = new DateTime(0);
-        _date = dt;
+        _date = new DateTime(0);
 
         _isInitialized=false;
         _isEuro = true;
