@@ -105,7 +105,7 @@ namespace LgPro.ReportFactory
             Initialize();
         }
 
-        public void Noop()
+        public void ReleaseResources()
         {
         }
 
