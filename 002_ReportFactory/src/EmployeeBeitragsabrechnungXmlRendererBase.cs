@@ -200,7 +200,6 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 RenderBsAndKasse(employeeValues.betriebsStaetteId, kasseId, xmlNode);
 
                 beitrag = new HealthInsuranceBeitragValues();
-                HealthInsuranceBeitragValues tempNeg;
                 // Employer and employee flat tax are posted as one sum, e.g. 20.00 + 5.00 gives
                 // 25.00.
                 beitrag.pauschSteuer.Assign(employeeValues.pauschStAg + employeeValues.pauschStAn);
@@ -209,8 +208,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 // below.
                 if (blockType == BlockTypeEnum.Original || blockType == BlockTypeEnum.Korrektur)
                 {
-                    tempNeg = -beitrag;
-                    beitrag = tempNeg;
+                    beitrag = -beitrag;
                 }
 
                 int betriebsStaetteId = employeeValues.betriebsStaetteId;
