@@ -134,11 +134,7 @@ public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgP
         LgEmployeeProvider lgEmployeeProvider = this.employeeProvider;
         if (null != lgEmployeeProvider)
         {
-            IDisposable disposable = lgEmployeeProvider as IDisposable;
-            if (disposable != null)
-            {
-                disposable.Dispose();
-            }
+            lgEmployeeProvider.Dispose();
         }
         this.employeeProvider = null;
     }
