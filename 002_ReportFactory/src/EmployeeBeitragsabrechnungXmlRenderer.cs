@@ -76,7 +76,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
         HealthInsuranceBeitragValues kvAllgValues = null;
         if (IsKvBlockNeeded(employeeValues.kvKey, employeeValues.personenGruppe))
         {
-            int kasseIdsKrv = employeeValues.kvKasse;
+            int kvKasse = employeeValues.kvKasse;
             int kvKeyDisplay = employeeValues.kvKeyDisplay;
             short kvTage = employeeValues.kvTage;
             // The gross is wrapped in a using block, so it is disposed when the method leaves the
@@ -84,9 +84,9 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
             using (ExactFloat kvBruttoF = new ExactFloat(employeeValues.kvBrutto))
             {
                 const string blockName = "KV";
-                if (IsKasseWanted(kasseIdsKrv))
+                if (IsKasseWanted(kvKasse))
                 {
-                    XmlEasyNodeContainer bsKassenNode = RenderBsAndKasse(employeeValues.betriebsStaetteId, kasseIdsKrv, xmlNode);
+                    XmlEasyNodeContainer bsKassenNode = RenderBsAndKasse(employeeValues.betriebsStaetteId, kvKasse, xmlNode);
                     BlockFehlerEnum blockFehler = GetBlockFehler(employeeValues);
                     ExactFloat sfnSvPflBruttoF = new ExactFloat(employeeValues.sfnZuschlagSvPflichtBrutto);
                     // The social-insurance gross is passed as zero for current pay; only the pay
@@ -95,14 +95,14 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     ExactFloat entgeltF = new ExactFloat(employeeValues.entgelt);
                     // 'L' is the marker passed to the employee block for these current-pay blocks.
                     XmlEasyNodeContainer beschaeftigtContainer = RenderEmployeeBlock(employeeValues, cache,
-                    blockType, kasseIdsKrv, entgeltF, (sbyte)'L', blockFehler, svBruttoF, sfnSvPflBruttoF, bsKassenNode);
+                    blockType, kvKasse, entgeltF, (sbyte)'L', blockFehler, svBruttoF, sfnSvPflBruttoF, bsKassenNode);
 
                     using (kvAllgValues = new HealthInsuranceBeitragValues())
                     {
                         // The error code is stored on the values so the fund totals reflect it; a
                         // partial-retirement error also sets its own flag.
                         kvAllgValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             kvAllgValues.atzFehler = true;
                         }
@@ -114,11 +114,11 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                         DistributeKvBeitrag(employeeValues.kvKey, agF, anF, ref smallBlockType, kvAllgValues);
                         ExactFloat beitragF = new ExactFloat(kvBruttoF);
                         // The displayed key is narrowed to short for the render call.
-                        RenderBeitrag(kasseIdsKrv, blockType, smallBlockType, blockName, (short)kvKeyDisplay, kvTage, beitragF, kvAllgValues, beschaeftigtContainer);
+                        RenderBeitrag(kvKasse, blockType, smallBlockType, blockName, (short)kvKeyDisplay, kvTage, beitragF, kvAllgValues, beschaeftigtContainer);
 
                         // Totals are added only after rendering, and only for wanted funds, so
                         // filtered funds never accumulate contributions.
-                        AddBeitragToKasse(employeeValues.betriebsStaetteId, kasseIdsKrv, blockType, BlockFlavorEnum.DEFAULT, kvAllgValues);
+                        AddBeitragToKasse(employeeValues.betriebsStaetteId, kvKasse, blockType, BlockFlavorEnum.DEFAULT, kvAllgValues);
                     }
                 }
             }
@@ -150,7 +150,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     using (rvValues = new HealthInsuranceBeitragValues())
                     {
                         rvValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             rvValues.atzFehler = true;
                         }
@@ -171,7 +171,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
     {
         HealthInsuranceBeitragValues avValues = null;
         // Person group 110 always gets an unemployment block, even with no unemployment key.
-        if ((int)AVKeyEnum.OHNE != (int)employeeValues.avKey || employeeValues.personenGruppe == 110)
+        if (AVKeyEnum.OHNE != employeeValues.avKey || employeeValues.personenGruppe == 110)
         {
             int avKasse = employeeValues.avKasse;
             int avKeyDisplay = employeeValues.avKeyDisplay;
@@ -191,7 +191,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     using (avValues = new HealthInsuranceBeitragValues())
                     {
                         avValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             avValues.atzFehler = true;
                         }
@@ -232,7 +232,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     using (pvValues = new HealthInsuranceBeitragValues())
                     {
                         pvValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             pvValues.atzFehler = true;
                         }
@@ -274,7 +274,7 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     using (umlageValues = new HealthInsuranceBeitragValues())
                     {
                         umlageValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             umlageValues.atzFehler = true;
                         }
@@ -282,9 +282,9 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                         int umlageU1 = 0;
                         if (employeeValues.u1Pflicht)
                         {
-                            // Bit 8192 in the flags passed to RenderBeitrag marks the employee as
-                            // liable for U1; without it the flags stay 0.
-                            umlageU1 |= 8192;
+                            // ForceDisplay_U1 in the flags passed to RenderBeitrag marks the employee
+                            // as liable for U1; without it the flags stay 0.
+                            umlageU1 |= ForceDisplay_U1;
                         }
 
                         umlageValues.u1.op_Assign(employeeValues.u1);
@@ -329,12 +329,12 @@ public partial class EmployeeBeitragsabrechnungXmlRenderer : EmployeeBeitragsabr
                     using (umlageValues = new HealthInsuranceBeitragValues())
                     {
                         umlageValues.blockFehler = (int)blockFehler;
-                        if ((int)BlockFehlerEnum.ATZ == (int)blockFehler)
+                        if (BlockFehlerEnum.ATZ == blockFehler)
                         {
                             umlageValues.atzFehler = true;
                         }
-                        // U2 always uses flag 16384; unlike U1 there is no liability condition.
-                        const int umlageU2 = 16384;
+                        // U2 always uses ForceDisplay_U2; unlike U1 there is no liability condition.
+                        int umlageU2 = ForceDisplay_U2;
                         umlageValues.u2.op_Assign(employeeValues.u2);
 
                         ExactFloat beitragF = new ExactFloat(umlageBruttoF);

@@ -11,8 +11,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
     /// Base class that renders, per employee and payment kind, the branch office, insurer and
     /// employee blocks, and posts each contribution to its insurer. The constants below are
     /// single-bit flags OR'd into forceDisplay, so each must stay a distinct power of two; e.g.
-    /// Kv1000 | Rv0100 = 1 + 16 = 17. The U1 and U2 one-off methods pass 8192 and 16384 as
-    /// literals, so changing those two values here would not reach them.
+    /// Kv1000 | Rv0100 = 1 + 16 = 17.
     /// </summary>
     protected static int ForceDisplay_Kv1000 = 1;
     protected static int ForceDisplay_Kv2000 = 2;
@@ -201,7 +200,6 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 RenderBsAndKasse(employeeValues.betriebsStaetteId, kasseId, xmlNode);
 
                 beitrag = new HealthInsuranceBeitragValues();
-                HealthInsuranceBeitragValues tempNeg;
                 // Employer and employee flat tax are posted as one sum, e.g. 20.00 + 5.00 gives
                 // 25.00.
                 beitrag.pauschSteuer.Assign(employeeValues.pauschStAg + employeeValues.pauschStAn);
@@ -210,8 +208,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 // below.
                 if (blockType == BlockTypeEnum.Original || blockType == BlockTypeEnum.Korrektur)
                 {
-                    tempNeg = -beitrag;
-                    beitrag = tempNeg;
+                    beitrag = -beitrag;
                 }
 
                 int betriebsStaetteId = employeeValues.betriebsStaetteId;
@@ -223,7 +220,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         beitragType = BeitragTypeEnum.Stornierung;
                 }
                 _healthInsuranceRenderer.AddBeitragToKasse(betriebsStaetteId, kasseId, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
+                beitrag.Dispose();
             }
         }
     }
@@ -254,8 +251,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                     new ExactFloat(0d), new ExactFloat(0d),
                     vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitragEz = new HealthInsuranceBeitragValues();
-                beitrag = beitragEz;
+                beitrag = new HealthInsuranceBeitragValues();
                 // The error state is carried on the contribution as well as passed to the employee
                 // block. TriggerAtzFehler also sets atzFehler.
                 beitrag.blockFehler = (int)blockFehler;
@@ -274,8 +270,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         btEz = BeitragTypeEnum.Stornierung;
                 // beitrag is disposed right after posting, so nothing may use it after this call.
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, kvKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)kv).Dispose();
+                beitrag.Dispose();
+                kv.Dispose();
             }
         }
     }
@@ -296,8 +292,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.entgeltEz), 69,
                     blockFehler, new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitragEz = new HealthInsuranceBeitragValues();
-                beitrag = beitragEz;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -309,8 +304,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, rvKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)rv).Dispose();
+                beitrag.Dispose();
+                rv.Dispose();
             }
         }
     }
@@ -331,8 +326,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, new ExactFloat(employeeValues.entgeltEz), 69,
                     blockFehler, new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitragEz = new HealthInsuranceBeitragValues();
-                beitrag = beitragEz;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -344,8 +338,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, avKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)av).Dispose();
+                beitrag.Dispose();
+                av.Dispose();
             }
         }
     }
@@ -366,8 +360,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, new ExactFloat(employeeValues.entgeltEz), 69,
                     blockFehler, new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitragEz = new HealthInsuranceBeitragValues();
-                beitrag = beitragEz;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -379,8 +372,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, pvKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)pv).Dispose();
+                beitrag.Dispose();
+                pv.Dispose();
             }
         }
     }
@@ -404,22 +397,21 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, new ExactFloat(employeeValues.entgeltEz), 69,
                     blockFehler, new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
                 beitrag.u1.Assign(employeeValues.u1Ez);
                 ExactFloat umlageDisplay = new ExactFloat(umlageBrutto);
-                // U1 has no key to distribute, so its display flag is passed directly: 8192 equals
-                // ForceDisplay_U1. -999 stands where other blocks pass the key display value.
-                RenderBeitrag(umlageKasse, blockType, 8192 /* forceDisplay U1 */, u1Name, -999, employeeValues.umlageTageEz, umlageDisplay, beitrag, block);
+                // U1 has no key to distribute, so its display flag ForceDisplay_U1 is passed
+                // directly. -999 stands where other blocks pass the key display value.
+                RenderBeitrag(umlageKasse, blockType, ForceDisplay_U1, u1Name, -999, employeeValues.umlageTageEz, umlageDisplay, beitrag, block);
                 BeitragTypeEnum btEz = BeitragTypeEnum.Normal;
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, umlageKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)umlageBrutto).Dispose();
+                beitrag.Dispose();
+                umlageBrutto.Dispose();
             }
         }
     }
@@ -440,21 +432,20 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, umlageKasse, new ExactFloat(employeeValues.entgeltEz), 69,
                     blockFehler, new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
                 beitrag.u2.Assign(employeeValues.u2Ez);
                 ExactFloat umlageDisplay = new ExactFloat(umlageBrutto);
-                // 16384 equals ForceDisplay_U2, passed directly for the same reason as in AddU1Ez.
-                RenderBeitrag(umlageKasse, blockType, 16384 /* U2 */, u2Name, -999, employeeValues.umlageTageEz, umlageDisplay, beitrag, block);
+                // ForceDisplay_U2 is passed directly for the same reason as in AddU1Ez.
+                RenderBeitrag(umlageKasse, blockType, ForceDisplay_U2, u2Name, -999, employeeValues.umlageTageEz, umlageDisplay, beitrag, block);
                 BeitragTypeEnum btEz = BeitragTypeEnum.Normal;
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     btEz = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, umlageKasse, btEz, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)umlageBrutto).Dispose();
+                beitrag.Dispose();
+                umlageBrutto.Dispose();
             }
         }
     }
@@ -483,8 +474,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, kvKasse, new ExactFloat(employeeValues.kugEntgelt), 70, blockFehler,
                     new ExactFloat(employeeValues.kugKurzarbeiterGeld), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -506,8 +496,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         beitragType = BeitragTypeEnum.Stornierung;
                 }
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, kvKasse, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)kv).Dispose();
+                beitrag.Dispose();
+                kv.Dispose();
             }
         }
     }
@@ -528,8 +518,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.kugEntgelt), 70, blockFehler,
                     new ExactFloat(employeeValues.kugKurzarbeiterGeld), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -546,8 +535,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         beitragType = BeitragTypeEnum.Stornierung;
                 }
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, rvKasse, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)rv).Dispose();
+                beitrag.Dispose();
+                rv.Dispose();
             }
         }
     }
@@ -568,8 +557,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, new ExactFloat(employeeValues.kugEntgelt), 70, blockFehler,
                     new ExactFloat(employeeValues.kugKurzarbeiterGeld), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -586,8 +574,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         beitragType = BeitragTypeEnum.Stornierung;
                 }
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, pvKasse, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)pv).Dispose();
+                beitrag.Dispose();
+                pv.Dispose();
             }
         }
     }
@@ -612,8 +600,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.atzFiktiv), 97, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -626,8 +613,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     beitragType = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, rvKasse, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)atzFiktiv).Dispose();
+                beitrag.Dispose();
+                atzFiktiv.Dispose();
             }
         }
     }
@@ -650,8 +637,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.atzFiktivEz), 65, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -667,8 +653,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                         beitragType = BeitragTypeEnum.Stornierung;
                 }
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteIdEz, rvKasse, beitragType, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)atzFiktivEz).Dispose();
+                beitrag.Dispose();
+                atzFiktivEz.Dispose();
             }
         }
     }
@@ -695,8 +681,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.aufstockungRvBrutto), 102, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -710,8 +695,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, rvKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)rv).Dispose();
+                beitrag.Dispose();
+                rv.Dispose();
             }
         }
     }
@@ -738,8 +723,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, kvKasse, new ExactFloat(employeeValues.stoerfall), 83, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -754,8 +738,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, kvKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)kv).Dispose();
+                beitrag.Dispose();
+                kv.Dispose();
             }
         }
     }
@@ -776,8 +760,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(employeeValues.stoerfall), 83, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -789,8 +772,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, rvKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)rv).Dispose();
+                beitrag.Dispose();
+                rv.Dispose();
             }
         }
     }
@@ -811,8 +794,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, new ExactFloat(employeeValues.stoerfall), 83, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -824,8 +806,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, avKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)av).Dispose();
+                beitrag.Dispose();
+                av.Dispose();
             }
         }
     }
@@ -846,8 +828,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, pvKasse, new ExactFloat(employeeValues.stoerfall), 83, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -859,8 +840,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, pvKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)pv).Dispose();
+                beitrag.Dispose();
+                pv.Dispose();
             }
         }
     }
@@ -887,8 +868,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, rvKasse, new ExactFloat(rv), 80, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -902,8 +882,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, rvKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)rv).Dispose();
+                beitrag.Dispose();
+                rv.Dispose();
             }
         }
     }
@@ -924,8 +904,7 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 XmlEasyNodeContainer block = RenderEmployeeBlock(employeeValues, cache, blockType, avKasse, new ExactFloat(sv), 80, blockFehler,
                     new ExactFloat(0d), new ExactFloat(0d), vorspannMitKasse);
 
-                HealthInsuranceBeitragValues beitrag2 = new HealthInsuranceBeitragValues();
-                beitrag = beitrag2;
+                beitrag = new HealthInsuranceBeitragValues();
                 beitrag.blockFehler = (int)blockFehler;
                 if (blockFehler == BlockFehlerEnum.TriggerAtzFehler) beitrag.atzFehler = true;
 
@@ -937,8 +916,8 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
                 if (_rendererMode != EmployeeBAXmlRendererMode.UmlageOnly && (blockType == BlockTypeEnum.Korrektur || blockType == BlockTypeEnum.Storno))
                     bt = BeitragTypeEnum.Stornierung;
                 _healthInsuranceRenderer.AddBeitragToKasse(employeeValues.betriebsStaetteId, avKasse, bt, beitrag);
-                ((IDisposable)beitrag).Dispose();
-                ((IDisposable)sv).Dispose();
+                beitrag.Dispose();
+                sv.Dispose();
             }
         }
     }
@@ -1243,18 +1222,16 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
         // The gap is measured against the system clock at call time, not against a date in
         // employeeValues. The same input can therefore give a different result when run on another
         // day.
-        DateTime dateAbrech = DateTime.Now;
-        // whole is the number of months from the billing month to the current month: (yearNow -
+        DateTime dateNow = DateTime.Now;
+        // monthsGap is the number of months from the billing month to the current month: (yearNow -
         // yearAbrech) * 12 - monthAbrech + monthNow. Billing month 12 with current month 1 of the
         // next year gives 12 - 12 + 1 = 1. Billing month 3 with current month 5 of the same year
         // gives -3 + 5 = 2.
-        int dateMonthMonths = (dateAbrech.Year - _dateAbrech.Year) * 12 - _dateAbrech.Month;
-        int dateAbrechMonth = dateAbrech.Month;
-        int whole = dateMonthMonths + dateAbrechMonth;
-        // The unsigned cast folds a range test into one compare. Only whole = -1, 0 or 1 maps to
+        int monthsGap = (dateNow.Year - _dateAbrech.Year) * 12 - _dateAbrech.Month + dateNow.Month;
+        // The unsigned cast folds a range test into one compare. Only monthsGap = -1, 0 or 1 maps to
         // 0..2 and passes. A gap of 2 gives 3, and anything below -1 wraps to a huge value, so
         // both return ZeitraumFehler.
-        if ((uint)(whole + 1) > 2u)
+        if ((uint)(monthsGap + 1) > 2u)
             return BlockFehlerEnum.ZeitraumFehler;
         return BlockFehlerEnum.KeinFehler;
     }
@@ -1266,11 +1243,9 @@ public abstract partial class EmployeeBeitragsabrechnungXmlRendererBase : IDispo
         if (!umlagePflicht && employeeValues.personenGruppe == 103)
             return BlockFehlerEnum.TriggerAtzFehler;
 
-        DateTime dateAbrech = DateTime.Now;
-        int dateMonthMonths = (dateAbrech.Year - _dateAbrech.Year) * 12 - _dateAbrech.Month;
-        int dateAbrechMonth = dateAbrech.Month;
-        int whole = dateMonthMonths + dateAbrechMonth;
-        if ((uint)(whole + 1) > 2u)
+        DateTime dateNow = DateTime.Now;
+        int monthsGap = (dateNow.Year - _dateAbrech.Year) * 12 - _dateAbrech.Month + dateNow.Month;
+        if ((uint)(monthsGap + 1) > 2u)
             return BlockFehlerEnum.ZeitraumFehler;
         return BlockFehlerEnum.KeinFehler;
     }
