@@ -123,12 +123,11 @@ public partial class ReportKassenzugehoerigkeit : BeitragsabrechnungHelper, ILgP
     /// </summary>
     unsafe void FinishXMLDocGeneration()
     {
-        CXMLEasyDoc* num = this.xmlDoc;
-        if (null != num)
+        CXMLEasyDoc* doc = this.xmlDoc;
+        if (null != doc)
         {
-            CXMLEasyDoc* num2 = num;
-            num2->Destruct();
-            Module1.delete((void*)num2);
+            doc->Destruct();
+            Module1.delete(doc);
         }
         this.xmlDoc = null;
         LgEmployeeProvider lgEmployeeProvider = this.employeeProvider;
