@@ -266,6 +266,11 @@ public static unsafe class NativeRecordset
     public static int IsEof(CLxRecordset* recordset) { return recordset->atEof(); }
     public static int IsEOF(CLxRecordset* recordset) { return recordset->atEof(); }
     public static void MoveNext(CLxRecordset* recordset) { recordset->moveNext(); }
+
+    /// <summary>
+    /// Closes the recordset and frees its handle.
+    /// </summary>
+    public static void Close(CLxRecordset* recordset) { ((LODBSlib.CLxRecordset)recordset).Close(); }
 }
 
 public static unsafe class RecordsetFunctions
@@ -283,15 +288,6 @@ public unsafe partial class Module1
     protected Module1()
     {
     }
-
-    public static int bgz(CLxRecordset* recordset) { return recordset->IsRecordSetOpen(); }
-    public static int bdj(CLxRecordset* recordset) { return recordset->atEof(); }
-    public static void bdh(CLxRecordset* recordset) { recordset->moveNext(); }
-
-    /// <summary>
-    /// Closes the recordset and frees its handle.
-    /// </summary>
-    public static void bdg(CLxRecordset* recordset) { ((LODBSlib.CLxRecordset)recordset).Close(); }
 
     // The runtime's handle copy and release for ATL.bd and _bstr_t: the handles here own nothing.
     internal static void bde(ATL.bd* target, ATL.bd* source) { *target = *source; }

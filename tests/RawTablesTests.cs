@@ -70,6 +70,6 @@ public class RawTablesTests
         Assert.True(raw.ExecuteSQL(1, "UPDATE LX_FIRMA SET szName = 'Neu'"));
         CLxRecordset* rs = (CLxRecordset*)raw.ExecuteSQLSelect("SELECT szName FROM LX_FIRMA");
         Assert.Equal("Neu", ((LODBSlib.CLxRecordset)rs).GetValue("szName"));
-        Module1.bdg(rs);
+        NativeRecordset.Close(rs);
     }
 }

@@ -76,7 +76,7 @@ internal partial class LgAbsentTimesProviderImpl : LgAbsentTimesProvider, IDispo
     {
         if (this._recordSet != null)
         {
-            Module1.bdg(this._recordSet);
+            NativeRecordset.Close(this._recordSet);
             this._recordSet = null;
         }
     }

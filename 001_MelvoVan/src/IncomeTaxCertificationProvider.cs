@@ -116,7 +116,7 @@ internal partial class LgIncomeTaxCertificationProviderImpl : LgIncomeTaxCertifi
         {
             if (_recordSet != null)
             {
-                Module1.bdg(_recordSet);
+                NativeRecordset.Close(_recordSet);
                 _recordSet = null;
             }
         }

@@ -60,7 +60,7 @@ internal class LgBAVProviderImpl : LgBAVProvider, IDisposable
         {
             unsafe 
             {
-                if (_recordSet != null) Module1.bdg(_recordSet);
+                if (_recordSet != null) NativeRecordset.Close(_recordSet);
                 _recordSet = null; 
             }
         }
@@ -87,7 +87,7 @@ internal class LgBAVProviderImpl : LgBAVProvider, IDisposable
                 return false;
             }
 
-            return Module1.bgz(_recordSet) != 0;
+            return NativeRecordset.IsOpen(_recordSet) != 0;
         }
     }
 
@@ -122,7 +122,7 @@ internal class LgBAVProviderImpl : LgBAVProvider, IDisposable
     {
         unsafe
         {
-            if (_recordSet != null) Module1.bdg(_recordSet);
+            if (_recordSet != null) NativeRecordset.Close(_recordSet);
             _recordSet = CLxRecordset.Open(_database, "SELECT * FROM BAV WHERE lMPersNr = ?", lMPersNr);
         }
         m_lMPersNr = lMPersNr;
@@ -141,10 +141,10 @@ internal class LgBAVProviderImpl : LgBAVProvider, IDisposable
         {
             // At the end of data Next returns false without moving. HasMoreData negates this
             // check, so it is true exactly when Next would advance.
-            if (_recordSet == null || Module1.bdj(_recordSet) != 0)
+            if (_recordSet == null || NativeRecordset.IsEof(_recordSet) != 0)
                 return false;
 
-            Module1.bdh(_recordSet);
+            NativeRecordset.MoveNext(_recordSet);
             return true;
         }
     }
@@ -154,7 +154,7 @@ internal class LgBAVProviderImpl : LgBAVProvider, IDisposable
     {
         unsafe
         {
-            return _recordSet != null && Module1.bdj(_recordSet) == 0;
+            return _recordSet != null && NativeRecordset.IsEof(_recordSet) == 0;
         }
     }
 

@@ -28,7 +28,7 @@ internal partial class LgBnPoolProviderImpl : LgBnPoolProvider, IDisposable
     {
         if (_recordSet != null)
         {
-            Module1.bdg(_recordSet);
+            NativeRecordset.Close(_recordSet);
             _recordSet = null;
         }
     }

@@ -61,7 +61,7 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
         if (disposing == true)
         {
             unsafe { 
-                if (_recordSet != null) Module1.bdg(_recordSet);
+                if (_recordSet != null) NativeRecordset.Close(_recordSet);
                 _recordSet = null;                 
             }
         }
@@ -88,7 +88,7 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
                 return false;
             }
 
-            return Module1.bgz(_recordSet) != 0;
+            return NativeRecordset.IsOpen(_recordSet) != 0;
         }
     }
 
@@ -104,7 +104,7 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
     {
         unsafe
         {
-            if (_recordSet != null) Module1.bdg(_recordSet);
+            if (_recordSet != null) NativeRecordset.Close(_recordSet);
             _recordSet = CLxRecordset.Open(_database, "SELECT * FROM BStaettenBeitrKto WHERE lID_BeitragsKto = ?", lID);
         }
 
@@ -123,7 +123,7 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
     {
         unsafe
         {
-            if (_recordSet != null) Module1.bdg(_recordSet);
+            if (_recordSet != null) NativeRecordset.Close(_recordSet);
             _recordSet = CLxRecordset.Open(_database, "SELECT * FROM BStaettenBeitrKto WHERE lID_Besitzer = ? AND lID_Krankenkasse = ?", lBStaettNr, lKasseNr);
         }
         return HasMoreData() ? Current() : null;
@@ -155,10 +155,10 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
         {
             // At the end of data Next returns false without moving. HasMoreData negates the same
             // check, so it is true exactly when Next would advance.
-            if (_recordSet == null || Module1.bdj(_recordSet) != 0)
+            if (_recordSet == null || NativeRecordset.IsEof(_recordSet) != 0)
                 return false;
 
-            Module1.bdh(_recordSet);
+            NativeRecordset.MoveNext(_recordSet);
             return true;
         }
     }
@@ -168,7 +168,7 @@ internal partial class LgBranchOfficeHealthInsuranceProviderImpl : LgBranchOffic
     {
         unsafe
         {
-            return _recordSet != null && Module1.bdj(_recordSet) == 0;
+            return _recordSet != null && NativeRecordset.IsEof(_recordSet) == 0;
         }
     }
 

@@ -58,7 +58,7 @@ internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDis
         {
             unsafe
             {
-                if (_recordSet != null) Module1.bdg(_recordSet);
+                if (_recordSet != null) NativeRecordset.Close(_recordSet);
                 _recordSet = null;
             }
         }
@@ -85,7 +85,7 @@ internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDis
                 return false;
             }
 
-            return Module1.bgz(_recordSet) != 0;
+            return NativeRecordset.IsOpen(_recordSet) != 0;
         }
     }
 
@@ -101,7 +101,7 @@ internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDis
     {
         unsafe
         {
-            if (_recordSet != null) Module1.bdg(_recordSet);
+            if (_recordSet != null) NativeRecordset.Close(_recordSet);
             _recordSet = CLxRecordset.Open(_database, GetBaseQuery() + "WHERE a.lID_BStaette = ?", lID);
         }
 
@@ -138,10 +138,10 @@ internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDis
         {
             // At the end of data Next returns false without moving. HasMoreData negates the same
             // check.
-            if (_recordSet == null || Module1.bdj(_recordSet) != 0)
+            if (_recordSet == null || NativeRecordset.IsEof(_recordSet) != 0)
                 return false;
             
-            Module1.bdh(_recordSet);
+            NativeRecordset.MoveNext(_recordSet);
             return true;
         }   
     }
@@ -151,7 +151,7 @@ internal partial class LgBranchOfficeProviderImpl : LgBranchOfficeProvider, IDis
     {
         unsafe
         {
-            return _recordSet != null && Module1.bdj(_recordSet) == 0;
+            return _recordSet != null && NativeRecordset.IsEof(_recordSet) == 0;
         }
     }
 

@@ -57,7 +57,7 @@ internal class LgBuLaProviderImpl : LgBuLaProvider, IDisposable
         {
             unsafe 
             { 
-                if (_recordSet != null) Module1.bdg(_recordSet);
+                if (_recordSet != null) NativeRecordset.Close(_recordSet);
                 _recordSet = null; 
             }
         }
@@ -84,7 +84,7 @@ internal class LgBuLaProviderImpl : LgBuLaProvider, IDisposable
                 return false;
             }
 
-            return Module1.bgz(_recordSet) != 0;
+            return NativeRecordset.IsOpen(_recordSet) != 0;
         }
     }
 
@@ -120,10 +120,10 @@ internal class LgBuLaProviderImpl : LgBuLaProvider, IDisposable
         {
             // At the end of data Next returns false without moving. HasMoreData is the same check
             // negated, so it is true exactly when Next would advance.
-            if (_recordSet == null || Module1.bdj(_recordSet) != 0)
+            if (_recordSet == null || NativeRecordset.IsEof(_recordSet) != 0)
                 return false;
 
-            Module1.bdh(_recordSet); 
+            NativeRecordset.MoveNext(_recordSet); 
             return true;
         }
     }
@@ -133,7 +133,7 @@ internal class LgBuLaProviderImpl : LgBuLaProvider, IDisposable
     {
         unsafe
         {
-            return _recordSet != null && Module1.bdj(_recordSet) == 0;
+            return _recordSet != null && NativeRecordset.IsEof(_recordSet) == 0;
         }
     }
 
@@ -145,7 +145,7 @@ internal class LgBuLaProviderImpl : LgBuLaProvider, IDisposable
     {
         unsafe
         {
-            if (_recordSet != null) Module1.bdg(_recordSet);
+            if (_recordSet != null) NativeRecordset.Close(_recordSet);
             _recordSet = CLxRecordset.Open(_database, "SELECT * FROM Bula WHERE iBuLaNr = ? AND dateAb <= ? ORDER BY dateAb DESC", lBundesland, dateAbrech);
         }
     }

@@ -47,11 +47,11 @@ internal partial class LgEmployeeProviderImpl : LgEmployeeProvider, IDisposable
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool IsOpen()
     {
-        // A recordset that was never opened (null) counts as closed and is not passed to bgz.
+        // A recordset that was never opened (null) counts as closed and is not passed on.
         if (null == this._recordSet)
             return false;
         else
-            return Module1.bgz(this._recordSet) != 0;
+            return NativeRecordset.IsOpen(this._recordSet) != 0;
     }
 
     public virtual ILgAbstractDPItem GetRelated(ILgDPUniqueID parentID)
@@ -71,20 +71,20 @@ internal partial class LgEmployeeProviderImpl : LgEmployeeProvider, IDisposable
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool Next()
     {
-        // When bdj reports non-zero, this returns false and bdh is not called. HasMoreData uses
-        // the same bdj test.
-        if (Module1.bdj(this._recordSet) != 0)
+        // When IsEof reports non-zero, this returns false and MoveNext is not called. HasMoreData uses
+        // the same IsEof test.
+        if (NativeRecordset.IsEof(this._recordSet) != 0)
         {
             return false;
         }
-        Module1.bdh(this._recordSet);
+        NativeRecordset.MoveNext(this._recordSet);
         return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool HasMoreData()
     {
-        return Module1.bdj(this._recordSet) == 0;
+        return NativeRecordset.IsEof(this._recordSet) == 0;
     }
 
     public virtual ILgAbstractDPItem GetPreviousByDate(int mitarbeiterID, DateTime dateAbrech, DateTime dateWritten)
@@ -183,7 +183,7 @@ internal partial class LgEmployeeProviderImpl : LgEmployeeProvider, IDisposable
     {
         if (this._recordSet != null)
         {
-            Module1.bdg(this._recordSet);
+            NativeRecordset.Close(this._recordSet);
             this._recordSet = null;
         }
     }

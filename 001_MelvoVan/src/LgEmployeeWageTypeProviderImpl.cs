@@ -42,8 +42,8 @@ internal partial class LgEmployeeWageTypeProviderImpl : LgEmployeeWageTypeProvid
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool IsOpen()
     {
-        // A null recordset counts as closed and is not passed to bgz.
-        return null != _recordSet ? (Module1.bgz(_recordSet) != 0) : false;
+        // A null recordset counts as closed and is not passed on.
+        return null != _recordSet ? (NativeRecordset.IsOpen(_recordSet) != 0) : false;
     }
 
     public virtual ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID)
@@ -81,26 +81,26 @@ internal partial class LgEmployeeWageTypeProviderImpl : LgEmployeeWageTypeProvid
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool Next()
     {
-        // When bdj reports non-zero, this returns false and bdh is not called.
-        if (_recordSet == null || Module1.bdj(_recordSet) != 0)
+        // When IsEof reports non-zero, this returns false and MoveNext is not called.
+        if (_recordSet == null || NativeRecordset.IsEof(_recordSet) != 0)
         {
             return false;
         }
-        Module1.bdh(_recordSet);
+        NativeRecordset.MoveNext(_recordSet);
         return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool HasMoreData()
     {
-        return _recordSet != null && 0 == Module1.bdj(_recordSet);
+        return _recordSet != null && 0 == NativeRecordset.IsEof(_recordSet);
     }
 
     private unsafe void ReleaseResources()
     {
         if (_recordSet != null)
         {
-            Module1.bdg(_recordSet);
+            NativeRecordset.Close(_recordSet);
             _recordSet = null;
         }
     }

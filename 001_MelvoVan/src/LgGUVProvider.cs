@@ -73,7 +73,7 @@ internal partial class LgGUVProviderImpl : LgGUVProvider, global::System.IDispos
   {
     if (this._recordSet == null)
       return;
-    Module1.bdg(this._recordSet);
+    NativeRecordset.Close(this._recordSet);
     this._recordSet = null;
   }
 

@@ -89,7 +89,7 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
     {
         if (_recordSet != null)
         {
-            Module1.bdg(_recordSet);
+            NativeRecordset.Close(_recordSet);
             _recordSet = null;
         }
     }

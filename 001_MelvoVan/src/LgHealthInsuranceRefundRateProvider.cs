@@ -85,7 +85,7 @@ internal partial class LgHealthInsuranceRefundRateProviderImpl :
   {
     if (this._recordSet == null)
       return;
-    Module1.bdg(this._recordSet);
+    NativeRecordset.Close(this._recordSet);
     this._recordSet = null;
   }
 

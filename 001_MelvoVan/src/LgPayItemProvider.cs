@@ -86,7 +86,7 @@ internal partial class LgPayItemProviderImpl : LgPayItemProvider, global::System
   {
     if (this._recordSet == null)
       return;
-    Module1.bdg(this._recordSet);
+    NativeRecordset.Close(this._recordSet);
     this._recordSet = null;
   }
 

@@ -119,7 +119,7 @@ internal partial class LgSocialInsuranceNotificationProviderImpl : LgSocialInsur
         {
             if (_recordSet != null)
             {
-                Module1.bdg(_recordSet);
+                NativeRecordset.Close(_recordSet);
                 _recordSet = null;
             }
         }

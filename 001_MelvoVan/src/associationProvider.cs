@@ -157,7 +157,7 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
     {
         if (this._recordSet != null)
         {
-            Module1.bdg(this._recordSet);
+            NativeRecordset.Close(this._recordSet);
             this._recordSet = null;
         }
     }

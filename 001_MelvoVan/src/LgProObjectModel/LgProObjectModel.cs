@@ -538,7 +538,7 @@ namespace LgProObjectModel
     {
       if (_recordSet != null)
       {
-        Module1.bdg(_recordSet);
+        NativeRecordset.Close(_recordSet);
         _recordSet = null;
       }
     }
@@ -648,7 +648,7 @@ namespace LgProObjectModel
     {
       if (_recordSet != null)
       {
-        Module1.bdg(_recordSet);
+        NativeRecordset.Close(_recordSet);
         _recordSet = null;
       }
     }
@@ -774,7 +774,7 @@ namespace LgProObjectModel
     {
       if (_recordSet != null)
       {
-        Module1.bdg(_recordSet);
+        NativeRecordset.Close(_recordSet);
         _recordSet = null;
       }
     }
@@ -883,7 +883,7 @@ namespace LgProObjectModel
     {
       if (_recordSet != null)
       {
-        Module1.bdg(_recordSet);
+        NativeRecordset.Close(_recordSet);
         _recordSet = null;
       }
     }
@@ -1036,7 +1036,7 @@ namespace LgProObjectModel
     {
       if (_recordSet != null)
       {
-        Module1.bdg(_recordSet);
+        NativeRecordset.Close(_recordSet);
         _recordSet = null;
       }
     }
