@@ -221,9 +221,9 @@ namespace LgProObjectModel
 	  /// </summary>
 	  public unsafe LgDPFactory()
 	  {
-		  _pDBPointer = (kr*) 0;
-      _spMemCompanies = (ks*) 0;
-      _spFwApplication = (kt*) 0;
+		  _pDBPointer = null;
+      _spMemCompanies = null;
+      _spFwApplication = null;
       _lstCompanyOwner = null;
       _lActualCompany = 0;
       _bolSucceeded = true;
@@ -435,7 +435,7 @@ namespace LgProObjectModel
 		  )
 	  {
 		  _database = database;
-		  _recordSet = (CLxRecordset*) 0;
+		  _recordSet = null;
 	  }
 
     public virtual unsafe bool IsOpen()
@@ -573,7 +573,7 @@ namespace LgProObjectModel
 		  )
 	  {
 		  _database = database;
-		  _recordSet = (CLxRecordset*) 0;
+		  _recordSet = null;
 	  }
 
     public virtual unsafe bool IsOpen()
@@ -682,7 +682,7 @@ namespace LgProObjectModel
 		  )
 	  {
 		  _database = database;
-		  _recordSet = (CLxRecordset*) 0;
+		  _recordSet = null;
 	  }
 
     public virtual unsafe bool IsOpen()
@@ -808,7 +808,7 @@ namespace LgProObjectModel
 		  )
 	  {
 		  _database = database;
-		  _recordSet = (CLxRecordset*) 0;
+		  _recordSet = null;
 	  }
 
     public virtual unsafe bool IsOpen()
@@ -949,7 +949,7 @@ namespace LgProObjectModel
 		  )
 	  {
 		  _database = database;
-		  _recordSet = (CLxRecordset*) 0;
+		  _recordSet = null;
 	  }
     
     public virtual unsafe bool IsOpen()
