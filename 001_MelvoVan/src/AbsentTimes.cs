@@ -23,7 +23,7 @@ internal partial class LgAbsentTimesProviderImpl : LgAbsentTimesProvider, IDispo
         {
             return false;
         }
-        return (byte)((this._recordSet->IsRecordSetOpen() != 0) ? 1 : 0) != 0;
+        return this._recordSet->IsRecordSetOpen() != 0;
     }
 
     /// <summary>
@@ -69,7 +69,7 @@ internal partial class LgAbsentTimesProviderImpl : LgAbsentTimesProvider, IDispo
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool HasMoreData()
     {
-        return this._recordSet != null && (byte)((this._recordSet->atEof() == 0) ? 1 : 0) != 0;
+        return this._recordSet != null && this._recordSet->atEof() == 0;
     }
 
     private unsafe void ReleaseProvider()

@@ -21,7 +21,7 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
         {
             return false;
         }
-        return (byte)((this._recordSet->IsRecordSetOpen() != 0) ? 1 : 0) != 0;
+        return this._recordSet->IsRecordSetOpen() != 0;
     }
 
     public virtual ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID)
