@@ -170,8 +170,7 @@ public class ExactFloat : IDisposable
 
 	public string ToString(string format)
 	{
-		double num = _double;
-		return num.ToString(format);
+		return _double.ToString(format);
 	}
 
 	public override string ToString()
@@ -179,14 +178,12 @@ public class ExactFloat : IDisposable
 		// Two decimals in the current culture, e.g. 1234.5 gives "1234.50"; ToCurrency adds group
 		// separators, giving "1,234.50" in en-US.
 		string format = "0.00";
-		double num = _double;
-		return num.ToString(format);
+		return _double.ToString(format);
 	}
 
 	public string ToCurrency()
 	{
-		double num = _double;
-		return num.ToString("#,##0.00");
+		return _double.ToString("#,##0.00");
 	}
 
 	public double ToDouble()

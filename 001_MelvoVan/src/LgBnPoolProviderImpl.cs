@@ -36,8 +36,7 @@ internal partial class LgBnPoolProviderImpl : LgBnPoolProvider, IDisposable
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool IsOpen()
     {
-        CLxRecordset* ptr = _recordSet;
-        return ptr != null && NativeRecordset.IsOpen(ptr) != 0;
+        return _recordSet != null && NativeRecordset.IsOpen(_recordSet) != 0;
     }
 
     public virtual void EnumerateBnPool(DateTime date, BnPoolTypeEnum type)
@@ -77,8 +76,7 @@ internal partial class LgBnPoolProviderImpl : LgBnPoolProvider, IDisposable
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool Next()
     {
-        CLxRecordset* ptr = _recordSet;
-        if (ptr != null && NativeRecordset.IsEof(ptr) == 0)
+        if (_recordSet != null && NativeRecordset.IsEof(_recordSet) == 0)
         {
             NativeRecordset.MoveNext(_recordSet);
             return true;
@@ -90,8 +88,7 @@ internal partial class LgBnPoolProviderImpl : LgBnPoolProvider, IDisposable
     public virtual unsafe bool HasMoreData()
     {
         // Needs both an open recordset and a position that is not EOF.
-        CLxRecordset* ptr = _recordSet;
-        if (ptr != null && NativeRecordset.IsOpen(ptr) != 0)
+        if (_recordSet != null && NativeRecordset.IsOpen(_recordSet) != 0)
             return NativeRecordset.IsEof(_recordSet) == 0;
         return false;
     }

@@ -19,8 +19,7 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool IsOpen()
     {
-        CLxRecordset* ptr = _recordSet;
-        return ptr != null && NativeRecordset.IsOpen(ptr) != 0;
+        return _recordSet != null && NativeRecordset.IsOpen(_recordSet) != 0;
     }
 
     public virtual ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID)
@@ -66,8 +65,7 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
     public virtual unsafe bool Next()
     {
         // True means a move happened, even when it lands on EOF.
-        int num = _recordSet == null ? 1 : NativeRecordset.IsEof(_recordSet);
-        if (num != 0)
+        if (_recordSet == null || NativeRecordset.IsEof(_recordSet) != 0)
             return false;
         NativeRecordset.MoveNext(_recordSet);
         return true;
@@ -76,13 +74,8 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual unsafe bool HasMoreData()
     {
-        bool result;
         // This checks EOF only, not whether the recordset is open.
-        if (_recordSet != null && NativeRecordset.IsEof(_recordSet) == 0)
-            result = true;
-        else
-            result = false;
-        return result;
+        return _recordSet != null && NativeRecordset.IsEof(_recordSet) == 0;
     }
 
     private unsafe void Destroy()
