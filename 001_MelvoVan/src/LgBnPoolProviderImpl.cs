@@ -95,8 +95,7 @@ internal partial class LgBnPoolProviderImpl : LgBnPoolProvider, IDisposable
 
     public virtual void dispose()
     {
-        if (this != null)
-            Dispose();
+        Dispose();
     }
 
     /// <summary>

@@ -89,8 +89,7 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
 
     public virtual void dispose()
     {
-        if (this != null)
-            Dispose();
+        Dispose();
     }
 
     /// <summary>

@@ -138,10 +138,7 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
     /// </summary>
     public virtual void dispose()
     {
-        if (this != null)
-        {
-            this.Dispose();
-        }
+        this.Dispose();
     }
 
     private string GetBaseQuery()

@@ -1026,10 +1026,7 @@ namespace LgProObjectModel
     /// </summary>
     public virtual void dispose()
     {
-      if (this != null)
-      {
-        Dispose();
-      }
+      Dispose();
     }
 
     private unsafe void Cleanup()
