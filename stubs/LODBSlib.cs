@@ -296,16 +296,16 @@ public unsafe partial class Module1
     internal static int InterlockedIncrement(int address) { return address + 1; }
 }
 
-// Handles of the library's connection pool, company list and application object; the code here
+// Handles of the library's database pointer, company list and application object; the code here
 // only passes them on.
-public struct kr
+public struct DBPointer
 {
 }
 
-public struct ks
+public struct MemCompanies
 {
 }
 
-public struct kt
+public struct FwApplication
 {
 }

@@ -56,11 +56,11 @@ internal partial class LgRawTablesProviderImpl : LgRawTablesProvider, IDisposabl
     private static readonly RawTable Meldedatum = new RawTable("Meldedatum", null, null, "lMitarbeiter");
 
     private unsafe CLxDatabase* _database;
-    private unsafe kt* _spFwApplication;
+    private unsafe FwApplication* _spFwApplication;
     private ListDictionary _lstCompanyOwner;
     private int _lActualCompany;
 
-    public unsafe LgRawTablesProviderImpl(CLxDatabase* database, kt* spFwApplication, ListDictionary lstCompanyOwner)
+    public unsafe LgRawTablesProviderImpl(CLxDatabase* database, FwApplication* spFwApplication, ListDictionary lstCompanyOwner)
     {
         _database = database;
         _spFwApplication = spFwApplication;

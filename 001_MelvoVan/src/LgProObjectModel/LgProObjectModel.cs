@@ -208,10 +208,10 @@ namespace LgProObjectModel
   public partial class LgDPFactory : ILgDPFactory, IDisposable
   {
     private unsafe CLxDatabase* _database;
-	  private unsafe kr* _pDBPointer;
+	  private unsafe DBPointer* _pDBPointer;
 
-    private unsafe ks* _spMemCompanies;
-    private unsafe kt * _spFwApplication;
+    private unsafe MemCompanies* _spMemCompanies;
+    private unsafe FwApplication * _spFwApplication;
     private ListDictionary _lstCompanyOwner;
     private int _lActualCompany;
     private bool _bolSucceeded;
