@@ -290,9 +290,9 @@ public unsafe partial class Module1
     }
 
     // The runtime's handle copy and release for ATL.bd and _bstr_t: the handles here own nothing.
-    internal static void bde(ATL.bd* target, ATL.bd* source) { *target = *source; }
-    internal static void bdf(ATL.bd* target) { *target = default(ATL.bd); }
-    internal static void bcd(uint handle) { }
+    internal static void CopyHandle(ATL.bd* target, ATL.bd* source) { *target = *source; }
+    internal static void ReleaseHandle(ATL.bd* target) { *target = default(ATL.bd); }
+    internal static void ReleaseData(uint handle) { }
     internal static int InterlockedIncrement(int address) { return address + 1; }
 }
 

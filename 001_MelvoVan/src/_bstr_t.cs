@@ -7,7 +7,7 @@ internal unsafe struct _bstr_t
     /// Copies the 4-byte handle from p into d. When the handle is non-zero, it increments the
     /// counter 8 bytes past it, so the two copies share ownership.
     /// </summary>
-    public static void bhw(_bstr_t* @d, _bstr_t* @p)
+    public static void Copy(_bstr_t* @d, _bstr_t* @p)
     {
         int data = *(int*)@p;
         *(int*)@d = data;
@@ -18,15 +18,15 @@ internal unsafe struct _bstr_t
     }
 
     /// <summary>
-    /// Passes a non-zero handle to Module1.bcd and then clears the field to zero, so a second call
-    /// does nothing. A zero handle is skipped.
+    /// Passes a non-zero handle to Module1.ReleaseData and then clears the field to zero, so a
+    /// second call does nothing. A zero handle is skipped.
     /// </summary>
-    public static void bhx(_bstr_t* @d)
+    public static void Release(_bstr_t* @d)
     {
         uint @p = (uint)*(int*)@d;
         if (@p != 0U)
         {
-            Module1.bcd(@p);
+            Module1.ReleaseData(@p);
             *(int*)@d = 0;
         }
     }

@@ -3,19 +3,20 @@ using System.Runtime.InteropServices;
 namespace ATL
 {
     /// <summary>
-    /// A 4-byte wrapper whose copy and release go through Module1.bde and Module1.bdf.
+    /// A 4-byte wrapper whose copy and release go through Module1.CopyHandle and
+    /// Module1.ReleaseHandle.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal unsafe struct bd
     {
-        public static void bhu(bd* @d, bd* @p)
+        public static void Copy(bd* @d, bd* @p)
         {
-            Module1.bde(@d, @p);
+            Module1.CopyHandle(@d, @p);
         }
 
-        public static void bhv(bd* @d)
+        public static void Release(bd* @d)
         {
-            Module1.bdf(@d);
+            Module1.ReleaseHandle(@d);
         }
     }
 }
