@@ -10,17 +10,17 @@ using MelvoVan;
 /// </summary>
 public class ILgDataObject
 {
-    public virtual Int16 Get_int8(string @d)
+    public virtual Int16 Get_int8(string omName)
     {
         return 0;
     }
 
-    public virtual Int16 Get_int(string @d)
+    public virtual Int16 Get_int(string omName)
     {
         return 0;
     }
 
-    public virtual int Get_long(string @d)
+    public virtual int Get_long(string omName)
     {
         return 0;
     }
@@ -28,7 +28,7 @@ public class ILgDataObject
     /// <summary>
     /// Returns a new empty string, never null, so callers can use the result without a null check.
     /// </summary>
-    public virtual string Get_StringPtr(string @d)
+    public virtual string Get_StringPtr(string omName)
     {
         string retVal = "";
         return retVal;
@@ -37,7 +37,7 @@ public class ILgDataObject
     /// <summary>
     /// Returns default(DateTime), the minimum value, and not the current time.
     /// </summary>
-    public virtual DateTime Get_datetime(string @d)
+    public virtual DateTime Get_datetime(string omName)
     {
         return new DateTime();
     }
@@ -46,12 +46,12 @@ public class ILgDataObject
     /// The argument is replaced by a fresh default ExactFloat, and the string argument is ignored.
     /// Any instance the caller passed in is dropped without being disposed.
     /// </summary>
-    public virtual void Get_ExactFloat(ref ExactFloat @d, String p)
+    public virtual void Get_ExactFloat(ref ExactFloat value, String omName)
     {
-        @d = new ExactFloat();
+        value = new ExactFloat();
     }
 
-    public virtual bool Get_bool(string @d)
+    public virtual bool Get_bool(string omName)
     {
         return false;
     }
@@ -68,172 +68,172 @@ public class ILgDataObject
     /// Every Get_...Ptr getter in the base class returns null, so callers must handle null until a
     /// subclass supplies the object.
     /// </summary>
-    public virtual EmployeeBaseInformation Get_EmployeeBaseInformationPtr(string @d)
+    public virtual EmployeeBaseInformation Get_EmployeeBaseInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeAddressInformation Get_EmployeeAddressInformationPtr(string @d)
+    public virtual EmployeeAddressInformation Get_EmployeeAddressInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeMiscellaneousInformation Get_EmployeeMiscellaneousInformationPtr(string @d)
+    public virtual EmployeeMiscellaneousInformation Get_EmployeeMiscellaneousInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeTaxInformation Get_EmployeeTaxInformationPtr(string @d)
+    public virtual EmployeeTaxInformation Get_EmployeeTaxInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeTaxCoreInformation Get_EmployeeTaxCoreInformationPtr(string @d)
+    public virtual EmployeeTaxCoreInformation Get_EmployeeTaxCoreInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeTaxMoreInformation Get_EmployeeTaxMoreInformationPtr(string @d)
+    public virtual EmployeeTaxMoreInformation Get_EmployeeTaxMoreInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeSocialInsuranceInformation Get_EmployeeSocialInsuranceInformationPtr(string @d)
+    public virtual EmployeeSocialInsuranceInformation Get_EmployeeSocialInsuranceInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeSocialInsuranceCoreInformation Get_EmployeeSocialInsuranceCoreInformationPtr(string @d)
+    public virtual EmployeeSocialInsuranceCoreInformation Get_EmployeeSocialInsuranceCoreInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeSocialInsuranceNotificationInformation Get_EmployeeSocialInsuranceNotificationInformationPtr(string @d)
+    public virtual EmployeeSocialInsuranceNotificationInformation Get_EmployeeSocialInsuranceNotificationInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeBankInformation Get_EmployeeBankInformationPtr(string @d)
+    public virtual EmployeeBankInformation Get_EmployeeBankInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeVacationInformation Get_EmployeeVacationInformationPtr(string @d)
+    public virtual EmployeeVacationInformation Get_EmployeeVacationInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeCompanyInformation Get_EmployeeCompanyInformationPtr(string @d)
+    public virtual EmployeeCompanyInformation Get_EmployeeCompanyInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeKorrFlagInformation Get_EmployeeKorrFlagInformationPtr(string @d)
+    public virtual EmployeeKorrFlagInformation Get_EmployeeKorrFlagInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeXKorrFlagInformation Get_EmployeeXKorrFlagInformationPtr(string @d)
+    public virtual EmployeeXKorrFlagInformation Get_EmployeeXKorrFlagInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeProfessionalAssociationInformation Get_ProfessionalAssociationInformationPtr(string @d)
+    public virtual EmployeeProfessionalAssociationInformation Get_ProfessionalAssociationInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeWorkingtimeInformation Get_WorkingtimeInformationPtr(string @d)
+    public virtual EmployeeWorkingtimeInformation Get_WorkingtimeInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual EmployeeWageTypeInformation Get_EmployeeWageTypeInformationPtr(string @d)
+    public virtual EmployeeWageTypeInformation Get_EmployeeWageTypeInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual CompanyBaseInformation Get_CompanyBaseInformationPtr(string @d)
+    public virtual CompanyBaseInformation Get_CompanyBaseInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual CompanyAddressInformation Get_CompanyAddressInformationPtr(string @d)
+    public virtual CompanyAddressInformation Get_CompanyAddressInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual CompanyMiscellaneousInformation Get_CompanyMiscellaneousInformationPtr(string @d)
+    public virtual CompanyMiscellaneousInformation Get_CompanyMiscellaneousInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual GUVBaseInformation Get_GUVBaseInformationPtr(string @d)
+    public virtual GUVBaseInformation Get_GUVBaseInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual BuLaBaseInformation Get_BuLaBaseInformationPtr(string @d)
+    public virtual BuLaBaseInformation Get_BuLaBaseInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual BAVBaseInformation Get_BAVBaseInformationPtr(string @d)
+    public virtual BAVBaseInformation Get_BAVBaseInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual AbsentTimesBaseInformation Get_AbsentTimesBaseInformationPtr(string @d)
+    public virtual AbsentTimesBaseInformation Get_AbsentTimesBaseInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual IncomeTaxCertificationBaseInformation Get_IncomeTaxCertificationBaseInformationPtr(string @d)
+    public virtual IncomeTaxCertificationBaseInformation Get_IncomeTaxCertificationBaseInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual SocialInsuranceNotificationBaseInformation Get_SocialInsuranceNotificationBaseInformationPtr(string @d)
+    public virtual SocialInsuranceNotificationBaseInformation Get_SocialInsuranceNotificationBaseInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual BranchOfficeBaseInformation Get_BranchOfficeBaseInformationPtr(string @d)
+    public virtual BranchOfficeBaseInformation Get_BranchOfficeBaseInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual BranchOfficeHealthInsuranceInformation Get_BranchOfficeHealthInsuranceInformationPtr(string @d)
+    public virtual BranchOfficeHealthInsuranceInformation Get_BranchOfficeHealthInsuranceInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual BranchOfficeHealthInsuranceRefundInformation Get_BranchOfficeHealthInsuranceRefundInformationPtr(string @d)
+    public virtual BranchOfficeHealthInsuranceRefundInformation Get_BranchOfficeHealthInsuranceRefundInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual HealthInsuranceBaseInformation Get_HealthInsuranceBaseInformationPtr(string @d)
+    public virtual HealthInsuranceBaseInformation Get_HealthInsuranceBaseInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual HealthInsuranceAddressInformation Get_HealthInsuranceAddressInformationPtr(string @d)
+    public virtual HealthInsuranceAddressInformation Get_HealthInsuranceAddressInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual HealthInsuranceMiscellaneousInformation Get_HealthInsuranceMiscellaneousInformationPtr(string @d)
+    public virtual HealthInsuranceMiscellaneousInformation Get_HealthInsuranceMiscellaneousInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual HealthInsuranceContributionRateInformation Get_HealthInsuranceContributionRateInformationPtr(string @d)
+    public virtual HealthInsuranceContributionRateInformation Get_HealthInsuranceContributionRateInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual HealthInsuranceRefundRateInformation Get_HealthInsuranceRefundRateInformationPtr(string @d)
+    public virtual HealthInsuranceRefundRateInformation Get_HealthInsuranceRefundRateInformationPtr(string omName)
     {
         return null;
     }
@@ -242,7 +242,7 @@ public class ILgDataObject
     /// Returns a real SocialInsuranceNoType built from null rather than returning null, so callers
     /// always receive an instance.
     /// </summary>
-    public virtual SocialInsuranceNoType Get_SocialInsuranceNoType(string @d)
+    public virtual SocialInsuranceNoType Get_SocialInsuranceNoType(string omName)
     {
         return new SocialInsuranceNoType((ILgDataObject)null);
     }
@@ -251,12 +251,12 @@ public class ILgDataObject
     /// The defaults differ from getter to getter. Gender returns Male, denomination returns None,
     /// and the tax table returns Fixed.
     /// </summary>
-    public virtual GenderEnum Get_GenderEnum(string @d)
+    public virtual GenderEnum Get_GenderEnum(string omName)
     {
         return GenderEnum.Male;
     }
 
-    public virtual DenominationEnum Get_DenominationEnum(string @d)
+    public virtual DenominationEnum Get_DenominationEnum(string omName)
     {
         return DenominationEnum.None;
     }
@@ -265,91 +265,91 @@ public class ILgDataObject
     /// -1 is cast into the enum as an "unset" marker, and it may match no declared member. Code
     /// that switches on these results should expect a value outside the named cases.
     /// </summary>
-    public virtual TaxCategoryEnum Get_TaxCategoryEnum(string @d)
+    public virtual TaxCategoryEnum Get_TaxCategoryEnum(string omName)
     {
         return (TaxCategoryEnum)(-1);
     }
 
-    public virtual TaxTableEnum Get_TaxTableEnum(string @d)
+    public virtual TaxTableEnum Get_TaxTableEnum(string omName)
     {
         return TaxTableEnum.Fixed;
     }
-    public virtual PaymentTypeEnum Get_PaymentTypeEnum(string @d)
+    public virtual PaymentTypeEnum Get_PaymentTypeEnum(string omName)
     {
         return (PaymentTypeEnum)(-1);
     }
 
-    public virtual AVKeyEnum Get_AVKeyEnum(string @d)
+    public virtual AVKeyEnum Get_AVKeyEnum(string omName)
     {
         return (AVKeyEnum)(-1);
     }
 
-    public virtual KVKeyEnum Get_KVKeyEnum(string @d)
+    public virtual KVKeyEnum Get_KVKeyEnum(string omName)
     {
         return (KVKeyEnum)(-1);
     }
 
-    public virtual PVKeyEnum Get_PVKeyEnum(string @d)
+    public virtual PVKeyEnum Get_PVKeyEnum(string omName)
     {
         return (PVKeyEnum)(-1);
     }
 
-    public virtual RVKeyEnum Get_RVKeyEnum(string @d)
+    public virtual RVKeyEnum Get_RVKeyEnum(string omName)
     {
         return (RVKeyEnum)(-1);
     }
 
-    public virtual GleitzoneArtEnum Get_GleitzoneArtEnum(string @d)
+    public virtual GleitzoneArtEnum Get_GleitzoneArtEnum(string omName)
     {
         return (GleitzoneArtEnum)(-1);
     }
 
-    public virtual SocialInsuranceCategoryEnum Get_SocialInsuranceCategoryEnum(string @d)
+    public virtual SocialInsuranceCategoryEnum Get_SocialInsuranceCategoryEnum(string omName)
     {
         return (SocialInsuranceCategoryEnum)(-1);
     }
 
-    public virtual HealthInsuranceTypeEnum Get_HealthInsuranceTypeEnum(string @d)
+    public virtual HealthInsuranceTypeEnum Get_HealthInsuranceTypeEnum(string omName)
     {
         return (HealthInsuranceTypeEnum)(-1);
     }
 
-    public virtual SpecialStatusEnum Get_SpecialStatus(string @d)
+    public virtual SpecialStatusEnum Get_SpecialStatus(string omName)
     {
         return (SpecialStatusEnum)(-1);
     }
 
-    public virtual ChamberEnum Get_Chamber(string @d)
+    public virtual ChamberEnum Get_Chamber(string omName)
     {
         return (ChamberEnum)(-1);
     }
 
-    public virtual VortraegeEnum Get_VortraegeFirmaErfassen(string @d)
+    public virtual VortraegeEnum Get_VortraegeFirmaErfassen(string omName)
     {
         return (VortraegeEnum)(-1);
     }
 
-    public virtual PayType Get_PayTypePtr(string @d)
+    public virtual PayType Get_PayTypePtr(string omName)
     {
         return null;
     }
 
-    public virtual PayTypeCategoryEnum Get_PayTypeCategoryEnum(string @d)
+    public virtual PayTypeCategoryEnum Get_PayTypeCategoryEnum(string omName)
     {
         return (PayTypeCategoryEnum)(-1);
     }
 
-    public virtual PayTypeInsuranceEnum Get_PayTypeInsuranceEnum(string @d)
+    public virtual PayTypeInsuranceEnum Get_PayTypeInsuranceEnum(string omName)
     {
         return (PayTypeInsuranceEnum)(-1);
     }
 
-    public virtual PayTypeTaxEnum Get_PayTypeTaxEnum(string @d)
+    public virtual PayTypeTaxEnum Get_PayTypeTaxEnum(string omName)
     {
         return (PayTypeTaxEnum)(-1);
     }
 
-    public virtual PayTypeSFNAdditionEnum Get_PayTypeSFNAddition(string @d)
+    public virtual PayTypeSFNAdditionEnum Get_PayTypeSFNAddition(string omName)
     {
         return (PayTypeSFNAdditionEnum)(-1);
     }
@@ -357,7 +357,7 @@ public class ILgDataObject
     /// <summary>
     /// Currency defaults to Cent instead of the -1 marker used by most enum getters.
     /// </summary>
-    public virtual CurrencyEnum Get_CurrencyEnum(string @d)
+    public virtual CurrencyEnum Get_CurrencyEnum(string omName)
     {
         return CurrencyEnum.Cent;
     }
@@ -366,15 +366,15 @@ public class ILgDataObject
     /// The three BAV getters return fixed members rather than -1, so their defaults cannot be told
     /// apart from a stored value.
     /// </summary>
-    public virtual eBAVVertragsForm_t Get_VertragsformEnum(string @d)
+    public virtual eBAVVertragsForm_t Get_VertragsformEnum(string omName)
     {
         return eBAVVertragsForm_t.BAV_Vertragsform_Unidirektional;
     }
-    public virtual eBAVBeitragszahlung_t Get_BeitragszahlungEnum(string @d)
+    public virtual eBAVBeitragszahlung_t Get_BeitragszahlungEnum(string omName)
     {
         return eBAVBeitragszahlung_t.eBAVBeitragzahlung_Monatlich;
     }
-    public virtual eBAVSteuer_t Get_SteuerartEnum(string @d)
+    public virtual eBAVSteuer_t Get_SteuerartEnum(string omName)
     {
         return eBAVSteuer_t.BAV_Markierung_Regelbesteuerung;
     }
@@ -391,17 +391,17 @@ public class ILgDataObject
     /// From here on the getters are not virtual. A subclass can only hide them with new, and a call
     /// through an ILgDataObject reference still runs this base version.
     /// </summary>
-    public Employee Get_EmployeePtr(string @d)
+    public Employee Get_EmployeePtr(string omName)
     {
         return null;
     }
 
-    public HealthInsurance Get_HealthInsurancePtr(String @d)
+    public HealthInsurance Get_HealthInsurancePtr(String omName)
     {
         return null;
     }
 
-    public FiscalTreatmentEnum Get_FiscalTreatmentEnum(String @d)
+    public FiscalTreatmentEnum Get_FiscalTreatmentEnum(String omName)
     {
         return FiscalTreatmentEnum.NotTreated;
     }
@@ -410,12 +410,12 @@ public class ILgDataObject
     /// This getter returns the enum's zero value, not the -1 marker used by the neighbouring
     /// getters.
     /// </summary>
-    public ChurchTaxCappingEnum Get_ChurchTaxCappingEnum(String @d)
+    public ChurchTaxCappingEnum Get_ChurchTaxCappingEnum(String omName)
     {
         return (ChurchTaxCappingEnum)0;
     }
 
-    public TaxCoveredByEnum Get_TaxCoveredByEnum(String @d)
+    public TaxCoveredByEnum Get_TaxCoveredByEnum(String omName)
     {
         return TaxCoveredByEnum.WithHoldingTax;
     }
@@ -424,74 +424,74 @@ public class ILgDataObject
     /// This duplicates the result of the virtual Get_SpecialStatus but is not virtual. Overriding
     /// one does not change the other.
     /// </summary>
-    public SpecialStatusEnum Get_SpecialStatusEnum(String @d)
+    public SpecialStatusEnum Get_SpecialStatusEnum(String omName)
     {
         return (SpecialStatusEnum)(-1);
     }
 
-    public SupplyingPayEnum Get_SupplyingPayEnum(String @d)
+    public SupplyingPayEnum Get_SupplyingPayEnum(String omName)
     {
         return SupplyingPayEnum.CompanyBased;
     }
 
-    public PensionEnum Get_PensionEnum(String @d)
+    public PensionEnum Get_PensionEnum(String omName)
     {
         return PensionEnum.Table;
     }
 
-    public EmployeeAssessmentInformation Get_EmployeeAssessmentInformationPtr(string @d)
+    public EmployeeAssessmentInformation Get_EmployeeAssessmentInformationPtr(string omName)
     {
         return null;
     }
 
-    public EmployeeSocialInsuranceMoreInformation Get_EmployeeSocialInsuranceMoreInformationPtr(string @d)
+    public EmployeeSocialInsuranceMoreInformation Get_EmployeeSocialInsuranceMoreInformationPtr(string omName)
     {
         return null;
     }
 
-    public EmployeeLinkedEmployeeInformation Get_EmployeeLinkedEmployeeInformationPtr(string @d)
+    public EmployeeLinkedEmployeeInformation Get_EmployeeLinkedEmployeeInformationPtr(string omName)
     {
         return null;
     }
 
-    public EmployeeProfessionalAssociationInformation Get_EmployeeProfessionalAssociationInformationPtr(string @d)
+    public EmployeeProfessionalAssociationInformation Get_EmployeeProfessionalAssociationInformationPtr(string omName)
     {
         return null;
     }
 
-    public EmployeeEmploymentPeriods Get_EmployeeEmploymentPeriodsPtr(string @d)
+    public EmployeeEmploymentPeriods Get_EmployeeEmploymentPeriodsPtr(string omName)
     {
         return null;
     }
 
-    public EmployeeCostDistributionInformation Get_EmployeeCostDistributionInformationPtr(string @d)
+    public EmployeeCostDistributionInformation Get_EmployeeCostDistributionInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual BnPoolInformation Get_BnPoolInformationPtr(string @d)
+    public virtual BnPoolInformation Get_BnPoolInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual CompanyStammHistoryInformation Get_CompanyStammHistoryInformationPtr(string @d)
+    public virtual CompanyStammHistoryInformation Get_CompanyStammHistoryInformationPtr(string omName)
     {
         return null;
     }
-    public virtual EmployeeVortraegeVorjahrInformation Get_EmployeeVortraegeVorjahrInformationPtr(string @d)
+    public virtual EmployeeVortraegeVorjahrInformation Get_EmployeeVortraegeVorjahrInformationPtr(string omName)
     {
         return null;
     }
-    public virtual HealthInsuranceBankInformation Get_HealthInsuranceBankInformationPtr(string @d)
+    public virtual HealthInsuranceBankInformation Get_HealthInsuranceBankInformationPtr(string omName)
     {
         return null;
     }
-    public virtual MeldeInformation Get_MeldeInformationPtr(string @d)
+    public virtual MeldeInformation Get_MeldeInformationPtr(string omName)
     {
         return null;
     }
 
-    public virtual CountryInformation Get_CountryInformationPtr(string @d)
+    public virtual CountryInformation Get_CountryInformationPtr(string omName)
     {
         return null;
     }

@@ -13,62 +13,62 @@ internal abstract class LgFieldMapContainer : ILgDataObject
 
     protected abstract LODBSlib.CLxRecordset GetRecordset();
 
-    private object GetValue(Dictionary<string, string> map, string @d)
+    private object GetValue(Dictionary<string, string> map, string omName)
     {
         string column;
-        if (!map.TryGetValue(@d, out column))
+        if (!map.TryGetValue(omName, out column))
         {
             return null;
         }
         return GetRecordset().GetValue(column);
     }
 
-    public override Int16 Get_int8(string @d)
+    public override Int16 Get_int8(string omName)
     {
-        object value = GetValue(GetFieldMap().mapToInt8, @d);
-        return value == null ? base.Get_int8(@d) : Convert.ToInt16(value, CultureInfo.InvariantCulture);
+        object value = GetValue(GetFieldMap().mapToInt8, omName);
+        return value == null ? base.Get_int8(omName) : Convert.ToInt16(value, CultureInfo.InvariantCulture);
     }
 
-    public override Int16 Get_int(string @d)
+    public override Int16 Get_int(string omName)
     {
-        object value = GetValue(GetFieldMap().mapToInt, @d);
-        return value == null ? base.Get_int(@d) : Convert.ToInt16(value, CultureInfo.InvariantCulture);
+        object value = GetValue(GetFieldMap().mapToInt, omName);
+        return value == null ? base.Get_int(omName) : Convert.ToInt16(value, CultureInfo.InvariantCulture);
     }
 
-    public override int Get_long(string @d)
+    public override int Get_long(string omName)
     {
-        object value = GetValue(GetFieldMap().mapToLong, @d);
-        return value == null ? base.Get_long(@d) : Convert.ToInt32(value, CultureInfo.InvariantCulture);
+        object value = GetValue(GetFieldMap().mapToLong, omName);
+        return value == null ? base.Get_long(omName) : Convert.ToInt32(value, CultureInfo.InvariantCulture);
     }
 
-    public override string Get_StringPtr(string @d)
+    public override string Get_StringPtr(string omName)
     {
-        object value = GetValue(GetFieldMap().mapToString, @d);
-        return value == null ? base.Get_StringPtr(@d) : Convert.ToString(value, CultureInfo.InvariantCulture);
+        object value = GetValue(GetFieldMap().mapToString, omName);
+        return value == null ? base.Get_StringPtr(omName) : Convert.ToString(value, CultureInfo.InvariantCulture);
     }
 
-    public override DateTime Get_datetime(string @d)
+    public override DateTime Get_datetime(string omName)
     {
-        object value = GetValue(GetFieldMap().mapToDate, @d);
-        return value == null ? base.Get_datetime(@d) : Convert.ToDateTime(value, CultureInfo.InvariantCulture);
+        object value = GetValue(GetFieldMap().mapToDate, omName);
+        return value == null ? base.Get_datetime(omName) : Convert.ToDateTime(value, CultureInfo.InvariantCulture);
     }
 
-    public override void Get_ExactFloat(ref ExactFloat @d, String p)
+    public override void Get_ExactFloat(ref ExactFloat result, String omName)
     {
-        object value = GetValue(GetFieldMap().mapToExactFloat, p);
+        object value = GetValue(GetFieldMap().mapToExactFloat, omName);
         if (value == null)
         {
-            base.Get_ExactFloat(ref @d, p);
+            base.Get_ExactFloat(ref result, omName);
         }
         else
         {
-            @d = new ExactFloat(Convert.ToDouble(value, CultureInfo.InvariantCulture));
+            result = new ExactFloat(Convert.ToDouble(value, CultureInfo.InvariantCulture));
         }
     }
 
-    public override bool Get_bool(string @d)
+    public override bool Get_bool(string omName)
     {
-        object value = GetValue(GetFieldMap().mapToBool, @d);
-        return value == null ? base.Get_bool(@d) : Convert.ToBoolean(value, CultureInfo.InvariantCulture);
+        object value = GetValue(GetFieldMap().mapToBool, omName);
+        return value == null ? base.Get_bool(omName) : Convert.ToBoolean(value, CultureInfo.InvariantCulture);
     }
 }

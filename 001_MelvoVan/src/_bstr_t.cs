@@ -4,13 +4,13 @@ using System.Runtime.InteropServices;
 internal unsafe struct _bstr_t
 {
     /// <summary>
-    /// Copies the 4-byte handle from p into d. When the handle is non-zero, it increments the
-    /// counter 8 bytes past it, so the two copies share ownership.
+    /// Copies the 4-byte handle from source into target. When the handle is non-zero, it increments
+    /// the counter 8 bytes past it, so the two copies share ownership.
     /// </summary>
-    public static void Copy(_bstr_t* @d, _bstr_t* @p)
+    public static void Copy(_bstr_t* target, _bstr_t* source)
     {
-        int data = *(int*)@p;
-        *(int*)@d = data;
+        int data = *(int*)source;
+        *(int*)target = data;
         if (data != 0)
         {
             Module1.InterlockedIncrement(data + 8);
@@ -21,13 +21,13 @@ internal unsafe struct _bstr_t
     /// Passes a non-zero handle to Module1.ReleaseData and then clears the field to zero, so a
     /// second call does nothing. A zero handle is skipped.
     /// </summary>
-    public static void Release(_bstr_t* @d)
+    public static void Release(_bstr_t* target)
     {
-        uint @p = (uint)*(int*)@d;
-        if (@p != 0U)
+        uint handle = (uint)*(int*)target;
+        if (handle != 0U)
         {
-            Module1.ReleaseData(@p);
-            *(int*)@d = 0;
+            Module1.ReleaseData(handle);
+            *(int*)target = 0;
         }
     }
 }

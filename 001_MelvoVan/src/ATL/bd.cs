@@ -9,14 +9,14 @@ namespace ATL
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal unsafe struct bd
     {
-        public static void Copy(bd* @d, bd* @p)
+        public static void Copy(bd* target, bd* source)
         {
-            Module1.CopyHandle(@d, @p);
+            Module1.CopyHandle(target, source);
         }
 
-        public static void Release(bd* @d)
+        public static void Release(bd* target)
         {
-            Module1.ReleaseHandle(@d);
+            Module1.ReleaseHandle(target);
         }
     }
 }
