@@ -63,8 +63,7 @@ public class BranchOfficeBaseInformation : IDisposable
     public string GetStreetHouseNo()
     {
         // The space is always inserted; for example, street "Ring" and number "5" give "Ring 5".
-        string temp = _data.Get_StringPtr("Housenumber");
-        return _data.Get_StringPtr("Street") + " " + temp;
+        return _data.Get_StringPtr("Street") + " " + _data.Get_StringPtr("Housenumber");
     }
     /// <summary>
     /// Gets the PostalCode.

@@ -26,9 +26,9 @@ public class Employee : ILgAbstractDPItem, IDisposable
         // every call. Each call returns a new wrapper object.
         if (_idUnique == 0)
             _idUnique = _data.GetUniqueID();
-        LgEmployeeUniqueIDImpl obj = new LgEmployeeUniqueIDImpl();
-        obj.SetID(_idUnique);
-        return (ILgDPUniqueID)obj;
+        LgEmployeeUniqueIDImpl uniqueID = new LgEmployeeUniqueIDImpl();
+        uniqueID.SetID(_idUnique);
+        return uniqueID;
     }
 
     public ILgAbstractDP GetBAVVertraege()

@@ -63,9 +63,9 @@ internal partial class LgEmployeeProviderImpl : LgEmployeeProvider, IDisposable
     {
         // Each call wraps the shared recordset pointer in a new container. The pointer is passed
         // as is, even when null.
-        LgEmployeeContainer tmp = new LgEmployeeContainer();
-        tmp.SetRecordset(this._recordSet);
-        return new Employee(tmp);
+        LgEmployeeContainer container = new LgEmployeeContainer();
+        container.SetRecordset(this._recordSet);
+        return new Employee(container);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
