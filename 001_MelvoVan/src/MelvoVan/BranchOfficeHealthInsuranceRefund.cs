@@ -59,7 +59,7 @@ namespace MelvoVan
 
 		public DateTime GetGueltigAb()
 		{
-			return  _data.Get_datetime("GueltigAb");;
+			return  _data.Get_datetime("GueltigAb");
 		}
 
 		/// <summary>
@@ -67,22 +67,22 @@ namespace MelvoVan
 		/// </summary>
 		public void GetProzU1Erstattung(ref ExactFloat ret)
 		{
-			_data.Get_ExactFloat(ref ret, "prozU1Erstattung");;
+			_data.Get_ExactFloat(ref ret, "prozU1Erstattung");
 		}
 
 		public void GetProzU1ErstattungsSatz(ref ExactFloat ret)
 		{
-			_data.Get_ExactFloat(ref ret, "prozU1ErstattSatz");;
+			_data.Get_ExactFloat(ref ret, "prozU1ErstattSatz");
 		}
 
 		public void GetProzU2Erstattung(ref ExactFloat ret)
 		{
-			_data.Get_ExactFloat(ref ret, "prozU2Erstattung");;
+			_data.Get_ExactFloat(ref ret, "prozU2Erstattung");
 		}
 
 		public void GetProzU2ErstattungsSatz(ref ExactFloat ret)
 		{
-			_data.Get_ExactFloat(ref ret, "prozU2ErstattSatz");;
+			_data.Get_ExactFloat(ref ret, "prozU2ErstattSatz");
 		}
 
 
