@@ -114,12 +114,12 @@ namespace MelvoVan
 		/// </summary>
 		public Int16 GetAbJahr()
 		{
-			return (Int16)_data.Get_int("AbJahr");
+			return _data.Get_int("AbJahr");
 		}
 
 		public Int16 GetAbMonat()
 		{
-			return (Int16)_data.Get_int("AbMonat");
+			return _data.Get_int("AbMonat");
 		}
 
 		public String GetBetriebsnr()

@@ -72,7 +72,7 @@ namespace MelvoVan
 		/// </summary>
 		public short GetVorNachSchaetzung()
 		{
-			return (short)_data.Get_int("VorNachSchaetzung");
+			return _data.Get_int("VorNachSchaetzung");
 		}
 
 		public Boolean GetEnableEinfacheSchaetzung()
@@ -82,7 +82,7 @@ namespace MelvoVan
 
 		public short GetSchaetzVerfahren()
 		{
-			return (short)_data.Get_int("SchaetzVerfahren");
+			return _data.Get_int("SchaetzVerfahren");
 		}
 
 
