@@ -29,8 +29,7 @@ internal partial class LgGUVProviderImpl : LgGUVProvider, global::System.IDispos
 
   public virtual unsafe bool IsOpen()
   {
-    CLxRecordset* recordSet = this._recordSet;
-    return recordSet != null && NativeRecordset.IsOpen(recordSet) != 0;
+    return this._recordSet != null && NativeRecordset.IsOpen(this._recordSet) != 0;
   }
 
   /// <summary>

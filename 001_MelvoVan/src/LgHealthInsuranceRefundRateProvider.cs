@@ -34,8 +34,7 @@ internal partial class LgHealthInsuranceRefundRateProviderImpl :
   /// </summary>
   public virtual unsafe bool IsOpen()
   {
-    CLxRecordset* recordSet = this._recordSet;
-    return recordSet != null && NativeRecordset.IsOpen(recordSet) != 0;
+    return this._recordSet != null && NativeRecordset.IsOpen(this._recordSet) != 0;
   }
 
   public virtual ILgAbstractDPItem GetItemByID(
