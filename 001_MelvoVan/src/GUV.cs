@@ -1,10 +1,10 @@
-using global::System;
+using System;
 
 /// <summary>
 /// One accident-insurance row; its details are a nested object under "BaseInformation". Dispose
 /// releases nothing.
 /// </summary>
-public class GUV : ILgAbstractDPItem, global::System.IDisposable
+public class GUV : ILgAbstractDPItem, IDisposable
 {
   private ILgDataObject _data;
 

@@ -1,11 +1,11 @@
-using global::System;
+using System;
 
 /// <summary>
 /// Read-only view over one insurer data object; every getter reads a field by name. Dispose
 /// releases nothing, since Dispose(bool) is empty.
 /// </summary>
 public class HealthInsuranceMiscellaneousInformation
-  : global::System.IDisposable
+  : IDisposable
 {
   private ILgDataObject _data;
 

@@ -1,11 +1,11 @@
-using global::System;
+using System;
 
 /// <summary>
 /// One refund-rate row; its details come as a nested object under "RefundRateInformation".
 /// </summary>
 public class HealthInsuranceRefundRate : 
   ILgAbstractDPItem,
-  global::System.IDisposable
+  IDisposable
 {
   private ILgDataObject _data;
 

@@ -1,9 +1,9 @@
-using global::System;
+using System;
 
 /// <summary>
 /// Refund-rate detail record; the getters only read fields by name. Dispose releases nothing.
 /// </summary>
-public class HealthInsuranceRefundRateInformation : global::System.IDisposable
+public class HealthInsuranceRefundRateInformation : IDisposable
 {
   private ILgDataObject _data;
 

@@ -1,4 +1,4 @@
-using global::System;
+using System;
 
 internal class LgGUVUniqueIDImpl : ILgDPUniqueID
 {
@@ -16,7 +16,7 @@ internal class LgGUVUniqueIDImpl : ILgDPUniqueID
   public virtual string GetProviderName() => "GUV";
 }
 
-internal partial class LgGUVProviderImpl : LgGUVProvider, global::System.IDisposable
+internal partial class LgGUVProviderImpl : LgGUVProvider, IDisposable
 {
   private unsafe CLxDatabase* _database;
   private unsafe CLxRecordset* _recordSet;

@@ -1,4 +1,4 @@
-using global::System;
+using System;
 
 internal class LgHealthInsuranceRefundRateUniqueIDImpl : ILgDPUniqueID
 {
@@ -18,7 +18,7 @@ internal class LgHealthInsuranceRefundRateUniqueIDImpl : ILgDPUniqueID
 
 internal partial class LgHealthInsuranceRefundRateProviderImpl : 
   LgHealthInsuranceRefundRateProvider,
-  global::System.IDisposable
+  IDisposable
 {
   private unsafe CLxDatabase* _database;
   private unsafe CLxRecordset* _recordSet;

@@ -1,4 +1,4 @@
-using global::System;
+using System;
 
 internal class LgPayItemUniqueIDImpl : ILgDPUniqueID
 {
@@ -16,7 +16,7 @@ internal class LgPayItemUniqueIDImpl : ILgDPUniqueID
   public virtual string GetProviderName() => "PayItem";
 }
 
-internal partial class LgPayItemProviderImpl : LgPayItemProvider, global::System.IDisposable
+internal partial class LgPayItemProviderImpl : LgPayItemProvider, IDisposable
 {
   private unsafe CLxDatabase* _database;
   private unsafe CLxRecordset* _recordSet;

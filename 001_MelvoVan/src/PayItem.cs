@@ -1,6 +1,6 @@
-using global::System;
+using System;
 
-public class PayItem : ILgAbstractDPItem, global::System.IDisposable
+public class PayItem : ILgAbstractDPItem, IDisposable
 {
   private ILgDataObject _data;
 
