@@ -30,7 +30,7 @@ public class BnPool : ILgAbstractDPItem, IDisposable
 
     public BnPoolInformation GetBnPoolInformation() { return _data.Get_BnPoolInformationPtr("BnPool"); }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
 

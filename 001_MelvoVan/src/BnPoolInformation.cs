@@ -73,7 +73,7 @@ public class BnPoolInformation : IDisposable
     /// </summary>
     public BnPoolTypeEnum GetSatzArt() { return (BnPoolTypeEnum)_data.Get_long("SatzArt"); }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
 

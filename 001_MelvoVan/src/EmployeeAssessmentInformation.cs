@@ -47,7 +47,7 @@ public class EmployeeAssessmentInformation : IDisposable
 	{
 	}
 
-	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 	}
 

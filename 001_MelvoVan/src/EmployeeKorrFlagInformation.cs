@@ -37,7 +37,7 @@ public class EmployeeKorrFlagInformation : ILgAbstractDPItem, IDisposable
         }
         return 0;
     }
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
     public void Dispose()

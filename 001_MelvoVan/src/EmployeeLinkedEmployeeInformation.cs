@@ -19,7 +19,7 @@ public class EmployeeLinkedEmployeeInformation : IDisposable
     /// Disposing releases nothing and leaves _data untouched, so the data object's lifetime stays
     /// with whoever passed it in.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
     public void Dispose()

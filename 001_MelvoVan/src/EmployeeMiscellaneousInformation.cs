@@ -271,7 +271,7 @@ public class EmployeeMiscellaneousInformation : IDisposable
     {
         return _data.Get_bool("LStJahresAusgleich");
     }
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
     public void Dispose()

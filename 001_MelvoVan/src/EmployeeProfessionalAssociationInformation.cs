@@ -27,7 +27,7 @@ public class EmployeeProfessionalAssociationInformation : IDisposable
     public void SetRiskPayScale(string newVal)
     {
     }
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
     public void Dispose()

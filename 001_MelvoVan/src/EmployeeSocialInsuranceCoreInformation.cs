@@ -339,7 +339,7 @@ public class EmployeeSocialInsuranceCoreInformation : IDisposable
     /// This is empty at this level and kept virtual so that a derived class can release its own
     /// resources. Both Dispose calls end up here.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d) { }
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) { }
     /// <summary>
     /// This releases nothing itself. The wrapped data object is not disposed here, so its lifetime
     /// stays with the code that created it.

@@ -39,7 +39,7 @@ public class EmployeeSocialInsuranceInformation : IDisposable
 		return _data.Get_EmployeeSocialInsuranceNotificationInformationPtr("SocialInsuranceNotificationInformation");
 	}
 
-	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 	}
 

@@ -14,7 +14,7 @@ public class EmployeeSocialInsuranceNotificationInformation : IDisposable
 	{
 	}
 
-	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 	}
 

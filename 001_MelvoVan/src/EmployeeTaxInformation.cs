@@ -20,7 +20,7 @@ public class EmployeeTaxInformation : IDisposable
     {
         return _data.Get_EmployeeTaxMoreInformationPtr("TaxMoreInformation");
     }
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
     public void Dispose()

@@ -47,7 +47,7 @@ public class EmployeeTaxMoreInformation : IDisposable
     {
         return _data.Get_StringPtr("eTIN");
     }
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
     public void Dispose()

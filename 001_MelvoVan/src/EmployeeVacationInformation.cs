@@ -35,7 +35,7 @@ public class EmployeeVacationInformation : IDisposable
     {
         return _data.Get_long("RestKrank");
     }
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
     public void Dispose()

@@ -60,7 +60,7 @@ public class EmployeeWorkingtimeInformation : IDisposable
             }
         }
     }
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
     public void Dispose()

@@ -22,7 +22,7 @@ public class GUV : ILgAbstractDPItem, IDisposable
     return this._data.Get_GUVBaseInformationPtr("BaseInformation");
   }
 
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
   }
 

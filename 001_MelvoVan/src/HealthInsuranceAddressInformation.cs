@@ -30,9 +30,9 @@ public class HealthInsuranceAddressInformation : AddressInformation
     /// This class holds nothing of its own to release. Both branches pass the flag to the base, and
     /// the finally block makes sure base cleanup runs.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (d)
+        if (disposing)
         {
             try
             {

@@ -29,7 +29,7 @@ public class HealthInsuranceBankInformation : IDisposable
     public string GetKontoNummer() { return _data.Get_StringPtr("KontoNummer"); }
     public string GetBankName() { return _data.Get_StringPtr("BankName"); }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
 

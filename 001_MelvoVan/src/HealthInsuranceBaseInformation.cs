@@ -40,7 +40,7 @@ public class HealthInsuranceBaseInformation : IDisposable
     /// </summary>
     public HealthInsuranceAddressInformation GetAdressInformation() { return _data.Get_HealthInsuranceAddressInformationPtr("AddressInformation"); }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
 

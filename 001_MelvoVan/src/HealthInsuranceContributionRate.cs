@@ -34,7 +34,7 @@ public class HealthInsuranceContributionRate : ILgAbstractDPItem, IDisposable
     /// </summary>
     public HealthInsuranceContributionRateInformation GetBaseInformation() { return _data.Get_HealthInsuranceContributionRateInformationPtr("ContributionRateInformation"); }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
 

@@ -45,7 +45,7 @@ public class HealthInsuranceContributionRateInformation : IDisposable
     public void GetBZ_PV(ref ExactFloat d) { _data.Get_ExactFloat(ref d, "BZ_PV"); }
     public void GetBZ_PVMitZuschlag(ref ExactFloat d) { _data.Get_ExactFloat(ref d, "BZ_PVMitZuschlag"); }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
 

@@ -81,7 +81,7 @@ public class HealthInsuranceMiscellaneousInformation
     this._data.Get_ExactFloat(ref d, "BZ_PVMitZuschlag");
   }
 
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
   }
 

@@ -26,7 +26,7 @@ public class HealthInsuranceRefundRate :
     return this._data.Get_HealthInsuranceRefundRateInformationPtr("RefundRateInformation");
   }
 
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
   }
 

@@ -158,7 +158,7 @@ public class HealthInsuranceRefundRateInformation : IDisposable
     this._data.Get_ExactFloat(ref d, "prozU2Erstattung3");
   }
 
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
   }
 

@@ -77,11 +77,11 @@ internal partial class LgGUVProviderImpl : LgGUVProvider, IDisposable
   }
 
   /// <summary>
-  /// Resources are released only from Dispose(), where d is true.
+  /// Resources are released only from Dispose(), where disposing is true.
   /// </summary>
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
-    if (d)
+    if (disposing)
       this.ReleaseResources();
   }
 

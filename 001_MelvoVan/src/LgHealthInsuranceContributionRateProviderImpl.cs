@@ -95,9 +95,9 @@ internal partial class LgHealthInsuranceContributionRateProviderImpl : LgHealthI
     /// <summary>
     /// Only the disposing path calls Destroy, and the false path does nothing.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (d)
+        if (disposing)
             Destroy();
     }
 

@@ -95,9 +95,9 @@ internal partial class LgHealthInsuranceRefundRateProviderImpl :
     ((IDisposable) this).Dispose();
   }
 
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
-    if (d)
+    if (disposing)
       this.ReleaseResources();
   }
 

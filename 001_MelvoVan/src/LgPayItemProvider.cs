@@ -97,9 +97,9 @@ internal partial class LgPayItemProviderImpl : LgPayItemProvider, IDisposable
     return "SELECT a.lLohnKey, a.ulBasis, a.uiArt, a.szName, a.LGdmpfBetrag, a.EZdmpfBetrag, a.GWVdmpfBetrag, a.StfdmpfBetrag, a.dmpfBetrag, a.bShowObenInLohnAbrec, a.bShowUntenInLohnAbre, a.bNettoLohn, a.iWaehrung, a.iKuerzung, a.dmpfVollGehalt, a.bIsBezug, a.dStdZahl, a.dmpfStdSatz, a.bProzZuschlag, a.prozZuschlag, a.bSV_Pflicht, a.bGehalt, a.bTax_0AN1AG, a.iSFNZuschlag, a.bBruttoZurechnung FROM LG_ABRECH a";
   }
 
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
-    if (d)
+    if (disposing)
       this.ReleaseResources();
   }
 

@@ -99,7 +99,7 @@ public class PayItem : ILgAbstractDPItem, IDisposable
 
   public short GetTax_0AN1AG() => this._data.Get_int("Tax_0AN1AG");
 
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
   }
 

@@ -58,7 +58,7 @@ public class SocialInsuranceNotificationBaseInformation : IDisposable
     /// Nothing is released here, so the data object passed to the constructor stays with the
     /// caller.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }
 

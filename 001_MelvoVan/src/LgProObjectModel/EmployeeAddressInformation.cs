@@ -19,11 +19,11 @@ namespace LgProObjectModel
         {
         }
 
-        protected override void Dispose(bool d)
+        protected override void Dispose(bool disposing)
         {
             // Both branches end in base.Dispose with the same flag, so the base class always
             // releases its resources.
-            if (d)
+            if (disposing)
             {
                 try
                 {

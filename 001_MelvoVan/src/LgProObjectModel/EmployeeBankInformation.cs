@@ -211,11 +211,11 @@ namespace LgProObjectModel
             return _data.Get_StringPtr("DV3Vertrag");
         }
 
-        protected override void Dispose(bool d)
+        protected override void Dispose(bool disposing)
         {
             // The try block is empty and the finally only guarantees the base call; disposing work
             // for this class would go inside the try.
-            if (d)
+            if (disposing)
             {
                 try
                 {

@@ -22,9 +22,9 @@ namespace LgProObjectModel
         /// Always forwards the disposing flag to the base class, so base cleanup runs on both
         /// paths.
         /// </summary>
-        protected override void Dispose(bool d)
+        protected override void Dispose(bool disposing)
         {
-            if (d)
+            if (disposing)
             {
                 try
                 {

@@ -23,9 +23,9 @@ namespace LgProObjectModel
         /// The finally makes sure base.Dispose(true) runs even if cleanup added to the try later
         /// throws.
         /// </summary>
-        protected override void Dispose(bool d)
+        protected override void Dispose(bool disposing)
         {
-            if (d)
+            if (disposing)
             {
                 try
                 {

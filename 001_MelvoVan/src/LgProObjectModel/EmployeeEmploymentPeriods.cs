@@ -21,9 +21,9 @@ namespace LgProObjectModel
         /// <summary>
         /// Base disposal runs on both paths, with the flag passed through unchanged.
         /// </summary>
-        protected override void Dispose(bool d)
+        protected override void Dispose(bool disposing)
         {
-            if (d)
+            if (disposing)
             {
                 try
                 {
