@@ -266,6 +266,11 @@ public static unsafe class NativeRecordset
     public static int IsEof(CLxRecordset* recordset) { return recordset->atEof(); }
     public static int IsEOF(CLxRecordset* recordset) { return recordset->atEof(); }
     public static void MoveNext(CLxRecordset* recordset) { recordset->moveNext(); }
+
+    /// <summary>
+    /// Closes the recordset and frees its handle.
+    /// </summary>
+    public static void Close(CLxRecordset* recordset) { ((LODBSlib.CLxRecordset)recordset).Close(); }
 }
 
 public static unsafe class RecordsetFunctions
@@ -284,32 +289,23 @@ public unsafe partial class Module1
     {
     }
 
-    public static int bgz(CLxRecordset* recordset) { return recordset->IsRecordSetOpen(); }
-    public static int bdj(CLxRecordset* recordset) { return recordset->atEof(); }
-    public static void bdh(CLxRecordset* recordset) { recordset->moveNext(); }
-
-    /// <summary>
-    /// Closes the recordset and frees its handle.
-    /// </summary>
-    public static void bdg(CLxRecordset* recordset) { ((LODBSlib.CLxRecordset)recordset).Close(); }
-
     // The runtime's handle copy and release for ATL.bd and _bstr_t: the handles here own nothing.
-    internal static void bde(ATL.bd* target, ATL.bd* source) { *target = *source; }
-    internal static void bdf(ATL.bd* target) { *target = default(ATL.bd); }
-    internal static void bcd(uint handle) { }
+    internal static void CopyHandle(ATL.bd* target, ATL.bd* source) { *target = *source; }
+    internal static void ReleaseHandle(ATL.bd* target) { *target = default(ATL.bd); }
+    internal static void ReleaseData(uint handle) { }
     internal static int InterlockedIncrement(int address) { return address + 1; }
 }
 
-// Handles of the library's connection pool, company list and application object; the code here
+// Handles of the library's database pointer, company list and application object; the code here
 // only passes them on.
-public struct kr
+public struct DBPointer
 {
 }
 
-public struct ks
+public struct MemCompanies
 {
 }
 
-public struct kt
+public struct FwApplication
 {
 }

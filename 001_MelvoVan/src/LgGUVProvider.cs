@@ -1,4 +1,4 @@
-using global::System;
+using System;
 
 internal class LgGUVUniqueIDImpl : ILgDPUniqueID
 {
@@ -16,7 +16,7 @@ internal class LgGUVUniqueIDImpl : ILgDPUniqueID
   public virtual string GetProviderName() => "GUV";
 }
 
-internal partial class LgGUVProviderImpl : LgGUVProvider, global::System.IDisposable
+internal partial class LgGUVProviderImpl : LgGUVProvider, IDisposable
 {
   private unsafe CLxDatabase* _database;
   private unsafe CLxRecordset* _recordSet;
@@ -29,8 +29,7 @@ internal partial class LgGUVProviderImpl : LgGUVProvider, global::System.IDispos
 
   public virtual unsafe bool IsOpen()
   {
-    CLxRecordset* recordSet = this._recordSet;
-    return recordSet != null && NativeRecordset.IsOpen(recordSet) != 0;
+    return this._recordSet != null && NativeRecordset.IsOpen(this._recordSet) != 0;
   }
 
   /// <summary>
@@ -73,16 +72,16 @@ internal partial class LgGUVProviderImpl : LgGUVProvider, global::System.IDispos
   {
     if (this._recordSet == null)
       return;
-    Module1.bdg(this._recordSet);
+    NativeRecordset.Close(this._recordSet);
     this._recordSet = null;
   }
 
   /// <summary>
-  /// Resources are released only from Dispose(), where d is true.
+  /// Resources are released only from Dispose(), where disposing is true.
   /// </summary>
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
-    if (d)
+    if (disposing)
       this.ReleaseResources();
   }
 

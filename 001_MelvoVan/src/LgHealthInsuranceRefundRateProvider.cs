@@ -1,4 +1,4 @@
-using global::System;
+using System;
 
 internal class LgHealthInsuranceRefundRateUniqueIDImpl : ILgDPUniqueID
 {
@@ -18,7 +18,7 @@ internal class LgHealthInsuranceRefundRateUniqueIDImpl : ILgDPUniqueID
 
 internal partial class LgHealthInsuranceRefundRateProviderImpl : 
   LgHealthInsuranceRefundRateProvider,
-  global::System.IDisposable
+  IDisposable
 {
   private unsafe CLxDatabase* _database;
   private unsafe CLxRecordset* _recordSet;
@@ -34,8 +34,7 @@ internal partial class LgHealthInsuranceRefundRateProviderImpl :
   /// </summary>
   public virtual unsafe bool IsOpen()
   {
-    CLxRecordset* recordSet = this._recordSet;
-    return recordSet != null && NativeRecordset.IsOpen(recordSet) != 0;
+    return this._recordSet != null && NativeRecordset.IsOpen(this._recordSet) != 0;
   }
 
   public virtual ILgAbstractDPItem GetItemByID(
@@ -85,7 +84,7 @@ internal partial class LgHealthInsuranceRefundRateProviderImpl :
   {
     if (this._recordSet == null)
       return;
-    Module1.bdg(this._recordSet);
+    NativeRecordset.Close(this._recordSet);
     this._recordSet = null;
   }
 
@@ -96,9 +95,9 @@ internal partial class LgHealthInsuranceRefundRateProviderImpl :
     ((IDisposable) this).Dispose();
   }
 
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
-    if (d)
+    if (disposing)
       this.ReleaseResources();
   }
 

@@ -1,4 +1,4 @@
-using global::System;
+using System;
 
 internal class LgPayItemUniqueIDImpl : ILgDPUniqueID
 {
@@ -16,7 +16,7 @@ internal class LgPayItemUniqueIDImpl : ILgDPUniqueID
   public virtual string GetProviderName() => "PayItem";
 }
 
-internal partial class LgPayItemProviderImpl : LgPayItemProvider, global::System.IDisposable
+internal partial class LgPayItemProviderImpl : LgPayItemProvider, IDisposable
 {
   private unsafe CLxDatabase* _database;
   private unsafe CLxRecordset* _recordSet;
@@ -29,8 +29,7 @@ internal partial class LgPayItemProviderImpl : LgPayItemProvider, global::System
 
   public virtual unsafe bool IsOpen()
   {
-    CLxRecordset* recordSet = this._recordSet;
-    return recordSet != null && NativeRecordset.IsOpen(recordSet) != 0;
+    return this._recordSet != null && NativeRecordset.IsOpen(this._recordSet) != 0;
   }
 
   /// <summary>
@@ -86,7 +85,7 @@ internal partial class LgPayItemProviderImpl : LgPayItemProvider, global::System
   {
     if (this._recordSet == null)
       return;
-    Module1.bdg(this._recordSet);
+    NativeRecordset.Close(this._recordSet);
     this._recordSet = null;
   }
 
@@ -98,9 +97,9 @@ internal partial class LgPayItemProviderImpl : LgPayItemProvider, global::System
     return "SELECT a.lLohnKey, a.ulBasis, a.uiArt, a.szName, a.LGdmpfBetrag, a.EZdmpfBetrag, a.GWVdmpfBetrag, a.StfdmpfBetrag, a.dmpfBetrag, a.bShowObenInLohnAbrec, a.bShowUntenInLohnAbre, a.bNettoLohn, a.iWaehrung, a.iKuerzung, a.dmpfVollGehalt, a.bIsBezug, a.dStdZahl, a.dmpfStdSatz, a.bProzZuschlag, a.prozZuschlag, a.bSV_Pflicht, a.bGehalt, a.bTax_0AN1AG, a.iSFNZuschlag, a.bBruttoZurechnung FROM LG_ABRECH a";
   }
 
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
-    if (d)
+    if (disposing)
       this.ReleaseResources();
   }
 

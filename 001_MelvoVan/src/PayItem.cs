@@ -1,6 +1,6 @@
-using global::System;
+using System;
 
-public class PayItem : ILgAbstractDPItem, global::System.IDisposable
+public class PayItem : ILgAbstractDPItem, IDisposable
 {
   private ILgDataObject _data;
 
@@ -99,7 +99,7 @@ public class PayItem : ILgAbstractDPItem, global::System.IDisposable
 
   public short GetTax_0AN1AG() => this._data.Get_int("Tax_0AN1AG");
 
-  protected virtual void Dispose(bool d)
+  protected virtual void Dispose(bool disposing)
   {
   }
 

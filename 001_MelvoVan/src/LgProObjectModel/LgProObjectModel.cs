@@ -208,10 +208,10 @@ namespace LgProObjectModel
   public partial class LgDPFactory : ILgDPFactory, IDisposable
   {
     private unsafe CLxDatabase* _database;
-	  private unsafe kr* _pDBPointer;
+	  private unsafe DBPointer* _pDBPointer;
 
-    private unsafe ks* _spMemCompanies;
-    private unsafe kt * _spFwApplication;
+    private unsafe MemCompanies* _spMemCompanies;
+    private unsafe FwApplication * _spFwApplication;
     private ListDictionary _lstCompanyOwner;
     private int _lActualCompany;
     private bool _bolSucceeded;
@@ -221,9 +221,9 @@ namespace LgProObjectModel
 	  /// </summary>
 	  public unsafe LgDPFactory()
 	  {
-		  _pDBPointer = (kr*) 0;
-      _spMemCompanies = (ks*) 0;
-      _spFwApplication = (kt*) 0;
+		  _pDBPointer = null;
+      _spMemCompanies = null;
+      _spFwApplication = null;
       _lstCompanyOwner = null;
       _lActualCompany = 0;
       _bolSucceeded = true;
@@ -435,7 +435,7 @@ namespace LgProObjectModel
 		  )
 	  {
 		  _database = database;
-		  _recordSet = (CLxRecordset*) 0;
+		  _recordSet = null;
 	  }
 
     public virtual unsafe bool IsOpen()
@@ -538,7 +538,7 @@ namespace LgProObjectModel
     {
       if (_recordSet != null)
       {
-        Module1.bdg(_recordSet);
+        NativeRecordset.Close(_recordSet);
         _recordSet = null;
       }
     }
@@ -573,7 +573,7 @@ namespace LgProObjectModel
 		  )
 	  {
 		  _database = database;
-		  _recordSet = (CLxRecordset*) 0;
+		  _recordSet = null;
 	  }
 
     public virtual unsafe bool IsOpen()
@@ -648,7 +648,7 @@ namespace LgProObjectModel
     {
       if (_recordSet != null)
       {
-        Module1.bdg(_recordSet);
+        NativeRecordset.Close(_recordSet);
         _recordSet = null;
       }
     }
@@ -682,7 +682,7 @@ namespace LgProObjectModel
 		  )
 	  {
 		  _database = database;
-		  _recordSet = (CLxRecordset*) 0;
+		  _recordSet = null;
 	  }
 
     public virtual unsafe bool IsOpen()
@@ -774,7 +774,7 @@ namespace LgProObjectModel
     {
       if (_recordSet != null)
       {
-        Module1.bdg(_recordSet);
+        NativeRecordset.Close(_recordSet);
         _recordSet = null;
       }
     }
@@ -808,7 +808,7 @@ namespace LgProObjectModel
 		  )
 	  {
 		  _database = database;
-		  _recordSet = (CLxRecordset*) 0;
+		  _recordSet = null;
 	  }
 
     public virtual unsafe bool IsOpen()
@@ -883,7 +883,7 @@ namespace LgProObjectModel
     {
       if (_recordSet != null)
       {
-        Module1.bdg(_recordSet);
+        NativeRecordset.Close(_recordSet);
         _recordSet = null;
       }
     }
@@ -949,7 +949,7 @@ namespace LgProObjectModel
 		  )
 	  {
 		  _database = database;
-		  _recordSet = (CLxRecordset*) 0;
+		  _recordSet = null;
 	  }
     
     public virtual unsafe bool IsOpen()
@@ -1026,17 +1026,14 @@ namespace LgProObjectModel
     /// </summary>
     public virtual void dispose()
     {
-      if (this != null)
-      {
-        Dispose();
-      }
+      Dispose();
     }
 
     private unsafe void Cleanup()
     {
       if (_recordSet != null)
       {
-        Module1.bdg(_recordSet);
+        NativeRecordset.Close(_recordSet);
         _recordSet = null;
       }
     }

@@ -21,7 +21,7 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
         {
             return false;
         }
-        return (byte)((this._recordSet->IsRecordSetOpen() != 0) ? 1 : 0) != 0;
+        return this._recordSet->IsRecordSetOpen() != 0;
     }
 
     public virtual ILgAbstractDPItem GetItemByID(ILgDPUniqueID itemID)
@@ -138,10 +138,7 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
     /// </summary>
     public virtual void dispose()
     {
-        if (this != null)
-        {
-            this.Dispose();
-        }
+        this.Dispose();
     }
 
     private string GetBaseQuery()
@@ -157,7 +154,7 @@ internal partial class LgHealthInsuranceProviderImpl : LgHealthInsuranceProvider
     {
         if (this._recordSet != null)
         {
-            Module1.bdg(this._recordSet);
+            NativeRecordset.Close(this._recordSet);
             this._recordSet = null;
         }
     }
