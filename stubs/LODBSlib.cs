@@ -281,7 +281,7 @@ public static unsafe class RecordsetFunctions
 }
 
 /// <summary>
-/// The native library's exported functions, under their export names.
+/// The native library's exported functions that the code calls.
 /// </summary>
 public unsafe partial class Module1
 {

@@ -99,7 +99,7 @@ public enum PayTypeSFNAdditionEnum
 // HealthInsuranceBasicItem.NameKVStandardized ("privat": 9, 14) name. ZuschussKVArt pairs 7/8 and
 // 17/18; the renderer posts 8 and 18 and writes no block for 7 and 17: Firmenzahler, Selbstzahler.
 // HealthInsuranceContributionRateItem.ContributionRate prints rate F for 13 and 41 (H, the higher
-// rate, for 2), and IsFreiwilligPV lacks both: Ermaessigt. Not decided by the first commit: Erhoeht
+// rate, for 2), and IsFreiwilligPV lacks both: Ermaessigt. Chosen here, as no code gives them: Erhoeht
 // on 17/18 (Kinderlos in care), OhneKrankengeld on 19/40, Privat on 42/43 (no rate printed, as in
 // PVKeyEnum), Selbstzahler on a pair's lower key. Eleven members, twelve keys: 14, which no renderer
 // posts, keeps none.
@@ -209,7 +209,7 @@ public enum AVKeyEnum
 
 // The voluntary and private members take the keys of SocialInsuranceItem.IsFreiwilligPV, one each.
 // ZuschussPVArt pairs 7/8 and 17/18; the renderer posts 8 and 18, not 7 and 17: Firmenzahler,
-// Selbstzahler. Not decided by the first commit: Kinderlos on 17/18, Privat on 42/43 (for which
+// Selbstzahler. Chosen here, as no code gives them: Kinderlos on 17/18, Privat on 42/43 (for which
 // ContributionRate prints no rate, as for the private 9), Freiwillig on 19/40, plain on the lower key.
 public enum PVKeyEnum
 {
