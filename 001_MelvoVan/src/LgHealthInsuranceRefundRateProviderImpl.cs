@@ -90,9 +90,7 @@ internal partial class LgHealthInsuranceRefundRateProviderImpl :
 
   public virtual void dispose()
   {
-    if (this == null)
-      return;
-    ((IDisposable) this).Dispose();
+    this.Dispose();
   }
 
   protected virtual void Dispose(bool disposing)
