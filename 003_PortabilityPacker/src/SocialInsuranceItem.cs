@@ -2491,12 +2491,11 @@ internal class SocialInsuranceItem : IDisposable
 	/// </summary>
 	public string ZuschussKVArt()
 	{
-		int contributionGroupInternalKeyHealthInsurance = _contributionGroupInternalKeyHealthInsurance;
-		if (contributionGroupInternalKeyHealthInsurance == 7 || contributionGroupInternalKeyHealthInsurance == 8)
+		if (_contributionGroupInternalKeyHealthInsurance == 7 || _contributionGroupInternalKeyHealthInsurance == 8)
 		{
 			return "Zuschuss Hälfte aus Beitrag";
 		}
-		if (contributionGroupInternalKeyHealthInsurance == 17 || contributionGroupInternalKeyHealthInsurance == 18)
+		if (_contributionGroupInternalKeyHealthInsurance == 17 || _contributionGroupInternalKeyHealthInsurance == 18)
 		{
 			return "Zuschuss aus Entgelt";
 		}
@@ -2508,12 +2507,11 @@ internal class SocialInsuranceItem : IDisposable
 	/// </summary>
 	public string ZuschussPVArt()
 	{
-		int contributionGroupInternalKeyCareInsurance = _contributionGroupInternalKeyCareInsurance;
-		if (contributionGroupInternalKeyCareInsurance == 7 || contributionGroupInternalKeyCareInsurance == 8)
+		if (_contributionGroupInternalKeyCareInsurance == 7 || _contributionGroupInternalKeyCareInsurance == 8)
 		{
 			return "Zuschuss Hälfte aus Beitrag";
 		}
-		if (contributionGroupInternalKeyCareInsurance == 17 || contributionGroupInternalKeyCareInsurance == 18)
+		if (_contributionGroupInternalKeyCareInsurance == 17 || _contributionGroupInternalKeyCareInsurance == 18)
 		{
 			return "Zuschuss aus Entgelt";
 		}
